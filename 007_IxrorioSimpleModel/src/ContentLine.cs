@@ -184,9 +184,9 @@ namespace Ixrorio.SimpleModel
             }
             else // look for method calls.
             {
-                // A call needs a '(' after the first character and a final ')'. Otherwise the line
-                // stays None.
-                int lastCharPosn = line.Length - 1;
+                // A call needs a '(' after the first character and a final ')', before the ';'
+                // that BuildLine writes. Otherwise the line stays None.
+                int lastCharPosn = line.EndsWith(");") ? line.Length - 2 : line.Length - 1;
                 int eqPosn = line.IndexOf('=');
                 int bracketPosn = line.IndexOf('(');
                 if (0 < bracketPosn  // at least one character before the bracket

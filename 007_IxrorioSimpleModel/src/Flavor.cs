@@ -134,11 +134,11 @@ namespace Ixrorio.SimpleModel
             List<IContentLine> result = new List<IContentLine>();
             if (!optimize || Tint != DefaultTint)
             {
-                result.Add(ContentLine.Call("tint").P(Tint.ToString()));
+                result.Add(ContentLine.Call("SetTint").P(Tint.ToString()));
             }
             if (BasisType != null)
             {
-                result.Add(ContentLine.Call("basis_type").Q(BasisType));
+                result.Add(ContentLine.Call("SetBasisType").Q(BasisType));
             }
             return result;
         }

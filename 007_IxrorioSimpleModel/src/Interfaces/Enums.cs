@@ -111,5 +111,10 @@ namespace Ixrorio.SimpleModel.Interfaces
         public static string DEFAULT_BASIS_TYPE = "Basis";
         public static string DEFAULT_PLAN_TYPE = "Plan";
         public static string DEFAULT_MODEL_TYPE = "Model";
+
+        // Map types: grouping, reasoning and analysis (the jumble, stepped by kind).
+        public const int MAP_GROUPING = 1;
+        public const int MAP_REASONING = 2;
+        public const int MAP_ANALYSIS = 3;
     }
 }

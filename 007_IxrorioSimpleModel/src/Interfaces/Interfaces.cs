@@ -53,6 +53,9 @@ namespace Ixrorio.SimpleModel.Interfaces
         string EssayType { get; }
         string ImageKey { get; }
         string Hyperlink { get; }
+        string RelativeHyperlink { get; }
+        string HyperlinkDescription { get; }
+        bool OpenHyperlinkExternally { get; }
         string Notes { get; }
         int FontSizeDelta { get; }
 
