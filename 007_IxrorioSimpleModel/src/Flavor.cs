@@ -70,8 +70,8 @@ namespace Ixrorio.SimpleModel
 
         public virtual bool CanAttachAsChild(NodeFlavor childFlavor)
         {
-            // Premises go only inside compound boxes, and notes stand alone.
-            return childFlavor != NodeFlavor.Note && childFlavor != NodeFlavor.Claim;
+            // Notes stand alone.
+            return childFlavor != NodeFlavor.Note;
         }
 
         public virtual bool CanAttachAsParent(NodeFlavor parentFlavor)

@@ -34,10 +34,10 @@ namespace Ixrorio.SimpleModel
         private string _customType = string.Empty;
         internal string _essayType = string.Empty;
         internal string _imageKey = string.Empty;
-        internal string _hyperlink = string.Empty;
-        internal string _relativeHyperlink = string.Empty;
-        internal string _hyperlinkDescription = string.Empty;
-        internal bool _openHyperlinkExternally = false;
+        private string _hyperlink = string.Empty;
+        private string _relativeHyperlink = string.Empty;
+        private string _hyperlinkDescription = string.Empty;
+        private bool _openHyperlinkExternally = false;
         internal string _notes = string.Empty;
         internal int _fontSizeDelta = 0;
         internal Rating _evaluation = Rating.Unset;
@@ -500,6 +500,14 @@ namespace Ixrorio.SimpleModel
         public bool OpenHyperlinkExternally
         {
             get { return _openHyperlinkExternally; }
+        }
+
+        internal void SetHyperlink(string relativeLink, string link, string description, bool openExternally)
+        {
+            _relativeHyperlink = relativeLink ?? string.Empty;
+            _hyperlink = link ?? string.Empty;
+            _hyperlinkDescription = description ?? string.Empty;
+            _openHyperlinkExternally = openExternally;
         }
 
         public string Notes

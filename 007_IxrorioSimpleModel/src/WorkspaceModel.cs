@@ -255,6 +255,33 @@ namespace Ixrorio.SimpleModel
         }
 
         /// <summary>
+        /// A new grouping map of claims: below the root, levels of boxes, each box above the last
+        /// level holding breadth boxes.
+        /// </summary>
+        public INode CreateGroupingMap(int levels, int breadth)
+        {
+            _commands.StartBlock();
+            INode root = Create(NodeFlavor.Claim);
+            Node r = (Node)root;
+            Set("Map type", () => r._mapType, v => r._mapType = v, SimpleModelConstants.MAP_GROUPING);
+            List<INode> level = new List<INode> { root };
+            for (int i = 0; i < levels; ++i)
+            {
+                List<INode> next = new List<INode>();
+                foreach (INode n in level)
+                {
+                    for (int k = 0; k < breadth; ++k)
+                    {
+                        next.Add(CreateChild(n, NodeFlavor.Claim));
+                    }
+                }
+                level = next;
+            }
+            _commands.EndBlock();
+            return root;
+        }
+
+        /// <summary>
         /// A new box that takes the place of the given one, which goes below it.
         /// </summary>
         public INode CreateParent(INode node, NodeFlavor flavor)
@@ -264,8 +291,9 @@ namespace Ixrorio.SimpleModel
             DBC.Require(n.CanAttach(child));
 
             _commands.StartBlock();
-            Place p = At(child.ParentNode, child.IsAnnotation, child.ParentNode == null ? _roots.IndexOf(child)
-                : child.IsAnnotation ? child.ParentNode.AnnotationList.IndexOf(child) : child.ParentNode.IndexOf(child));
+            Node parent = child.ParentNode;
+            Place p = At(parent, child.IsAnnotation, parent == null ? _roots.IndexOf(child)
+                : (child.IsAnnotation ? parent.AnnotationList : parent.Children).IndexOf(child));
             Move("Create", child, At(null, false, -1), false);
             Move("Create", n, p, false);
             Move("Create", child, At(n, false, 0), false);
@@ -400,18 +428,11 @@ namespace Ixrorio.SimpleModel
         public void SetHyperlink(INode node, string relativeLink, string link, string description, bool openExternally)
         {
             Node n = N(node);
-            string[] value = { relativeLink ?? string.Empty, link ?? string.Empty, description ?? string.Empty };
-            Set("Hyperlink",
-                () => new object[] { new string[] { n._relativeHyperlink, n._hyperlink, n._hyperlinkDescription }, n._openHyperlinkExternally },
-                v =>
-                {
-                    string[] s = (string[])v[0];
-                    n._relativeHyperlink = s[0];
-                    n._hyperlink = s[1];
-                    n._hyperlinkDescription = s[2];
-                    n._openHyperlinkExternally = (bool)v[1];
-                },
-                new object[] { value, openExternally });
+            string[] old = { n.RelativeHyperlink, n.Hyperlink, n.HyperlinkDescription };
+            bool oldExternally = n.OpenHyperlinkExternally;
+            Do("Hyperlink",
+                delegate { n.SetHyperlink(relativeLink, link, description, openExternally); },
+                delegate { n.SetHyperlink(old[0], old[1], old[2], oldExternally); });
         }
 
         public void SetNodeNotes(INode node, string notes)
