@@ -2,6 +2,7 @@ using System.Collections.Generic;
 using System.Linq;
 using Ixrorio.Commands;
 using Ixrorio.SimpleModel;
+using Ixrorio.SimpleModel.Implementation;
 using Ixrorio.SimpleModel.Interfaces;
 using Xunit;
 

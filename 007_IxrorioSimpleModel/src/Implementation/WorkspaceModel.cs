@@ -5,8 +5,9 @@ using DesignByContract;
 
 using Ixrorio.Commands;
 using Ixrorio.SimpleModel.Interfaces;
+using Ixrorio.SimpleModel;
 
-namespace Ixrorio.SimpleModel
+namespace Ixrorio.SimpleModel.Implementation
 {
     /// <summary>
     /// The boxes of a workspace and its maps (the boxes with no parent). Every change goes

@@ -5,8 +5,9 @@ using System.Text;
 using DesignByContract;
 
 using Ixrorio.SimpleModel.Interfaces;
+using Ixrorio.SimpleModel;
 
-namespace Ixrorio.SimpleModel
+namespace Ixrorio.SimpleModel.Implementation
 {
     /// <summary>
     /// A box of a map. Its kind is a flavor object; its place is its parent (or, for an
