@@ -1,4 +1,5 @@
 using System;
+using System.Configuration;
 using System.IO;
 using System.Reflection;
 using System.Security.Cryptography;
@@ -29,7 +30,13 @@ namespace Ixrorio.Licensing
 		{
 			this.product = product;
 			messages = new LicenseMessages(this);
+			ServerUrl = ConfigurationManager.AppSettings["LicenceServerUrl"] ?? "http://localhost:8731/CrmHub.asmx";
 		}
+
+		/// <summary>
+		/// The licence server's address (setting LicenceServerUrl).
+		/// </summary>
+		public string ServerUrl { get; set; }
 
 		public string ProductName
 		{
@@ -72,6 +79,45 @@ namespace Ixrorio.Licensing
 		public LicenseMessages Messages
 		{
 			get { return messages; }
+		}
+
+		/// <summary>
+		/// Asks the licence server to activate this product on this machine. The licence it sends
+		/// is kept only if it verifies; otherwise the answer is a refusal.
+		/// </summary>
+		public ActivationStatus Activate(string email, string code)
+		{
+			ActivationStatus status;
+			try
+			{
+				ActivationServer server = new ActivationServer();
+				server.Url = ServerUrl;
+				status = server.Activate(email, code, MachineId, ProductName);
+			}
+			catch (Exception e)
+			{
+				// ActivationServer reads its credentials from hidden strings; that failure, like a
+				// lost connection, ends here as a refusal.
+				status = new ActivationStatus();
+				status.Message = e.Message;
+			}
+			status.IsActivated = status.IsActivated && Install(status.LicenceString);
+			return status;
+		}
+
+		/// <summary>
+		/// Keeps a licence (from the server or a file the user chose) if it verifies.
+		/// </summary>
+		public bool Install(string licence)
+		{
+			if (!Verify(licence))
+			{
+				return false;
+			}
+			Directory.CreateDirectory(Path.GetDirectoryName(LicenseFile));
+			File.WriteAllText(LicenseFile, licence);
+			LicServices.SetFullControlPermissionsEveryone(LicenseFile);
+			return true;
 		}
 
 		/// <summary>
