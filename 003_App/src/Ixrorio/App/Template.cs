@@ -552,13 +552,12 @@ namespace Ixrorio.App
 					string.Format("   template.DefaultSiblingType = {0}" + LineBreak,
 					Quote(_defaultSiblingType));
 			
-			// In the other edition only the raw script is registered, wrapped in triple quotes by
+			// The map script is registered in either edition, wrapped in raw triple quotes by
 			// FormatLongScript.
 			res +=
 				string.Format(
 				"\r\n" +
-				"else :\r\n" +
-				"   template.RegisterScript({0})\r\n\r\n",
+				"template.RegisterScript({0})\r\n\r\n",
 				FormatLongScript(Script));
 			// template.Register() is written at top level, outside both branches, so it runs in
 			// either edition.
@@ -581,6 +580,7 @@ namespace Ixrorio.App
 			line.MethodName = "Create";
 			line.VariableName = "template";
 			line.Q(Caption);
+			line.SetIndent(3);
 			// ContentLine builds the call text; the "\r\n" ends it so that the next appended line
 			// starts fresh.
 			return line.ToString() + "\r\n";
@@ -607,6 +607,7 @@ namespace Ixrorio.App
 				line.VariableName = "template.TooltipFooterImage";
 				line.Q(TooltipFooterImage.ImageFormat.Guid.ToString());
 				line.Q(TooltipFooterImage.AsString());
+				line.SetIndent(3);
 				res += line.ToString() + "\r\n";
 			}
 
@@ -631,6 +632,7 @@ namespace Ixrorio.App
 				line.VariableName = "template.Image";
 				line.Q(Image.ImageFormat.Guid.ToString());
 				line.Q(Image.AsString());
+				line.SetIndent(3);
 				res += line.ToString() + "\r\n";
 			}
 
@@ -673,10 +675,11 @@ namespace Ixrorio.App
 		private string FormatLongScript(string script)
 		{
 			// The value is three double-quote characters, so a script that contains three quotes
-			// in a row would end the string early.
+			// in a row would end the string early. The string is raw, so the script's own
+			// escapes reach it unread.
 			string q = new string('\"', 3);
 			string res =
-				"\r\n" + q + Script + q;
+				"\r\nr" + q + Script + q;
 			return res;
 		}
 
@@ -697,6 +700,22 @@ namespace Ixrorio.App
 			// ignored.
 			if (!ImageCache.ContainsImage(name))
 				ImageCache.RegisterImage(name, image);
+		}
+
+		/// <summary>
+		/// The template file's map script; Template.PRELUDE reads it after the file has run.
+		/// </summary>
+		public void RegisterScript(string script)
+		{
+			Script = script;
+		}
+
+		/// <summary>
+		/// The template file asks for its template to be registered when it is loaded.
+		/// </summary>
+		public void Register()
+		{
+			RegisterOnLoad = true;
 		}
 
 		/// <summary>

@@ -84,6 +84,7 @@ namespace Ixrorio.App
 			line.MethodName = "SetEssayType";
 			line.VariableName = "template";
 			line.Q(Caption);
+			line.SetIndent(3);
 			string res = line.ToString() + "\r\n";
 			
 			res += 

@@ -1,0 +1,175 @@
+using System;
+using System.Collections.Generic;
+using System.Reflection;
+using System.Text;
+using Ixrorio.AppAndViews;
+using Ixrorio.AppAndViews.Interfaces;
+using Ixrorio.SimpleModel;
+using Ixrorio.SimpleModel.Interfaces;
+
+namespace Ixrorio.App
+{
+	/// <summary>
+	/// Runs an app's scripts. Template files run through RunScript: there Create(caption) and
+	/// SetEssayType(caption) make templates. Map scripts run through RunMapScript: there the
+	/// Template.PRELUDE names build nodes in the app. ToScript writes nodes as a map script.
+	/// </summary>
+	public class ScriptManager
+	{
+		private readonly MasterApp _app;
+		private readonly ScriptEngine _engine = new ScriptEngine();
+		private readonly MapFunctions _map;
+		private readonly List<Template> _loaded = new List<Template>();
+
+		public ScriptManager(MasterApp app)
+		{
+			_app = app;
+			_map = new MapFunctions(app);
+			_engine.SetVariable("app", app);
+			_engine.SetVariable("coreModel", this);
+		}
+
+		public ScriptEngine Engine
+		{
+			get { return _engine; }
+		}
+
+		public void SetVariable(string name, object value)
+		{
+			_engine.SetVariable(name, value);
+		}
+
+		#region Template files
+
+		/// <summary>
+		/// Runs a template file. Each template it makes then runs its map script under
+		/// Template.PRELUDE, which reads the flavour, text, prompt and custom type into it.
+		/// </summary>
+		public void RunScript(string script)
+		{
+			_engine.SetVariable("Create", new Func<string, ITemplate>(CreateTemplate));
+			_engine.SetVariable("SetEssayType", new Func<string, ITemplate>(CreateEssayTemplate));
+			_loaded.Clear();
+			_engine.Execute(script);
+			foreach (Template t in _loaded)
+			{
+				if (string.IsNullOrEmpty(t.Script))
+					continue;
+				var scope = _engine.CreateScope();
+				scope.SetVariable("template", t);
+				scope.SetVariable("app", _app);
+				_engine.Execute(Template.PRELUDE + "\r\n" + Convert(MasterApp.ScriptFileGovernor.FromScript(t.Script)).Script, scope);
+			}
+		}
+
+		private ITemplate CreateTemplate(string caption)
+		{
+			object group;
+			Template t = _engine.TryGetVariable("Group", out group) && group is ITemplateGroup
+				? (Template)((ITemplateGroup)group).Create(caption)
+				: new Template { Caption = caption };
+			_loaded.Add(t);
+			return t;
+		}
+
+		private ITemplate CreateEssayTemplate(string caption)
+		{
+			object group;
+			TemplateEssay t;
+			if (_engine.TryGetVariable("Group", out group) && group is ITemplateGroup)
+			{
+				t = new TemplateEssay(((ITemplateGroup)group).Path);
+				((ITemplateGroup)group).Templates.Add(t);
+			}
+			else
+				t = new TemplateEssay();
+			t.Caption = caption;
+			_loaded.Add(t);
+			return t;
+		}
+
+		// coreModel.IsRationale() and coreModel.IsDigger() open every template file.
+		public bool IsRationale()
+		{
+			return EditionManager.IsRationale;
+		}
+
+		public bool IsDigger()
+		{
+			return !EditionManager.IsRationale;
+		}
+
+		#endregion
+
+		#region Map scripts
+
+		/// <summary>
+		/// Runs a map script in the app: MasterApp.RunScript comes here.
+		/// </summary>
+		public void RunMapScript(string script)
+		{
+			foreach (MethodInfo m in typeof(MapFunctions).GetMethods(BindingFlags.Public | BindingFlags.Instance | BindingFlags.DeclaredOnly))
+				_engine.Bind(_map, m.Name);
+			_engine.Execute(Convert(MasterApp.ScriptFileGovernor.FromScript(script)).Script);
+		}
+
+		/// <summary>
+		/// The styles write their lines as edge_style(...), box_style(...) and
+		/// fill_style(ARGB: rrggbb,...); they become the script calls of the same arguments,
+		/// the colour a hex number.
+		/// </summary>
+		public ScriptFile Convert(ScriptFile file)
+		{
+			foreach (ContentLine line in file.Lines)
+			{
+				line.RenameMethod("edge_style", "SetEdgeStyle");
+				line.RenameMethod("box_style", "SetBoxOutline");
+				line.RenameMethod("fill_style", "SetBoxFill");
+				line.RenameParameter("ARGB: ", "0x");
+			}
+			return file;
+		}
+
+		/// <summary>
+		/// The nodes (with their subtrees if recursive) as a map script: each node is made by
+		/// Create, CreateChild or CreateAnnotation into a variable n1, n2, ..., followed by its
+		/// flavour's lines, and, if asked, its image registered first.
+		/// </summary>
+		public string ToScript(IEnumerable<INode> nodes, bool recursive, bool optimise, bool includeImageRegistration)
+		{
+			List<IContentLine> lines = new List<IContentLine>();
+			int count = 0;
+			foreach (INode node in nodes)
+				Write(lines, node, null, "Create", recursive, optimise, includeImageRegistration, ref count);
+			StringBuilder res = new StringBuilder();
+			foreach (IContentLine line in lines)
+				res.Append(line.ToString()).Append("\r\n");
+			return res.ToString();
+		}
+
+		private void Write(List<IContentLine> lines, INode node, string parent, string create,
+			bool recursive, bool optimise, bool includeImageRegistration, ref int count)
+		{
+			string name = "n" + (++count);
+			if (includeImageRegistration && node.ImageKey != string.Empty && ImageCache.ContainsImage(node.ImageKey))
+			{
+				EmbeddableImage image = ImageCache.GetEmbeddableImage(node.ImageKey);
+				lines.Add(ContentLine.Call("RegisterImage").Q(node.ImageKey)
+					.P("StringToImage(\"" + image.ImageFormat.Guid + "\",\"" + image.AsString() + "\")"));
+			}
+			ContentLine line = ContentLine.Assign(name, create);
+			if (parent != null)
+				line.P(parent);
+			lines.Add(line.Q(node.Flavor.AsEnum.ToString()));
+			lines.AddRange(node.Flavor.ToScript(optimise));
+			if (!recursive)
+				return;
+			foreach (INode child in node.GetChildren())
+				Write(lines, child, name, "CreateChild", true, optimise, includeImageRegistration, ref count);
+			foreach (INode annotation in node.Annotations)
+				Write(lines, annotation, name, "CreateAnnotation", true, optimise, includeImageRegistration, ref count);
+		}
+
+		#endregion
+	}
+}
