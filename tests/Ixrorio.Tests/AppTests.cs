@@ -1,6 +1,7 @@
 using System.IO;
 using Ixrorio.App;
 using Ixrorio.AppAndViews;
+using Ixrorio.AppAndViews.Interfaces;
 using Ixrorio.SimpleModel.Interfaces;
 using Xunit;
 
@@ -164,6 +165,19 @@ namespace Ixrorio.Tests
 			MockInstanceManager second = new MockInstanceManager();
 			Assert.False(second.UserPreferences.ShowEvaluations);
 			Assert.Equal(new[] { "b.rtnl", "a.rtnl" }, second.UserPreferences.RecentlyUsedFiles.Entries);
+		}
+
+		[Fact]
+		public void Templates_TheShippedBasisGroupLoadsAndMakesBoxes()
+		{
+			MasterApp app = NewApp();
+			ITemplateGroup basis = app.TemplateMgr.Item(TemplateManager.NAME_BASIS);
+			ITemplate statistic = basis.FindByName("Statistic");
+			Assert.Equal(4, basis.GetTemplates(null).Count);
+			Assert.True(ImageCache.ContainsImage("Statistic"));
+
+			app.RunTemplateScript(statistic);
+			Assert.Equal(NodeFlavor.Basis, app.CurrentAbstraction.Flavor.AsEnum);
 		}
 
 		[Fact]

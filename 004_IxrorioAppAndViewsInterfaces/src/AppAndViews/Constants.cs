@@ -51,8 +51,9 @@ namespace Ixrorio.AppAndViews
 		public static string GetLocalizedResourcePath(string path)
 		{
 			string resources = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Resources");
-			string localized = Path.Combine(resources, System.Globalization.CultureInfo.CurrentUICulture.Name);
-			if (!Directory.Exists(localized))
+			string culture = System.Globalization.CultureInfo.CurrentUICulture.Name;
+			string localized = Path.Combine(resources, culture);
+			if (culture == string.Empty || !Directory.Exists(localized))
 				localized = Path.Combine(resources, "default");
 			return Path.Combine(localized, path);
 		}

@@ -6,8 +6,6 @@ using System.Collections.Generic;
 using System.Windows.Forms;
 using Ixrorio.AppAndViews;
 using DesignByContract;
-using DocumentFiler;
-using Ixrorio.AppAndViews.Icons;
 using Ixrorio.AppAndViews.Interfaces;
 using Ixrorio.SimpleModel;
 using Ixrorio.SimpleModel.Interfaces;
