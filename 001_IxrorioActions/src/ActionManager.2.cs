@@ -1087,6 +1087,7 @@ namespace Ixrorio.Actions
 			ConvertToNextPossible.Tag = null;
 			resources.ApplyResources(this.ConvertToNextPossible, "ContextMenu.Convert.Possible");
 			ConvertToNextPossible.Visible = true;
+			ConvertToNextPossible.ExecuteAction += new EventHandler(ConvertToNextPossible_ExecuteAction);
 			ConvertToNextPossible.UpdateAction += new EventHandler(delegate(object sender, EventArgs e)
                 { ConvertToNextPossible.Enabled =
                           CanEditStructure && CurrentAbstraction != null &&
@@ -2326,6 +2327,7 @@ namespace Ixrorio.Actions
 			ShowSupportPage.Tag = null;
 			resources.ApplyResources(this.ShowSupportPage, "Help.ShowSupport");
 			ShowSupportPage.Visible = true;
+			ShowSupportPage.ExecuteAction += new EventHandler(ShowSupportPage_ExecuteAction);
 			//
 			// ShowTraining
 			//
@@ -2343,6 +2345,7 @@ namespace Ixrorio.Actions
 			ShowTrainingPage.Tag = null;
 			resources.ApplyResources(this.ShowTrainingPage, "Help.ShowTraining");
 			ShowTrainingPage.Visible = true;
+			ShowTrainingPage.ExecuteAction += new EventHandler(ShowTrainingPage_ExecuteAction);
 			//
 			// ShowPurchasePage
 			//
@@ -2360,6 +2363,7 @@ namespace Ixrorio.Actions
 			ShowPurchasePage.Tag = null;
 			resources.ApplyResources(this.ShowPurchasePage, "Help.ShowPurchase");
 			ShowPurchasePage.Visible = true;
+			ShowPurchasePage.ExecuteAction += new EventHandler(ShowPurchasePage_ExecuteAction);
 			//
 			// ShowActivationPage
 			//
@@ -2396,6 +2400,7 @@ namespace Ixrorio.Actions
 			ShowFeedbackPage.Tag = null;
 			resources.ApplyResources(this.ShowFeedbackPage, "Help.ShowFeedbackPage");
 			ShowFeedbackPage.Visible = true;
+			ShowFeedbackPage.ExecuteAction += new EventHandler(ShowFeedbackPage_ExecuteAction);
 			//
 			// ShowWebsiteHome
 			//
@@ -2413,6 +2418,7 @@ namespace Ixrorio.Actions
 			ShowWebsiteHome.Tag = null;
 			resources.ApplyResources(this.ShowWebsiteHome, "Help.ShowWebsiteHome");
 			ShowWebsiteHome.Visible = true;
+			ShowWebsiteHome.ExecuteAction += new EventHandler(ShowWebsiteHome_ExecuteAction);
 			//
 			// SetTint
 			//
@@ -2563,6 +2569,7 @@ namespace Ixrorio.Actions
 			ShowForumPage.Tag = null;
 			resources.ApplyResources(this.ShowForumPage, "Help.ShowForumPage");
 			ShowForumPage.Visible = true;
+			ShowForumPage.ExecuteAction += new EventHandler(ShowForumPage_ExecuteAction);
 			//
 			// TextOutlineCopyAll
 			//
@@ -3875,6 +3882,7 @@ namespace Ixrorio.Actions
 			ShowHelp.Tag = null;
 			resources.ApplyResources(this.ShowHelp, "Help.ShowMapGuide");
 			ShowHelp.Visible = true;
+			ShowHelp.ExecuteAction += new EventHandler(ShowHelp_ExecuteAction);
 		}
 	}
 }

@@ -6,25 +6,25 @@ namespace Ixrorio.Actions
 {
 	public partial class ActionManager : Component
 	{
-		private void OnShowChildren(object sender, EventArgs args) 
+		private void ShowChildren_ExecuteAction(object sender, EventArgs args) 
 		{
-			CurrentFernView.ShowHideChildren(CurrentNode(),true);
+			CurrentFernView.ShowHideChildren(CurrentShape,true);
 		}
 		
-		private void OnShowChildrenUpdate(object sender, EventArgs args)
+		private void ShowChildren_UpdateAction(object sender, EventArgs args)
 		{
 			// Show is offered only while the children are hidden; once shown, the command is
 			// disabled and also removed from the menu, since Visible follows Enabled.
-			ShowChildren.Enabled = CurrentActionEnabled() && ! CurrentNode().VisibleChildren;
+			ShowChildren.Enabled = CurrentActionEnabled() && ! CurrentShape.VisibleChildren;
 			ShowChildren.Visible = ShowChildren.Enabled;
 		}
 		
-		private void OnFoldChildren(object sender, EventArgs args)
+		private void HideChildren_ExecuteAction(object sender, EventArgs args)
 		{
-			CurrentFernView.ShowHideChildren(CurrentNode(),false);
+			CurrentFernView.ShowHideChildren(CurrentShape,false);
 		}
 		
-		private void OnFoldChildrenUpdate(object sender, EventArgs args)
+		private void FoldChildren_UpdateAction(object sender, EventArgs args)
 		{
 			// Unlike Show, Fold stays enabled whether or not the children are already hidden.
 			FoldChildren.Enabled = CurrentActionEnabled();
@@ -32,33 +32,33 @@ namespace Ixrorio.Actions
 
 		private void OnUnfoldAll(object sender, EventArgs args)
 		{
-			CurrentFernView.UnFoldChildren(CurrentNode(), UnFoldInfo.VisibleOnly);
+			CurrentFernView.UnFoldChildren(CurrentShape, UnFoldInfo.VisibleOnly);
 		}
 
 		private void OnUnfoldTillOddNode(object sender, EventArgs args)
 		{
-			CurrentFernView.UnFoldChildren(CurrentNode(), UnFoldInfo.OddNodeOnly);
+			CurrentFernView.UnFoldChildren(CurrentShape, UnFoldInfo.OddNodeOnly);
 		}
 		
 		private bool CurrentActionEnabled()
 		{
 			return CurrentFernView != null && 
-				   CurrentNode() != null &&
-				   CurrentNode().CanShowHideChildren;
+				   CurrentShape != null &&
+				   CurrentShape.CanShowHideChildren;
 		}
 
 		// Checks whether any node under the current node lies the given number
 		// of abstraction levels below the current node.
-		private bool EvaluateLowerNodes(int downLevel)
+		private bool ShowNextLevelEnabled(int downLevel)
 		{
             bool value = false;
-			if (CurrentNode() != null)
+			if (CurrentShape != null)
 			{
-				int currentLevel = CurrentNode().Abstraction.Level;
+				int currentLevel = CurrentShape.Abstraction.Level;
 				
 				// Stops at the first node at exactly downLevel below; with the current node at
 				// level 2 and downLevel 1, a level-3 descendant makes the result true.
-				foreach (ControllerNode node in CurrentNode().DepthFirst)
+				foreach (ControllerNode node in CurrentShape.DepthFirst)
 				{
 					if (node.Abstraction.Level - currentLevel == downLevel)
 					{
@@ -70,21 +70,21 @@ namespace Ixrorio.Actions
 			return value;
 		}
 
-		private void OnShowWebBundle(object sender, EventArgs args)
+		private void ExportAsBundle_ExecuteAction(object sender, EventArgs args)
 		{
-			CurrentFernBundle().Gui.ShowWebBundleExportWizard();
+			Workspace.Gui.ShowWebBundleExportWizard();
 		}
 
-		private void OnCheckSpell(object sender, EventArgs args)
+		private void CheckSpelling_ExecuteAction(object sender, EventArgs args)
 		{
 			CurrentFernView.CheckSpelling();
 		}
 		
-		private void OnCheckSpellUpdate(object sender, EventArgs args)
+		private void CheckSpelling_UpdateAction(object sender, EventArgs args)
 		{
 			// Spelling needs a view and at least one root node; with zero roots the command is
 			// disabled.
-			CheckSpelling.Enabled = CurrentFernView != null && CurrentFernBundle().RootNodeCount > 0;
+			CheckSpelling.Enabled = CurrentFernView != null && Workspace.RootNodeCount > 0;
 		}
 	    #region Component Designer generated code
 		protected override void Dispose( bool disposing )

@@ -1,0 +1,1146 @@
+namespace Ixrorio.Actions
+{
+	using System;
+	using System.ComponentModel;
+	using System.Drawing;
+	using System.IO;
+	using System.Windows.Forms;
+	using Ixrorio.AppAndViews;
+	using Ixrorio.AppAndViews.Interfaces;
+	using Ixrorio.App;
+	using Ixrorio.Views;
+	using Ixrorio.Views.Fern;
+	using Ixrorio.SimpleModel.Interfaces;
+	using DevComponents.DotNetBar;
+
+	/// <summary>
+	/// The fields, constructor, context members, handlers and helpers of the action manager; the
+	/// actions themselves are made in InitializeComponent.
+	/// </summary>
+	public partial class ActionManager : Component
+	{
+		protected IContainer components;
+		private IDisposable fv;
+		private readonly MasterApp app;
+		private readonly SuperTooltip superTooltip;
+		// The tint LastTintSet gives; the colour buttons change it.
+		protected int tint = 1;
+		private bool workspaceLocked;
+
+		public ActionList UIActionList;
+		public Action DeleteSelection, Detach, Cut, CopySelection, CopyBoxAsImage, CopyBoxAsBitmap, Copy,
+			CutSelection, CopyAsImage, CopyBranchAsBitmap, Paste, PasteBelow, Delete, CreateNote,
+			ReorderLeft, ReorderRight, MoveBranchDown, ReorderUp, Edit, EditExit, ClearNodeText, Undo, Redo,
+			MoveLeft, MoveRight, MoveUp, MoveDown, PanLeft, PanRight, PanUp, PanDown, CreateReason,
+			CreateObjection, ConvertToNextPossible, Unevaluate, ClearAllEvaluationsOnMap,
+			ClearAllEvaluationsOnWorkspace, LayoutNormal, LayoutShowAncestors, LayoutShowDescendants,
+			LayoutCompact, LayoutShowFamily, Print, PrintPagePreviewToggle, PrintPortrait, PrintLandscape,
+			PrintPageSetup, PrintRangeWorkspace, PrintRangeMap, PrintSetZoom, PrintMultiPageGuides,
+			ZoomToFitPage, ZoomToFitMap, ZoomToFitWorkspace, ZoomStepIn, ZoomStepOut, NewDocument, Open,
+			OpenInNewWindow, Save, SaveAs, Close, Exit, PanLeftWithSelection, PanRightWithSelection,
+			PanUpWithSelection, PanDownWithSelection, ExportAsImage, ExportAsTextOutline, ExtendDown,
+			ExtendRight, ExtendRightAsOuter_Keyboard, DeleteAll, CreateClaim, CreateCompoundReason,
+			CreateCompoundObjection, DisplayTemplatePanelToggle, DisplayPanelRightToggle, TreeTraversal,
+			AddView, ReloadTemplates, ShowMapReferences, NavigateUp, NavigateDown, NavigateIn, NavigateOut,
+			ResetUserPreferences, ShowSupportPage, ShowTrainingPage, ShowPurchasePage, ShowActivationPage,
+			ShowFeedbackPage, ShowWebsiteHome, SetTint, LastTintSet, ChooseBackgroundImage,
+			ClearBackgroundImage, SetBackgroundImage, SetBackgroundImageVisibility, ShowForumPage,
+			TextOutlineCopyAll, FullScreenToggle, AutoEvaluateMap, FrameGrab, FrameNext, FramesClearAll,
+			CopyAsHtml, NextMap, SetVisibility, ResetScratchpadText, ClearScratchpadText, ClearNodeImage,
+			TrimCurrentMap, LayoutShowParentAndChildren, LayoutShowParent, LayoutShowChildren,
+			ToggleEnforceLevels, SetImageToThumbnail, SetImageToBoxWidth, AddNote, EditTemplate,
+			ToggleContextHull, InsertImage, SetMapOverviewOn, SetMapOverviewOff, SetMapOverviewAuto,
+			ChangeTypeToLast, ChangeTypeTo, ShowHyperlinkEditor, RemoveHyperlink, ChangeBoxTo,
+			ChangeBoxToTooltip, CopyWorkspaceAsImage, CopyWorkspaceAsBitmap, CopyBranchAsImage,
+			CopyMapAsImage, CopyMapAsBitmap, AutoTrim, IncreaseFontSize, DecreaseFontSize, Find,
+			ShowHideLockedHeadings, BranchSpacingPlus, BranchSpacingMinus, LockHeading, ToggleWorkspaceLock,
+			CreateCustom, FindAndReplaceDialog, FindNext, CheckForLatestVersion, ShowChildren, HideChildren,
+			FoldChildren, ShowNextLevel, ShowNextTwoLevel, ShowNextThreeLevel, ShowAll, ShowIntroWizard,
+			ExportAsBundle, CheckSpelling, ShowHelp;
+		public EvaluateAction EvaluateAsAccept, EvaluateAsReject, EvaluateAsTakeNoStand;
+
+		/// <summary>
+		/// Creates the actions for the given application; the tooltip shows the actions' tips on
+		/// the window that binds them.
+		/// </summary>
+		public ActionManager(MasterApp app, SuperTooltip superTooltip)
+		{
+			this.app = app;
+			this.superTooltip = superTooltip;
+			InitializeComponent();
+			UIActionList.InEditMode = delegate { return App.View != null && App.View.InEditMode; };
+			UIActionList.SaveText = delegate { App.View.ExitEditMode(); };
+			UIActionList.ReEdit = GoIntoEditMode;
+		}
+
+		#region Context
+
+		public MasterApp App
+		{
+			get { return app; }
+		}
+
+		public MasterApp Workspace
+		{
+			get { return app; }
+		}
+
+		public INode CurrentAbstraction
+		{
+			get { return App.View == null ? null : App.View.SelectedAbstraction; }
+		}
+
+		public FernView CurrentFernView
+		{
+			get { return App.View as FernView; }
+		}
+
+		public ControllerNode CurrentShape
+		{
+			get { return CurrentFernView == null ? null : CurrentFernView.Selection; }
+		}
+
+		public LayoutManager LayoutManager
+		{
+			get { return CurrentFernView.LayoutManager; }
+		}
+
+		protected bool ViewNotNull
+		{
+			get { return App.View != null; }
+		}
+
+		// A map view with a box selected.
+		protected bool ViewExists
+		{
+			get { return CurrentFernView != null && CurrentShape != null; }
+		}
+
+		protected bool PrintViewIsAvailable
+		{
+			get { return ViewNotNull && App.View.PrintManager != null && App.View.PrintManager.CanPrint; }
+		}
+
+		protected bool CanEditStructure
+		{
+			get { return ViewNotNull && !EditionManager.IsReader; }
+		}
+
+		protected bool CanEditContent
+		{
+			get { return ViewNotNull && !EditionManager.IsReader; }
+		}
+
+		// A box with a parent, beside which a sibling can go.
+		protected bool CanExtend
+		{
+			get { return CurrentAbstraction != null && CurrentAbstraction.Parent != null; }
+		}
+
+		protected string DefaultScratchpadText
+		{
+			get { return String.Empty; }
+		}
+
+		#endregion
+
+		#region Edit
+
+		private void Cut_ExecuteAction(object sender, EventArgs e)
+		{
+			App.Cut(true);
+		}
+
+		private void CutSelection_UpdateAction(object sender, EventArgs e)
+		{
+			CutSelection.Enabled = (CanEditStructure || CanEditContent) && ViewNotNull && App.CanCut(false);
+		}
+
+		private void Copy_ExecuteAction(object sender, EventArgs e)
+		{
+			App.View.Copy(true, false);
+		}
+
+		private void CopySelection_ExecuteAction(object sender, EventArgs e)
+		{
+			App.View.Copy(false, false);
+		}
+
+		private void Paste_ExecuteAction(object sender, EventArgs e)
+		{
+			if(App.View.CanPasteOnSelection)
+			{
+				App.View.PasteAsReplacement();
+			}
+			else
+			{
+				App.View.PasteAsDuplicate(CurrentAbstraction == null);
+			}
+		}
+
+		private void PasteBelow_ExecuteAction(object sender, EventArgs e)
+		{
+			App.PasteBelow(CurrentAbstraction);
+		}
+
+		private void Delete_UpdateAction(object sender, EventArgs e)
+		{
+			Delete.Enabled = (CanEditStructure || CanEditContent) && ViewNotNull && App.CanDelete(true);
+		}
+
+		private void DeleteSelection_UpdateAction(object sender, EventArgs e)
+		{
+			DeleteSelection.Enabled = CanEditStructure && ViewNotNull && App.CanDelete(false);
+		}
+
+		private void Detach_ExecuteAction(object sender, EventArgs e)
+		{
+			App.DetachFromParent(CurrentAbstraction);
+		}
+
+		private void Detach_UpdateAction(object sender, EventArgs e)
+		{
+			Detach.Enabled = CanEditStructure && CurrentAbstraction != null &&
+				CurrentAbstraction.Parent != null && !CurrentAbstraction.IsAnnotation;
+		}
+
+		private void DeleteAll_ExecuteAction(object sender, EventArgs e)
+		{
+			App.DeleteAll();
+		}
+
+		private void DeleteAll_UpdateAction(object sender, EventArgs e)
+		{
+			DeleteAll.Enabled = CanEditStructure && !Workspace.IsWorkspaceEmpty;
+		}
+
+		private void ReorderLeft_UpdateAction(object sender, EventArgs e)
+		{
+			ReorderLeft.Enabled = CanEditStructure && CurrentAbstraction != null &&
+				!CurrentFernView.Selection.IsHorizontal && !CurrentAbstraction.IsOldestSibling;
+		}
+
+		private void ReorderRight_UpdateAction(object sender, EventArgs e)
+		{
+			ReorderRight.Enabled = CanEditStructure && CurrentAbstraction != null &&
+				!CurrentFernView.Selection.IsHorizontal && !CurrentAbstraction.IsYoungestSibling;
+		}
+
+		private void Edit_ExecuteAction(object sender, EventArgs e)
+		{
+			App.View.EditSelection();
+		}
+
+		private void Edit_UpdateAction(object sender, EventArgs e)
+		{
+			Edit.Enabled = CanEditContent && CurrentAbstraction != null &&
+				!App.View.InEditMode && App.View.CanEditSelection();
+		}
+
+		private void EditExit_UpdateAction(object sender, EventArgs e)
+		{
+			EditExit.Enabled = ViewNotNull && App.View.InEditMode;
+		}
+
+		private void Undo_ExecuteAction(object sender, EventArgs e)
+		{
+			if(App.View != null && App.View.InEditMode)
+			{
+				App.View.UndoInEdit();
+			}
+			else
+			{
+				App.Undo();
+			}
+		}
+
+		private void Undo_UpdateAction(object sender, EventArgs e)
+		{
+			Undo.Enabled = ViewNotNull && App.View.InEditMode ? App.View.CanUndoInEdit : App.CanUndo;
+		}
+
+		private void Redo_UpdateAction(object sender, EventArgs e)
+		{
+			Redo.Enabled = App.CanRedo;
+		}
+
+		private void MoveLeft_UpdateAction(object sender, EventArgs e)
+		{
+			MoveLeft.Enabled = ViewNotNull && CurrentAbstraction != null;
+		}
+
+		private void MoveRight_UpdateAction(object sender, EventArgs e)
+		{
+			MoveRight.Enabled = ViewNotNull && CurrentAbstraction != null;
+		}
+
+		private void PanLeft_ExecuteAction(object sender, EventArgs e)
+		{
+			App.View.PanLeft();
+		}
+
+		private void PanUp_ExecuteAction(object sender, EventArgs e)
+		{
+			App.View.PanUp();
+		}
+
+		private void PanRight_UpdateAction(object sender, EventArgs e)
+		{
+			PanRight.Enabled = ViewNotNull && CurrentAbstraction == null;
+		}
+
+		private void PanUp_UpdateAction(object sender, EventArgs e)
+		{
+			PanUp.Enabled = ViewNotNull && CurrentAbstraction == null;
+		}
+
+		private void PanDown_UpdateAction(object sender, EventArgs e)
+		{
+			PanDown.Enabled = ViewNotNull && CurrentAbstraction == null;
+		}
+
+		private void PanLeftWithSelection_ExecuteAction(object sender, EventArgs e)
+		{
+			App.View.PanLeft();
+		}
+
+		private void PanRightWithSelection_ExecuteAction(object sender, EventArgs e)
+		{
+			App.View.PanRight();
+		}
+
+		private void PanDownWithSelection_ExecuteAction(object sender, EventArgs e)
+		{
+			App.View.PanDown();
+		}
+
+		private void PanWithSelection_UpdateAction(object sender, EventArgs e)
+		{
+			(sender as Action).Enabled = ViewNotNull && CurrentAbstraction != null;
+		}
+
+		#endregion
+
+		#region Create
+
+		private void CreateReason_ExecuteAction(object sender, EventArgs e)
+		{
+			CreateChildInBranch(sender, NodeFlavor.Reason);
+		}
+
+		private void CreateObjection_UpdateAction(object sender, EventArgs e)
+		{
+			CreateObjection.Enabled = CanEditStructure;
+		}
+
+		private void CreateClaim_ExecuteAction(object sender, EventArgs e)
+		{
+			App.StartBlock();
+			INode node = Workspace.Create(NodeFlavor.Claim, true);
+			App.EndBlock();
+			App.View.SetSelection(node);
+			GoIntoEditMode();
+		}
+
+		private void CreateClaim_UpdateAction(object sender, EventArgs e)
+		{
+			CreateClaim.Enabled = CanEditStructure;
+		}
+
+		private void CreateCompoundReason_ExecuteAction(object sender, EventArgs e)
+		{
+			CreateChildInBranch(sender, NodeFlavor.CompoundReason);
+		}
+
+		private void CreateCompoundReason_UpdateAction(object sender, EventArgs e)
+		{
+			CreateCompoundReason.Enabled = CanEditStructure;
+		}
+
+		private void CreateNote_ExecuteAction(object sender, EventArgs e)
+		{
+			CreateChildInBranch(sender, NodeFlavor.Note);
+		}
+
+		private void CreateNote_UpdateAction(object sender, EventArgs e)
+		{
+			CreateNote.Enabled = CanEditStructure && CurrentAbstraction != null;
+		}
+
+		// Runs the script of the custom template named by the control's tag.
+		private void CreateCustom_ExecuteAction(object sender, EventArgs e)
+		{
+			string[] groupAndType = GetTag(sender).ToString().Split('.');
+			ITemplate template = CustomGroupManager.GetTemplate(groupAndType[0], groupAndType[1]);
+			Workspace.StartBlock();
+			Workspace.RunScript(template.Script);
+			Workspace.EndBlock();
+			GoIntoEditMode();
+		}
+
+		private void ExtendDown_UpdateAction(object sender, EventArgs e)
+		{
+			ExtendDown.Enabled = CanEditStructure && CurrentAbstraction != null;
+		}
+
+		private void ExtendRight_ExecuteAction(object sender, EventArgs e)
+		{
+			CreateSibling();
+		}
+
+		/// <summary>
+		/// Adds a box of the selected box's flavour just after it, under the same parent, and edits it.
+		/// </summary>
+		private void CreateSibling()
+		{
+			INode source = CurrentAbstraction;
+			Workspace.StartBlock();
+			INode node = Workspace.CreateChild(source.Parent, source.Flavor.AsEnum, source.Parent.IndexOf(source) + 1);
+			PropagateProperties(source, node);
+			CommitStyleChanges();
+			Workspace.EndBlock();
+			App.View.SetSelection(node);
+			GoIntoEditMode();
+		}
+
+		/// <summary>
+		/// Adds a box of the given flavour under the selected box, or as a new map when nothing is
+		/// selected, selects it and edits it.
+		/// </summary>
+		private void CreateChildInBranch(object sender, NodeFlavor flavor)
+		{
+			INode parent = CurrentAbstraction;
+			Workspace.StartBlock();
+			INode node = parent == null ? Workspace.Create(flavor, true) : Workspace.CreateChild(parent, flavor);
+			Workspace.EndBlock();
+			App.View.SetSelection(node);
+			GoIntoEditMode();
+		}
+
+		// A new box takes the tint of the box it was made from when both are of one flavour.
+		private void PropagateProperties(INode source, INode target)
+		{
+			if(source.Flavor.AsEnum == target.Flavor.AsEnum && source.Flavor.CanTint)
+			{
+				Workspace.SetTint(target, source.Flavor.Tint, false);
+			}
+		}
+
+		private void CommitStyleChanges()
+		{
+			App.View.Refresh();
+		}
+
+		private void GoIntoEditMode()
+		{
+			if(App.View != null && App.View.CanEditSelection())
+			{
+				App.View.EditSelection();
+			}
+		}
+
+		private void ConvertToNextPossible_ExecuteAction(object sender, EventArgs e)
+		{
+			INode node = CanBeConvertedToAPossibility(CurrentAbstraction) ? CurrentAbstraction : CurrentAbstraction.Parent;
+			App.MorphToNext(node);
+		}
+
+		// Whether the box can change to another flavour.
+		private bool CanBeConvertedToAPossibility(INode node)
+		{
+			foreach(NodeFlavor flavor in Enum.GetValues(typeof(NodeFlavor)))
+			{
+				if(flavor != node.Flavor.AsEnum && App.CanMorphTo(node, flavor))
+				{
+					return true;
+				}
+			}
+			return false;
+		}
+
+		#endregion
+
+		#region Evaluate
+
+		private void EvaluateAsKeyword_ExecuteAction(object sender, EventArgs e)
+		{
+			SetEvaluationTo(Rating.Accept);
+		}
+
+		private void EvaluateAsDubious_ExecuteAction(object sender, EventArgs e)
+		{
+			SetEvaluationTo(Rating.Reject);
+		}
+
+		private void EvaluateAsDubious_UpdateAction(object sender, EventArgs e)
+		{
+			UpdateEvaluationAction(EvaluateAsReject, NodeFlavor.Claim, NodeFlavor.Basis, Rating.Reject);
+		}
+
+		private void EvaluateAsTakeNoStand_UpdateAction(object sender, EventArgs e)
+		{
+			UpdateEvaluationAction(EvaluateAsTakeNoStand, NodeFlavor.Claim, NodeFlavor.Basis, Rating.TakeNoStand);
+		}
+
+		private void Unevaluate_ExecuteAction(object sender, EventArgs e)
+		{
+			SetEvaluationTo(Rating.Unset);
+		}
+
+		private void AutoEvaluateMap_ExecuteAction(object sender, EventArgs e)
+		{
+			App.AutoEvaluateMap(CurrentAbstraction);
+		}
+
+		protected void SetEvaluationTo(Rating rating)
+		{
+			Workspace.SetEvaluation(CurrentAbstraction, rating, true);
+		}
+
+		/// <summary>
+		/// Enables the action on a box of either flavour that takes the rating, and checks it when
+		/// the box has that rating.
+		/// </summary>
+		protected void UpdateEvaluationAction(Action action, NodeFlavor flavor, NodeFlavor otherFlavor, Rating rating)
+		{
+			INode node = CurrentAbstraction;
+			action.Enabled = CanEditContent && node != null &&
+				(node.Flavor.AsEnum == flavor || node.Flavor.AsEnum == otherFlavor) && node.Flavor.Valid(rating);
+			action.Checked = action.Enabled && node.Rating == rating;
+		}
+
+		// A basis box names the rating with the basis text, every other box with the claim text.
+		protected void UpdateEvaluationActionDescription(Action action, string basisText, string claimText)
+		{
+			INode node = CurrentAbstraction;
+			action.Text = node != null && node.Flavor.AsEnum == NodeFlavor.Basis ? basisText : claimText;
+		}
+
+		#endregion
+
+		#region View
+
+		private void LayoutNormal_UpdateAction(object sender, EventArgs e)
+		{
+			LayoutShowFamily_UpdateAction(LayoutNormal, LayoutStyle.Normal);
+		}
+
+		private void LayoutShowAncestors_UpdateAction(object sender, EventArgs e)
+		{
+			LayoutShowFamily_UpdateAction(LayoutShowAncestors, LayoutStyle.ShowAncestors);
+		}
+
+		private void LayoutShowDescendants_UpdateAction(object sender, EventArgs e)
+		{
+			LayoutShowFamily_UpdateAction(LayoutShowDescendants, LayoutStyle.ShowDescendants);
+		}
+
+		private void LayoutCompact_UpdateAction(object sender, EventArgs e)
+		{
+			LayoutShowFamily_UpdateAction(LayoutCompact, LayoutStyle.Compact);
+		}
+
+		private void LayoutShowParent_UpdateAction(object sender, EventArgs e)
+		{
+			LayoutShowFamily_UpdateAction(LayoutShowParent, LayoutStyle.ShowParent);
+		}
+
+		private void LayoutShowChildren_ExecuteAction(object sender, EventArgs e)
+		{
+			SetFlowLayout(LayoutStyle.ShowChildren);
+		}
+
+		private void SetFlowLayout(LayoutStyle style)
+		{
+			CurrentFernView.FlowLayout = style;
+		}
+
+		// Enabled with a map view; checked when the view has the given flow layout.
+		private void LayoutShowFamily_UpdateAction(Action action, LayoutStyle style)
+		{
+			action.Enabled = CurrentFernView != null;
+			action.Checked = action.Enabled && CurrentFernView.FlowLayout == style;
+		}
+
+		private void SetMapOverview(DisplayOption option)
+		{
+			CurrentFernView.MapOverview = option;
+		}
+
+		private void SetMapOverviewOn_UpdateAction(object sender, EventArgs e)
+		{
+			SetMapOverviewAuto_UpdateAction(SetMapOverviewOn, DisplayOption.On);
+		}
+
+		private void SetMapOverviewOff_UpdateAction(object sender, EventArgs e)
+		{
+			SetMapOverviewAuto_UpdateAction(SetMapOverviewOff, DisplayOption.Off);
+		}
+
+		private void SetMapOverviewAuto_UpdateAction(Action action, DisplayOption option)
+		{
+			action.Enabled = CurrentFernView != null;
+			action.Checked = action.Enabled && CurrentFernView.MapOverview == option;
+		}
+
+		private void ZoomToFitWorkspace_ExecuteAction(object sender, EventArgs e)
+		{
+			App.View.ZoomToFitWorkspace(true);
+		}
+
+		private void ZoomToFitWorkspace_UpdateAction(object sender, EventArgs e)
+		{
+			ZoomToFitWorkspace.Enabled = ViewNotNull && App.View.CanZoom() && !Workspace.IsWorkspaceEmpty;
+		}
+
+		private void ZoomStepIn_ExecuteAction(object sender, EventArgs e)
+		{
+			App.View.RelativeZoom(1F);
+		}
+
+		private void ZoomStepIn_UpdateAction(object sender, EventArgs e)
+		{
+			ZoomStepIn.Enabled = ViewNotNull && App.View.CanZoom() && !Workspace.IsWorkspaceEmpty;
+		}
+
+		private void ShowNextLevel_ExecuteAction(object sender, EventArgs e)
+		{
+			CurrentFernView.UnFoldChildren(CurrentShape, 1);
+		}
+
+		private void ShowNextTwoLevel_ExecuteAction(object sender, EventArgs e)
+		{
+			CurrentFernView.UnFoldChildren(CurrentShape, 2);
+		}
+
+		private void NavigateUp_ExecuteAction(object sender, EventArgs e)
+		{
+			App.View.SetSelection(CurrentAbstraction.Parent);
+		}
+
+		private bool CanNavigateUp()
+		{
+			return ViewNotNull && CurrentAbstraction != null && CurrentAbstraction.Parent != null;
+		}
+
+		private void NavigateDown_ExecuteAction(object sender, EventArgs e)
+		{
+			App.View.SetSelection(CurrentAbstraction[0]);
+		}
+
+		private void NavigateDown_UpdateAction(object sender, EventArgs e)
+		{
+			NavigateDown.Enabled = ViewNotNull && CurrentAbstraction != null && CurrentAbstraction.ChildCount > 0;
+		}
+
+		// Goes into the selected box's map: its root becomes the selection and fills the view.
+		private void NavigateIn_ExecuteAction(object sender, EventArgs e)
+		{
+			App.View.SetSelection(CurrentAbstraction.MyRoot);
+			CurrentFernView.ZoomToFitMap(true);
+		}
+
+		private void NextMap_UpdateAction(object sender, EventArgs e)
+		{
+			NextMap.Enabled = CurrentFernView != null && Workspace.RootNodeCount > 1;
+		}
+
+		private void ShowMapReferences_UpdateAction(object sender, EventArgs e)
+		{
+			ShowMapReferences.Enabled = CurrentFernView != null;
+			ShowMapReferences.Checked = ShowMapReferences.Enabled && LayoutManager.ShowMapReferences;
+		}
+
+		private void ToggleEnforceLevels_UpdateAction(object sender, EventArgs e)
+		{
+			ToggleEnforceLevels.Enabled = CurrentFernView != null;
+			ToggleEnforceLevels.Checked = ToggleEnforceLevels.Enabled && LayoutManager.EnforceLevels;
+		}
+
+		private void ToggleContextHull_UpdateAction(object sender, EventArgs e)
+		{
+			ToggleContextHull.Enabled = CurrentFernView != null;
+			ToggleContextHull.Checked = ToggleContextHull.Enabled && CurrentFernView.EvaluationMode.ShowContextHull;
+		}
+
+		private void ShowHideLockedHeadings_UpdateAction(object sender, EventArgs e)
+		{
+			ShowHideLockedHeadings.Enabled = CurrentFernView != null;
+			ShowHideLockedHeadings.Checked = ShowHideLockedHeadings.Enabled && CurrentFernView.ShowLockedHeading;
+		}
+
+		private void BranchSpacingPlus_UpdateAction(object sender, EventArgs e)
+		{
+			BranchSpacingPlus.Enabled = CanEditContent && CurrentFernView != null && CurrentAbstraction != null;
+		}
+
+		private void BranchSpacingMinus_UpdateAction(object sender, EventArgs e)
+		{
+			BranchSpacingMinus.Enabled = CanEditContent && CurrentFernView != null && CurrentAbstraction != null &&
+				LayoutManager.NodeSpacing.Value > 0;
+		}
+
+		private void AutoTrim_UpdateAction(object sender, EventArgs e)
+		{
+			AutoTrim.Enabled = CurrentFernView != null;
+			AutoTrim.Checked = AutoTrim.Enabled && CurrentFernView.AutoTrim;
+		}
+
+		private void TrimCurrentMap_UpdateAction(object sender, EventArgs e)
+		{
+			TrimCurrentMap.Enabled = CurrentFernView != null && CurrentFernView.Selection != null;
+		}
+
+		private void LockHeading_UpdateAction(object sender, EventArgs e)
+		{
+			LockHeading.Enabled = CanEditContent && ViewExists;
+			LockHeading.Checked = LockHeading.Enabled && CurrentShape.HeadingLocked;
+		}
+
+		// Locks or unlocks the headings of every box in the workspace.
+		private void ToggleWorkspaceLock_ExecuteAction(object sender, EventArgs e)
+		{
+			workspaceLocked = !workspaceLocked;
+			Workspace.StartBlock();
+			foreach(INode node in Workspace.Nodes)
+			{
+				CurrentFernView.SetLockHeading(node, workspaceLocked);
+			}
+			Workspace.EndBlock();
+		}
+
+		private void ToggleWorkspaceLock_UpdateAction(object sender, EventArgs e)
+		{
+			ToggleWorkspaceLock.Enabled = CanEditContent && CurrentFernView != null && !Workspace.IsWorkspaceEmpty;
+			ToggleWorkspaceLock.Checked = workspaceLocked;
+		}
+
+		private void AddViewForEditedMap_ExecuteAction(object sender, EventArgs e)
+		{
+			INode map = CurrentAbstraction == null ? null : CurrentAbstraction.MyRoot;
+			IView view = Workspace.Gui.CreateView(App.View.TypeName);
+			view.SetSelection(map);
+		}
+
+		private void FullScreenToggle_ExecuteAction(object sender, EventArgs e)
+		{
+			Workspace.Gui.FullScreenToggle();
+		}
+
+		private void DisplayTemplatePanelToggle_ExecuteAction(object sender, EventArgs e)
+		{
+			DisplayTemplatePanelToggle.Checked = !DisplayTemplatePanelToggle.Checked;
+			Workspace.Gui.ShowBuildPanel(DisplayTemplatePanelToggle.Checked);
+		}
+
+		// Enabled while the window is there; Checked is kept by the action's execute handler.
+		private void UpdateBooleanPreferenceAction(Action action)
+		{
+			action.Enabled = Workspace.Gui != null;
+		}
+
+		private void FrameGrab_ExecuteAction(object sender, EventArgs e)
+		{
+			CurrentFernView.Presentation.Grab();
+		}
+
+		private void FramesClearAll_ExecuteAction(object sender, EventArgs e)
+		{
+			CurrentFernView.Presentation.Clear();
+		}
+
+		private void ResetUserPreferences_ExecuteAction(object sender, EventArgs e)
+		{
+			App.ResetUserPreferences();
+			Workspace.Gui.ApplyUserPreferences(Workspace.InstanceManager.UserPreferences);
+		}
+
+		#endregion
+
+		#region Print and export
+
+		private void PrintMap_ExecuteAction(object sender, EventArgs e)
+		{
+			App.View.PrintManager.ShowPrint();
+		}
+
+		private void PrintMap_UpdateAction(object sender, EventArgs e)
+		{
+			Print.Enabled = PrintViewIsAvailable && !Workspace.IsWorkspaceEmpty;
+		}
+
+		private void PrintPagePreviewToggle_UpdateAction(object sender, EventArgs e)
+		{
+			PrintPagePreviewToggle.Enabled = PrintViewIsAvailable && CurrentFernView != null;
+			PrintPagePreviewToggle.Checked = PrintPagePreviewToggle.Enabled && CurrentFernView.PrintPage.IsVisible;
+		}
+
+		private void PrintPageSetupDialogDisplay(object sender, EventArgs e)
+		{
+			App.View.PrintManager.ShowPageSetup();
+		}
+
+		private void PrintSetLandscape(bool landscape)
+		{
+			App.View.PrintManager.PageSettingsWrapper.Landscape = landscape;
+			Workspace.InstanceManager.UserPreferences.PageOrientationLandscape = landscape;
+			App.View.Refresh();
+		}
+
+		private void PrintRangeWorkspace_UpdateAction(object sender, EventArgs e)
+		{
+			PrintRangeWorkspace.Enabled = PrintViewIsAvailable && CurrentFernView != null;
+			PrintRangeWorkspace.Checked = PrintRangeWorkspace.Enabled && CurrentFernView.PrintRange == PrintRange.Workspace;
+		}
+
+		private void PrintRangeMap_ExecuteAction(object sender, EventArgs e)
+		{
+			CurrentFernView.PrintRange = PrintRange.Map;
+		}
+
+		private void ExportAsImage_ExecuteAction(object sender, EventArgs e)
+		{
+			Workspace.Gui.ShowImageExportWizard();
+		}
+
+		private void ExportAsImage_UpdateAction(object sender, EventArgs e)
+		{
+			ExportAsImage.Enabled = CurrentFernView != null && !Workspace.IsWorkspaceEmpty;
+		}
+
+		private void CopyBoxAsImage_ExecuteAction(object sender, EventArgs e)
+		{
+			App.View.CopyAsImage(Specificity.SpecificBox);
+		}
+
+		private void CopyBoxAsBitmap_ExecuteAction(object sender, EventArgs e)
+		{
+			App.View.CopyAsBitmap(Specificity.SpecificBox, false);
+		}
+
+		private void CopyBoxAsBitmap_UpdateAction(object sender, EventArgs e)
+		{
+			CopyBoxAsBitmap.Enabled = ViewNotNull && App.View.CanCopyOrDelete(false);
+		}
+
+		private void CopyBranchAsImage_ExecuteAction(object sender, EventArgs e)
+		{
+			App.View.CopyAsImage(Specificity.SpecificBranch);
+		}
+
+		private void CopyMapAsBitmap_ExecuteAction(object sender, EventArgs e)
+		{
+			App.View.CopyAsBitmap(Specificity.SpecificMap, false);
+		}
+
+		private void CopyMapAsBitmap_UpdateAction(object sender, EventArgs e)
+		{
+			CopyMapAsBitmap.Enabled = ViewNotNull && App.View.CanCopyOrDelete(true);
+		}
+
+		private void CopyWorkspaceAsImage_ExecuteAction(object sender, EventArgs e)
+		{
+			App.View.CopyAsImage(Specificity.SpecificWorkspace);
+		}
+
+		private void CopyWorkspaceAsBitmap_UpdateAction(object sender, EventArgs e)
+		{
+			CopyWorkspaceAsBitmap.Enabled = ViewNotNull && !Workspace.IsWorkspaceEmpty;
+		}
+
+		#endregion
+
+		#region File
+
+		private void NewDocument_ExecuteAction(object sender, EventArgs e)
+		{
+			Workspace.InstanceManager.OpenNewInstance();
+		}
+
+		private void OpenInNewWindow_ExecuteAction(object sender, EventArgs e)
+		{
+			Workspace.InstanceServices.InteractiveOpenInNew();
+		}
+
+		private void Save_UpdateAction(object sender, EventArgs e)
+		{
+			Save.Enabled = Workspace.InstanceServices != null && !EditionManager.IsReader;
+		}
+
+		private void SaveAs_UpdateAction(object sender, EventArgs e)
+		{
+			SaveAs.Enabled = Workspace.InstanceServices != null && !EditionManager.IsReader;
+		}
+
+		private void Close_UpdateAction(object sender, EventArgs e)
+		{
+			Close.Enabled = Workspace.InstanceServices != null;
+		}
+
+		#endregion
+
+		#region Format
+
+		private void SetTint_ExecuteAction(object sender, EventArgs e)
+		{
+			tint = int.Parse(GetTag(sender).ToString());
+			Workspace.SetTint(CurrentAbstraction, tint, true);
+			LastTintSet.Image = ImageResourceManager.GetTintImages(tint, ImageSize.Medium);
+		}
+
+		// The Tag of the control that ran an action, or the action's own Tag.
+		protected object GetTag(object sender)
+		{
+			if(sender is BaseItem)
+			{
+				return ((BaseItem)sender).Tag;
+			}
+			if(sender is ToolStripItem)
+			{
+				return ((ToolStripItem)sender).Tag;
+			}
+			if(sender is Control)
+			{
+				return ((Control)sender).Tag;
+			}
+			return ((Action)sender).Tag;
+		}
+
+		// Changes the box to the flavour, custom group and type its control's tag names.
+		private void ChangeBoxTo_ExecuteAction(object sender, EventArgs e)
+		{
+			string[] tag = (string[])GetTag(sender);
+			NodeFlavor flavor = (NodeFlavor)Enum.Parse(typeof(NodeFlavor), tag[0]);
+			INode node = CurrentAbstraction;
+			Workspace.StartBlock();
+			if(node.Flavor.AsEnum != flavor)
+			{
+				Workspace.MorphTo(node, flavor);
+			}
+			if(!String.IsNullOrEmpty(tag[2]))
+			{
+				Workspace.ChangeToBasisType(node, tag[2]);
+			}
+			Workspace.EndBlock();
+		}
+
+		// The Change box button opens its menu of flavours.
+		private void ChangeBoxToTooltip_ExecuteAction(object sender, EventArgs e)
+		{
+			ButtonItem button = sender as ButtonItem;
+			if(button != null)
+			{
+				button.Expanded = true;
+			}
+		}
+
+		private void ChangeBoxToTooltip_UpdateAction(object sender, EventArgs e)
+		{
+			ChangeBoxToTooltip.Enabled = CanEditStructure && CurrentAbstraction != null && !CurrentAbstraction.MapLocked;
+		}
+
+		// The custom type other than the box's own, within its custom group, that Ctrl+T switches to.
+		private string GetAlternativeCustomType(INode node)
+		{
+			foreach(string type in CustomGroupManager.GetTypes(node.CustomGroup))
+			{
+				if(type != node.CustomType)
+				{
+					return type;
+				}
+			}
+			return node.CustomType;
+		}
+
+		// Whether the selected box belongs to a custom group with another type to change to.
+		private bool GetAlternativeCustomTypes()
+		{
+			INode node = CurrentAbstraction;
+			return CanEditContent && node != null && !String.IsNullOrEmpty(node.CustomGroup) &&
+				GetAlternativeCustomType(node) != node.CustomType;
+		}
+
+		// Changes the box to the custom type and gives it that type's tint.
+		private void SetTypeAndTintTo(INode node, string type)
+		{
+			ITemplate template = CustomGroupManager.GetTemplate(node.CustomGroup, type);
+			Workspace.StartBlock();
+			Workspace.ChangeToCustomType(node, node.CustomGroup, type);
+			Workspace.SetTint(node, template.Tint, false);
+			Workspace.EndBlock();
+		}
+
+		private void IncreaseFontSize_ExecuteAction(object sender, EventArgs e)
+		{
+			Workspace.SetFontSizeDelta(CurrentAbstraction, CurrentAbstraction.FontSizeDelta + 2);
+		}
+
+		private void DecreaseFontSize_ExecuteAction(object sender, EventArgs e)
+		{
+			Workspace.SetFontSizeDelta(CurrentAbstraction, CurrentAbstraction.FontSizeDelta - 2);
+		}
+
+		private void InsertImage_ExecuteAction(object sender, EventArgs e)
+		{
+			EmbeddableImage image = ChooseImage(InsertImage);
+			if(image != null)
+			{
+				App.StartBlock();
+				INode node = CurrentAbstraction == null ? Workspace.Create(NodeFlavor.Claim, true) : CurrentAbstraction;
+				Workspace.SetImageKey(node, ImageCache.Add(image), false);
+				App.EndBlock();
+			}
+		}
+
+		/// <summary>
+		/// Asks for an image file; null when none is chosen.
+		/// </summary>
+		private EmbeddableImage ChooseImage(Action action)
+		{
+			IUserPreferences preferences = Workspace.InstanceManager.UserPreferences;
+			string path = Workspace.InstanceManager.Dialogs.ShowFileOpenImageDialog(preferences.DefaultImageDir);
+			if(String.IsNullOrEmpty(path))
+			{
+				return null;
+			}
+			preferences.DefaultImageDir = Path.GetDirectoryName(path);
+			return new EmbeddableImage(path);
+		}
+
+		private void SetImageTo_UpdateAction(object sender, EventArgs e)
+		{
+			SetImageToThumbnail.Enabled = CanEditContent && ViewExists &&
+				CurrentAbstraction.ImageKey != String.Empty && CurrentShape.FernFlavor.CanToggleImageSize;
+		}
+
+		private void SetImageToBoxWidth_ExecuteAction(object sender, EventArgs e)
+		{
+			CurrentFernView.SetImageWidth(CurrentAbstraction,
+				CurrentFernView.GetPresentation(CurrentAbstraction).Width);
+		}
+
+		private void SetImageToBoxWidth_UpdateAction(object sender, EventArgs e)
+		{
+			SetImageToBoxWidth.Enabled = CanEditContent && ViewExists &&
+				CurrentAbstraction.ImageKey != String.Empty && CurrentShape.FernFlavor.CanToggleImageSize;
+		}
+
+		private void ClearNodeImage_ExecuteAction(object sender, EventArgs e)
+		{
+			Workspace.SetImageKey(CurrentAbstraction, String.Empty, false);
+		}
+
+		private void ShowHyperlinkEditor_ExecuteAction(object sender, EventArgs e)
+		{
+			Workspace.Gui.ShowHyperlinkEditor();
+		}
+
+		private void RemoveHyperlink_UpdateAction(object sender, EventArgs e)
+		{
+			RemoveHyperlink.Enabled = CanEditContent && CurrentAbstraction != null &&
+				!String.IsNullOrEmpty(CurrentAbstraction.Hyperlink);
+		}
+
+		#endregion
+
+		#region Background and output panel
+
+		private void ChooseBackgroundImage_UpdateAction(object sender, EventArgs e)
+		{
+			ChooseBackgroundImage.Enabled = (CanEditContent || CanEditStructure) && CurrentFernView != null;
+		}
+
+		private void ClearBackgroundImage_ExecuteAction(object sender, EventArgs e)
+		{
+			App.View.SetBackgroundImage(null, true);
+		}
+
+		// The selected box's image becomes the background.
+		private void SetBackgroundImage_ExecuteAction(object sender, EventArgs e)
+		{
+			App.View.SetBackgroundImage(ImageCache.GetEmbeddableImage(CurrentAbstraction.ImageKey), true);
+		}
+
+		private void SetBackgroundImageVisibility_ExecuteAction(object sender, EventArgs e)
+		{
+			App.View.SetOpacity(SetBackgroundImageVisibility.SliderValue / 100F);
+		}
+
+		private void SetBackgroundImageVisibility_UpdateAction(object sender, EventArgs e)
+		{
+			SetBackgroundImageVisibility.Enabled = CurrentFernView != null && CurrentFernView.PrintPage.BackgroundImage != null;
+		}
+
+		private void SetVisibility_ExecuteAction(object sender, EventArgs e)
+		{
+			App.View.SetVisibility(SetVisibility.SliderValue / 100.0);
+		}
+
+		private void SetVisibility_UpdateAction(object sender, EventArgs e)
+		{
+			SetVisibility.Enabled = CurrentFernView != null;
+		}
+
+		private void ResetScratchpadText_ExecuteAction(object sender, EventArgs e)
+		{
+			App.Gui.SetScratchpadText(DefaultScratchpadText);
+		}
+
+		private void ClearScratchpadText_UpdateAction(object sender, EventArgs e)
+		{
+			ClearScratchpadText.Enabled = CanEditContent && App.Gui.GetScratchpadText() != String.Empty;
+		}
+
+		#endregion
+
+		#region Help
+
+		private void ShowActivationPage_Execute(object sender, EventArgs e)
+		{
+			Workspace.Gui.ShowActivationDialog();
+		}
+
+		private void ShowActivationPage_Update(object sender, EventArgs e)
+		{
+			ShowActivationPage.Enabled = Workspace.Gui != null;
+		}
+
+		private void ShowSupportPage_ExecuteAction(object sender, EventArgs e)
+		{
+			ProcessStarter.OpenURL(Constants.vendorURL + "support");
+		}
+
+		private void ShowTrainingPage_ExecuteAction(object sender, EventArgs e)
+		{
+			ProcessStarter.OpenURL(Constants.vendorURL + "training");
+		}
+
+		private void ShowPurchasePage_ExecuteAction(object sender, EventArgs e)
+		{
+			ProcessStarter.OpenURL(Constants.vendorURL + "purchase");
+		}
+
+		private void ShowFeedbackPage_ExecuteAction(object sender, EventArgs e)
+		{
+			ProcessStarter.OpenURL(Constants.vendorURL + "feedback");
+		}
+
+		private void ShowWebsiteHome_ExecuteAction(object sender, EventArgs e)
+		{
+			ProcessStarter.OpenURL(Constants.vendorURL);
+		}
+
+		private void ShowForumPage_ExecuteAction(object sender, EventArgs e)
+		{
+			ProcessStarter.OpenURL(Constants.vendorURL + "forum");
+		}
+
+		// The map guide, a help page shipped with the program, in the output panel.
+		private void ShowHelp_ExecuteAction(object sender, EventArgs e)
+		{
+			Workspace.Gui.ShowExplore(Constants.GetLocalizedResourceFilePath("Documents/MapGuide.htm"));
+		}
+
+		#endregion
+	}
+}
