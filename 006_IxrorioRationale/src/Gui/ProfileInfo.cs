@@ -52,14 +52,14 @@ namespace Ixrorio.Rationale.Gui
 				}
 				catch
 				{
-					profileImage = global::Rationale.Gui.Properties.Resources.Default_Vue_RationaleProfile;
+					profileImage = Properties.Resources.Default_Vue_RationaleProfile;
 				}
 			}
 			else
 			{
 				// With no profile file, the vendor link and default image are used.
 				profileLink = Constants.GetLocalizedResourceFilePath(Constants.vendorURL);
-				profileImage = global::Rationale.Gui.Properties.Resources.Default_Vue_RationaleProfile;
+				profileImage = Properties.Resources.Default_Vue_RationaleProfile;
 			}
 		}
 		

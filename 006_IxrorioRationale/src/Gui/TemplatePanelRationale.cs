@@ -20,8 +20,8 @@ namespace Ixrorio.Rationale.Gui
 			BackgroundColor1	= Color.FromArgb( 213, 228, 247 );
 			BackgroundColor2	= Color.FromArgb( 103, 153, 255 );
 			HighlightColor      = Color.PaleTurquoise;
-			ExpandedIcon		= global::Rationale.Gui.Properties.Resources.Expand_Panel;
-			CollapsedIcon		= global::Rationale.Gui.Properties.Resources.Collapse_Panel;
+			ExpandedIcon		= Properties.Resources.Expand_Panel;
+			CollapsedIcon		= Properties.Resources.Collapse_Panel;
 			DefaultWidth		= 246;
 		}
 

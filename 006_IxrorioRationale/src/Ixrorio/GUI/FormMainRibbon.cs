@@ -1,0 +1,1098 @@
+using System;
+using System.Collections.Generic;
+using System.ComponentModel;
+using System.Drawing;
+using System.Windows.Forms;
+
+using DevComponents.DotNetBar;
+
+using Ixrorio.Actions;
+using Ixrorio.App;
+using Ixrorio.AppAndViews;
+using Ixrorio.AppAndViews.Interfaces;
+using Ixrorio.GUI.Forms;
+using Ixrorio.Licensing;
+using Ixrorio.SimpleModel.Interfaces;
+using Ixrorio.TemplateConverter;
+
+using Action = Ixrorio.Actions.Action;
+
+namespace Ixrorio.GUI
+{
+	/// <summary>
+	/// Main ribbon window: the ribbon with the Home, View, Output and Help tabs, the template
+	/// panel on the left, the map view in the middle, the output panel on the right, the find
+	/// panel, the status bar with the zoom slider and the box context menu. Products derive from
+	/// it and add their own ribbon bars.
+	/// </summary>
+	public abstract class FormMainRibbon : Office2007Form, IGui
+	{
+		#region Fields
+
+		/// <summary>
+		/// Number of boxes in one row of the change box drop-down.
+		/// </summary>
+		private const int ChangeBoxColumns = 4;
+
+		/// <summary>
+		/// Width of one column of the template panel.
+		/// </summary>
+		private const int TemplateColumnWidth = 76;
+
+		private MasterApp app;
+		private bool exiting;
+		private FormWindowState stateBeforeFullScreen;
+		private IContainer components;
+
+		protected SuperTooltip STT_MainForm;
+		protected RibbonControl RC_Top;
+		protected RibbonTabItem RTI_Main;
+		protected RibbonTabItem RTI_View;
+		protected RibbonTabItem RTI_Output;
+		protected RibbonTabItem RTI_Help;
+		protected RibbonPanel RP_Main;
+		protected RibbonPanel RP_View;
+		protected RibbonPanel RP_Output;
+		protected RibbonPanel RP_Help;
+		protected RibbonBar RB_Start;
+		protected RibbonBar RB_Oops;
+		protected RibbonBar RB_Clipboard;
+		protected RibbonBar RB_Change;
+		protected RibbonBar RB_ViewShowHide;
+		protected RibbonBar RB_ViewOverview;
+		protected RibbonBar RB_ViewPreferences;
+		protected RibbonBar RB_ViewZoomToFit;
+		protected RibbonBar RB_Export;
+		protected RibbonBar RB_Background;
+		protected RibbonBar RB_OutputPageLayout;
+		protected RibbonBar RB_OutputPrint;
+		protected RibbonBar RB_HelpOnlineSupport;
+		protected RibbonBar RB_HelpLicensing;
+		protected ButtonItem BICube;
+		protected ButtonItem BI_New;
+		protected ButtonItem BI_Open;
+		protected ButtonItem BI_OpenInNewWindow;
+		protected ButtonItem BI_Save;
+		protected ButtonItem BI_SaveAs;
+		protected ButtonItem BI_Print;
+		protected ButtonItem BI_Close;
+		protected ButtonItem BI_Exit;
+		protected ButtonItem BI_CreateClaim;
+		protected ButtonItem BI_CreateReason;
+		protected ButtonItem BI_CreateObjection;
+		protected ButtonItem BI_AddNote;
+		protected ButtonItem BI_Undo;
+		protected ButtonItem BI_Redo;
+		protected ButtonItem BI_Delete;
+		protected ButtonItem BI_SpellCheck;
+		protected ButtonItem BI_Cut;
+		protected ButtonItem BI_Copy;
+		protected ButtonItem BI_Paste;
+		protected ButtonItem BI_ViewTemplatePanel;
+		protected ButtonItem BI_ViewPanelRight;
+		protected ButtonItem BI_ViewShowMapReferences;
+		protected ButtonItem BI_OverviewOn;
+		protected ButtonItem BI_OverviewOff;
+		protected ButtonItem BI_OverviewAuto;
+		protected ButtonItem BI_FullScreen;
+		protected ButtonItem BI_ResetPreferences;
+		protected ButtonItem BI_ZoomToFitMap;
+		protected ButtonItem BI_ZoomToFitWorkspace;
+		protected ButtonItem BI_ZoomIn;
+		protected ButtonItem BI_ZoomOut;
+		protected ButtonItem BI_ExportImage;
+		protected ButtonItem BI_ExportTextOutline;
+		protected ButtonItem BI_ExportBundle;
+		protected ButtonItem BI_ChooseBackground;
+		protected ButtonItem BI_ClearBackground;
+		protected ButtonItem BI_PrintPortrait;
+		protected ButtonItem BI_PrintLandscape;
+		protected ButtonItem BI_PageSetup;
+		protected ButtonItem BI_PrintMap;
+		protected ButtonItem BI_PrintPreview;
+		protected ButtonItem BI_WebsiteHome;
+		protected ButtonItem BI_Support;
+		protected ButtonItem BI_Training;
+		protected ButtonItem BI_Forum;
+		protected ButtonItem BI_Feedback;
+		protected ButtonItem BI_Activate;
+		protected ButtonItem BI_Purchase;
+		protected ButtonItem BI_CheckVersion;
+		protected PanelEx P_Left;
+		protected PanelEx P_LeftTitleBar;
+		protected LabelX L_LeftPanelTitle;
+		protected ExpandableSplitter ESplitter_Left;
+		protected PanelEx P_Right;
+		protected PanelEx P_RightTitleBar;
+		protected LabelX L_RightPanelTitle;
+		protected ExpandableSplitter ESplitter_Right;
+		protected PanelEx P_View;
+		protected PanelEx P_Find;
+		protected TextBox TB_Find;
+		protected Button BX_FindNext;
+		protected Button BX_FindClose;
+		protected Bar SB_Bottom;
+		protected Label L_Status;
+		protected TrackBar TBar_Zoom;
+		protected ContextMenuStrip CMS_Node;
+		protected ToolStripMenuItem TSMI_Cut;
+		protected ToolStripMenuItem TSMI_Copy;
+		protected ToolStripMenuItem TSMI_Paste;
+		protected ToolStripMenuItem TSMI_Delete;
+		protected ToolStripMenuItem TSMI_CreateReason;
+		protected ToolStripMenuItem TSMI_CreateObjection;
+		protected ToolStripMenuItem TSMI_AddNote;
+		protected ToolStripMenuItem CM_ChangeTo;
+		protected ToolStripMenuItem TSMI_CreateBasis;
+		protected ToolStripMenuItem TSMI_Evaluate;
+		protected ToolStripMenuItem TSMI_Strong;
+		protected ToolStripMenuItem TSMI_Weak;
+		protected ToolStripMenuItem TSMI_MakesNoDifference;
+
+		#endregion Fields
+
+		#region Constructors
+
+		protected FormMainRibbon()
+		{
+			InitializeComponent();
+		}
+
+		/// <summary>
+		/// Creates the workspace of this window, binds the actions, the context menus and the
+		/// panels to it and opens the map at path (a new map when path is empty).
+		/// </summary>
+		protected virtual void Init(IInstanceManager windowManager, string path)
+		{
+			app = new MasterApp(windowManager, this);
+
+			InitActions();
+			InitContextMenus();
+			BuildPanel.Init(this);
+			OutputPanel.Init(this);
+			SetupEvaluationRibbon();
+			ApplyUserPreferences(windowManager.UserPreferences);
+
+			FormClosed += new FormClosedEventHandler(app.InstanceServices.OnFormClosed);
+			app.SelectionChanged += delegate { RefreshGui(app.WindowsMainTitle); };
+
+			app.Launch();
+			if (!string.IsNullOrEmpty(path))
+			{
+				app.LoadFromPath(path);
+			}
+			UpdateWatermark();
+			RefreshGui(app.WindowsMainTitle);
+		}
+
+		#endregion Constructors
+
+		#region Properties
+
+		/// <summary>
+		/// The workspace shown in this window.
+		/// </summary>
+		public MasterApp App
+		{
+			get
+			{
+				return app;
+			}
+		}
+
+		/// <summary>
+		/// The actions the ribbon, the menus and the shortcuts run.
+		/// </summary>
+		public ActionManager Actions { get; protected set; }
+
+		/// <summary>
+		/// Caption of the custom types in the change menus, and the prefix of their item names.
+		/// </summary>
+		public string NodeModifierCustom
+		{
+			get
+			{
+				return "Custom";
+			}
+		}
+
+		protected virtual IxrorioLicenseManager LicenseManager
+		{
+			get
+			{
+				return App.InstanceManager.LicenseManager;
+			}
+		}
+
+		protected abstract PanelTemplateBase BuildPanel { get; }
+
+		protected abstract OutputPanelBase OutputPanel { get; }
+
+		/// <summary>
+		/// The button whose drop-down lists the types the selected box can change to.
+		/// </summary>
+		protected virtual ButtonItem ChangeBoxButton
+		{
+			get
+			{
+				return null;
+			}
+		}
+
+		protected virtual TemplateEditorForm TemplateEditorForm
+		{
+			get
+			{
+				return null;
+			}
+		}
+
+		public IFormFutureFeatureUsed FormFuture
+		{
+			get
+			{
+				return null;
+			}
+		}
+
+		#endregion Properties
+
+		#region Virtual members
+
+		/// <summary>
+		/// Creates the action manager and binds the ribbon buttons to its actions.
+		/// </summary>
+		protected virtual void InitActions()
+		{
+			if (Actions == null)
+			{
+				Actions = new ActionManager(App, STT_MainForm);
+			}
+
+			SetAction(BI_New, Actions.NewDocument);
+			SetAction(BI_Open, Actions.Open);
+			SetAction(BI_OpenInNewWindow, Actions.OpenInNewWindow);
+			SetAction(BI_Save, Actions.Save);
+			SetAction(BI_SaveAs, Actions.SaveAs);
+			SetAction(BI_Print, Actions.Print);
+			SetAction(BI_Close, Actions.Close);
+			SetAction(BI_Exit, Actions.Exit);
+
+			SetAction(BI_CreateClaim, Actions.CreateClaim);
+			SetAction(BI_CreateReason, Actions.CreateReason);
+			SetAction(BI_CreateObjection, Actions.CreateObjection);
+			SetAction(BI_AddNote, Actions.AddNote);
+
+			SetAction(BI_Undo, Actions.Undo);
+			SetAction(BI_Redo, Actions.Redo);
+			SetAction(BI_Delete, Actions.Delete);
+			SetAction(BI_SpellCheck, Actions.CheckSpelling);
+			SetAction(BI_Cut, Actions.Cut);
+			SetAction(BI_Copy, Actions.Copy);
+			SetAction(BI_Paste, Actions.Paste);
+
+			SetAction(BI_ViewTemplatePanel, Actions.DisplayTemplatePanelToggle, true);
+			SetAction(BI_ViewPanelRight, Actions.DisplayPanelRightToggle, true);
+			SetAction(BI_ViewShowMapReferences, Actions.ShowMapReferences, true);
+			SetAction(BI_OverviewOn, Actions.SetMapOverviewOn, true);
+			SetAction(BI_OverviewOff, Actions.SetMapOverviewOff, true);
+			SetAction(BI_OverviewAuto, Actions.SetMapOverviewAuto, true);
+			SetAction(BI_FullScreen, Actions.FullScreenToggle, true);
+			SetAction(BI_ResetPreferences, Actions.ResetUserPreferences);
+			SetAction(BI_ZoomToFitMap, Actions.ZoomToFitMap);
+			SetAction(BI_ZoomToFitWorkspace, Actions.ZoomToFitWorkspace);
+			SetAction(BI_ZoomIn, Actions.ZoomStepIn);
+			SetAction(BI_ZoomOut, Actions.ZoomStepOut);
+
+			SetAction(BI_ExportImage, Actions.ExportAsImage);
+			SetAction(BI_ExportTextOutline, Actions.ExportAsTextOutline);
+			SetAction(BI_ExportBundle, Actions.ExportAsBundle);
+			SetAction(BI_ChooseBackground, Actions.ChooseBackgroundImage);
+			SetAction(BI_ClearBackground, Actions.ClearBackgroundImage);
+			SetAction(BI_PrintPortrait, Actions.PrintPortrait, true);
+			SetAction(BI_PrintLandscape, Actions.PrintLandscape, true);
+			SetAction(BI_PageSetup, Actions.PrintPageSetup);
+			SetAction(BI_PrintMap, Actions.Print);
+			SetAction(BI_PrintPreview, Actions.PrintPagePreviewToggle, true);
+
+			SetAction(BI_WebsiteHome, Actions.ShowWebsiteHome);
+			SetAction(BI_Support, Actions.ShowSupportPage);
+			SetAction(BI_Training, Actions.ShowTrainingPage);
+			SetAction(BI_Forum, Actions.ShowForumPage);
+			SetAction(BI_Feedback, Actions.ShowFeedbackPage);
+			SetAction(BI_Activate, Actions.ShowActivationPage);
+			SetAction(BI_Purchase, Actions.ShowPurchasePage);
+			SetAction(BI_CheckVersion, Actions.CheckForLatestVersion);
+		}
+
+		/// <summary>
+		/// Binds the box context menu to the actions.
+		/// </summary>
+		protected virtual void InitContextMenus()
+		{
+			SetAction(TSMI_Cut, Actions.Cut);
+			SetAction(TSMI_Copy, Actions.Copy);
+			SetAction(TSMI_Paste, Actions.Paste);
+			SetAction(TSMI_Delete, Actions.Delete);
+			SetAction(TSMI_CreateReason, Actions.CreateReason);
+			SetAction(TSMI_CreateObjection, Actions.CreateObjection);
+			SetAction(TSMI_AddNote, Actions.AddNote);
+		}
+
+		protected virtual void SetupEvaluationRibbon()
+		{
+		}
+
+		protected virtual void RefreshEvaluationsButtons()
+		{
+		}
+
+		protected virtual void UpdateWatermark()
+		{
+		}
+
+		/// <summary>
+		/// Adds to the change menus the flavours the given box can change to.
+		/// </summary>
+		protected virtual void AddFlavorOptions(INode node)
+		{
+		}
+
+		/// <summary>
+		/// Adds to ic a button that changes the selected box to the template t.
+		/// </summary>
+		protected virtual void AddChangeBoxButton(ItemContainer ic, ITemplate t, string customGroup, string customType, bool selected)
+		{
+			ButtonItem item = new ButtonItem(NodeModifierCustom + customGroup + customType, t.Caption);
+			item.Image = ImageCache.GetImage(t.Name);
+			item.ImagePosition = eImagePosition.Top;
+			item.Tag = GenerateTag(t.Flavor, customGroup, customType);
+			SetAction(item, Actions.ChangeBoxTo);
+			item.Checked = selected;
+			ic.SubItems.Add(item);
+		}
+
+		protected virtual void FormMainRibbon_Resize(object sender, EventArgs e)
+		{
+			// The side panels never take more than a third of the window each, so the map view
+			// keeps the middle.
+			int third = ClientSize.Width / 3;
+			if (P_Right.Width > third)
+			{
+				P_Right.Width = Math.Max(third, 1);
+			}
+			if (P_Left.Width > third)
+			{
+				P_Left.Width = Math.Max(third, 1);
+			}
+		}
+
+		#endregion Virtual members
+
+		#region Helpers
+
+		protected void SetAction(ButtonItem item, Action action)
+		{
+			Actions.UIActionList.SetAction(item, action);
+		}
+
+		protected void SetAction(ButtonItem item, Action action, bool flag)
+		{
+			Actions.UIActionList.SetAction(item, action, flag);
+		}
+
+		protected void SetAction(ToolStripItem item, Action action)
+		{
+			Actions.UIActionList.SetAction(item, action);
+		}
+
+		protected void SetAction(ToolStripItem item, Action action, bool flag)
+		{
+			Actions.UIActionList.SetAction(item, action, flag);
+		}
+
+		/// <summary>
+		/// The tag of a change-box item: the flavour, and for a custom type its group and type.
+		/// ChangeBoxTo reads it back.
+		/// </summary>
+		protected object GenerateTag(string flavor, string customGroup, string customType)
+		{
+			return new string[] { flavor, customGroup, customType };
+		}
+
+		protected Image GetImage(NodeFlavor flavor, Rating rating, bool large)
+		{
+			return ImageResourceManager.GetNodeImages(flavor, large ? ImageSize.Medium : ImageSize.sixteen);
+		}
+
+		protected void SetAcceptRejectButtons(NodeFlavor flavor, ButtonItem accept, ButtonItem reject, ButtonItem takeNoStand)
+		{
+			accept.Image = GetImage(flavor, Rating.Accept, true);
+			reject.Image = GetImage(flavor, Rating.Unset, true);
+			takeNoStand.Image = GetImage(flavor, Rating.TakeNoStand, true);
+		}
+
+		/// <summary>
+		/// Returns the container the next change-box button goes in: ic, or a new row once ic
+		/// holds ChangeBoxColumns buttons.
+		/// </summary>
+		protected ItemContainer UpdateItemContainer(ItemContainer ic, int column)
+		{
+			if (column > 0 && column % ChangeBoxColumns == 0)
+			{
+				ItemContainer row = new ItemContainer();
+				row.ResizeItemsToFit = false;
+				ChangeBoxButton.SubItems.Add(row);
+				return row;
+			}
+			return ic;
+		}
+
+		protected void SetPanelLeft_Width_ToFitColumns(int columns)
+		{
+			P_Left.Width = columns * TemplateColumnWidth + 18;
+		}
+
+		/// <summary>
+		/// Rebuilds the change menus for the selected box.
+		/// </summary>
+		private void RefreshChangeMenus()
+		{
+			CM_ChangeTo.DropDownItems.Clear();
+			if (ChangeBoxButton == null)
+			{
+				return;
+			}
+			List<BaseItem> rows = new List<BaseItem>();
+			foreach (BaseItem item in ChangeBoxButton.SubItems)
+			{
+				if (item is ItemContainer)
+				{
+					rows.Add(item);
+				}
+			}
+			foreach (BaseItem row in rows)
+			{
+				ChangeBoxButton.SubItems.Remove(row);
+			}
+			INode node = App.CurrentAbstraction;
+			CM_ChangeTo.Enabled = node != null;
+			if (node != null)
+			{
+				AddFlavorOptions(node);
+			}
+		}
+
+		private void TBar_Zoom_Scroll(object sender, EventArgs e)
+		{
+			if (App != null && App.CurrentView != null && App.CurrentView.CanZoom())
+			{
+				App.CurrentView.SetZoom(TBar_Zoom.Value / 100f);
+			}
+		}
+
+		private void FindNext(object sender, EventArgs e)
+		{
+			App.Finder.Text = TB_Find.Text;
+			if (App.Finder.CanFind)
+			{
+				App.Finder.Find(true);
+			}
+		}
+
+		private void FormMainRibbon_FormClosing(object sender, FormClosingEventArgs e)
+		{
+			// Closing the window closes its document, so unsaved changes are offered for saving
+			// first, unless Exit was asked for.
+			if (!exiting && App != null && App.IsDirty
+				&& App.InstanceServices.AppDocument.InteractiveClose() == IxrorioDialogResult.Cancel)
+			{
+				e.Cancel = true;
+			}
+		}
+
+		/// <summary>
+		/// Shows text in a small dialog for editing; returns null when cancelled.
+		/// </summary>
+		private string EditText(string title, string label, string text, bool multiline)
+		{
+			using (Form dialog = new Form())
+			{
+				TextBox box = new TextBox();
+				Label caption = new Label();
+				Button ok = new Button();
+				Button cancel = new Button();
+				dialog.Text = title;
+				dialog.FormBorderStyle = FormBorderStyle.FixedDialog;
+				dialog.StartPosition = FormStartPosition.CenterParent;
+				dialog.MinimizeBox = false;
+				dialog.MaximizeBox = false;
+				dialog.ClientSize = new Size(360, multiline ? 200 : 90);
+				caption.Text = label;
+				caption.SetBounds(8, 8, 344, 18);
+				box.Multiline = multiline;
+				box.Text = text;
+				box.SetBounds(8, 28, 344, dialog.ClientSize.Height - 70);
+				ok.Text = "OK";
+				ok.DialogResult = DialogResult.OK;
+				ok.SetBounds(196, dialog.ClientSize.Height - 34, 75, 25);
+				cancel.Text = "Cancel";
+				cancel.DialogResult = DialogResult.Cancel;
+				cancel.SetBounds(277, dialog.ClientSize.Height - 34, 75, 25);
+				dialog.Controls.AddRange(new Control[] { caption, box, ok, cancel });
+				dialog.AcceptButton = multiline ? null : ok;
+				dialog.CancelButton = cancel;
+				return dialog.ShowDialog(this) == DialogResult.OK ? box.Text : null;
+			}
+		}
+
+		#endregion Helpers
+
+		#region IGui
+
+		public IView CreateView(string viewType)
+		{
+			ViewControl control = App.RegistryViewFactories.Get(viewType).CreateView();
+			AddView(control.View, control);
+			return control.View;
+		}
+
+		/// <summary>
+		/// Puts the control of view into the view panel, in front of the other views.
+		/// </summary>
+		public void AddView(IView view, Control control)
+		{
+			control.Dock = DockStyle.Fill;
+			control.ContextMenuStrip = CMS_Node;
+			P_View.Controls.Add(control);
+			control.BringToFront();
+		}
+
+		public void ShowAndFocus()
+		{
+			Show();
+			if (WindowState == FormWindowState.Minimized)
+			{
+				WindowState = FormWindowState.Normal;
+			}
+			Activate();
+		}
+
+		public void InteractiveExit()
+		{
+			Close();
+		}
+
+		public void Exit()
+		{
+			exiting = true;
+			Close();
+		}
+
+		public void CloseAllViews()
+		{
+			App.CloseAllViews();
+			P_View.Controls.Clear();
+		}
+
+		public void CloseCurrentView()
+		{
+			if (App.CurrentView != null)
+			{
+				App.CurrentView.OnExit();
+			}
+		}
+
+		public virtual void ShowEssayPlanner()
+		{
+		}
+
+		public OnLoadMessage ShowFutureFeaturesWarning()
+		{
+			return FormFuture == null ? default(OnLoadMessage) : FormFuture.LoadFile;
+		}
+
+		public void ShowBuildPanel(bool show)
+		{
+			P_Left.Visible = show;
+			ESplitter_Left.Visible = show;
+		}
+
+		public void ShowTextPanel(bool show)
+		{
+			P_Right.Visible = show;
+			ESplitter_Right.Visible = show;
+		}
+
+		public void ReloadTemplates()
+		{
+			App.TemplateMgr.ReloadGroups();
+		}
+
+		public bool ShowActivationDialog()
+		{
+			return LicenseManager.LicenseDialog.ShowDialog(this) == DialogResult.OK;
+		}
+
+		/// <summary>
+		/// Switches between the normal window and a borderless window filling the screen.
+		/// </summary>
+		public void FullScreenToggle()
+		{
+			if (FormBorderStyle == FormBorderStyle.None)
+			{
+				FormBorderStyle = FormBorderStyle.Sizable;
+				WindowState = stateBeforeFullScreen;
+			}
+			else
+			{
+				stateBeforeFullScreen = WindowState;
+				FormBorderStyle = FormBorderStyle.None;
+				WindowState = FormWindowState.Normal;
+				WindowState = FormWindowState.Maximized;
+			}
+		}
+
+		public void ShowExplore(string url)
+		{
+			ShowTextPanel(true);
+			OutputPanel.ShowExplore(url);
+		}
+
+		public void ShowInBrowser(string url)
+		{
+			ShowTextPanel(true);
+			OutputPanel.ShowInBrowser(url);
+		}
+
+		public void ShowSummary(string url)
+		{
+			ShowInBrowser(url);
+		}
+
+		/// <summary>
+		/// Shows title and brings the menus, the evaluation buttons and the zoom slider in line
+		/// with the selection.
+		/// </summary>
+		public virtual void RefreshGui(string title)
+		{
+			if (IsDisposed || App == null)
+			{
+				return;
+			}
+			Text = title;
+			RefreshChangeMenus();
+			RefreshEvaluationsButtons();
+		}
+
+		public virtual void ApplyUserPreferences(IUserPreferences u)
+		{
+			if (u.FormWidth > 0 && u.FormHeight > 0)
+			{
+				StartPosition = FormStartPosition.Manual;
+				Bounds = new Rectangle(u.FormLocationX, u.FormLocationY, u.FormWidth, u.FormHeight);
+			}
+			if ((FormWindowState)u.WindowState != FormWindowState.Minimized)
+			{
+				WindowState = (FormWindowState)u.WindowState;
+			}
+			ShowBuildPanel(u.PanelLeftExpanded);
+			ShowTextPanel(u.PanelRightExpanded);
+			if (u.PanelRightWidth > 0)
+			{
+				P_Right.Width = u.PanelRightWidth;
+			}
+			if (App != null && App.CurrentView != null)
+			{
+				App.CurrentView.ApplyUserPreferences(u);
+			}
+		}
+
+		/// <summary>
+		/// The layout of the window: the bounds, the state and the panels.
+		/// </summary>
+		public string ToPersistance()
+		{
+			return string.Join(";", new string[] {
+				Left.ToString(), Top.ToString(), Width.ToString(), Height.ToString(),
+				((int)WindowState).ToString(), P_Left.Visible.ToString(), P_Right.Visible.ToString(),
+				P_Right.Width.ToString() });
+		}
+
+		public void SetScratchpadText(string text)
+		{
+			OutputPanel.RTB_Scratchpad.Text = text;
+		}
+
+		public string GetScratchpadText()
+		{
+			return OutputPanel.RTB_Scratchpad.Text;
+		}
+
+		public void ShowScratchpad()
+		{
+			ShowTextPanel(true);
+			OutputPanel.ShowScratchpad();
+		}
+
+		public void ShowTemplateEditor()
+		{
+			TemplateEditorForm form = TemplateEditorForm;
+			if (form != null)
+			{
+				form.Show(this);
+				form.Activate();
+			}
+		}
+
+		/// <summary>
+		/// Edits the hyperlink of the selected box.
+		/// </summary>
+		public void ShowHyperlinkEditor()
+		{
+			INode node = App.CurrentAbstraction;
+			if (node == null)
+			{
+				return;
+			}
+			string link = EditText(Text, "Hyperlink (web address or file):", node.Hyperlink, false);
+			if (link != null)
+			{
+				App.SetHyperlink(node, link, link, node.Text, true);
+			}
+		}
+
+		public void HideCustomStylesDialog()
+		{
+		}
+
+		public void ShowFind()
+		{
+			P_Find.Visible = true;
+			TB_Find.Focus();
+			TB_Find.SelectAll();
+		}
+
+		/// <summary>
+		/// Edits the notes of the selected box.
+		/// </summary>
+		public void ShowNoteEditor()
+		{
+			INode node = App.CurrentAbstraction;
+			if (node == null)
+			{
+				return;
+			}
+			string notes = EditText(Text, "Notes:", node.Notes, true);
+			if (notes != null)
+			{
+				App.SetNodeNotes(node, notes);
+			}
+		}
+
+		public void GiveFocus()
+		{
+			if (P_View.Controls.Count > 0)
+			{
+				P_View.Controls[0].Focus();
+			}
+		}
+
+		public void ShowImageExportWizard()
+		{
+		}
+
+		public virtual void ShowWebBundleExportWizard()
+		{
+		}
+
+		public virtual void ShowIntroWizard()
+		{
+		}
+
+		public void ShowUploadToHiveWizard()
+		{
+		}
+
+		public virtual void MoveIntroWizard(bool toLeft)
+		{
+		}
+
+		public virtual void ShowProfileForm()
+		{
+		}
+
+		public virtual void ShowProfilePage()
+		{
+		}
+
+		#endregion IGui
+
+		#region Designer
+
+		protected override void Dispose(bool disposing)
+		{
+			if (disposing && components != null)
+			{
+				components.Dispose();
+			}
+			base.Dispose(disposing);
+		}
+
+		private static ButtonItem NewButton(string name, string text)
+		{
+			ButtonItem item = new ButtonItem(name, text);
+			item.ImagePosition = eImagePosition.Top;
+			item.ButtonStyle = eButtonStyle.ImageAndText;
+			return item;
+		}
+
+		private static RibbonBar NewBar(string name, string text, params BaseItem[] items)
+		{
+			RibbonBar bar = new RibbonBar();
+			bar.Name = name;
+			bar.Text = text;
+			bar.Dock = DockStyle.Left;
+			bar.AutoOverflowEnabled = true;
+			bar.Style = eDotNetBarStyle.Office2007;
+			bar.Items.AddRange(items);
+			return bar;
+		}
+
+		private RibbonPanel NewTab(string name, string text, out RibbonTabItem tab, params RibbonBar[] bars)
+		{
+			RibbonPanel panel = new RibbonPanel();
+			panel.Name = "RP_" + name;
+			panel.ColorSchemeStyle = eDotNetBarStyle.Office2007;
+			panel.Dock = DockStyle.Fill;
+			panel.Controls.AddRange(bars);
+			tab = new RibbonTabItem();
+			tab.Name = "RTI_" + name;
+			tab.Text = text;
+			tab.Panel = panel;
+			RC_Top.Controls.Add(panel);
+			RC_Top.Items.Add(tab);
+			return panel;
+		}
+
+		private static PanelEx NewPanel(string name, DockStyle dock)
+		{
+			PanelEx panel = new PanelEx();
+			panel.Name = name;
+			panel.Dock = dock;
+			return panel;
+		}
+
+		private ToolStripMenuItem NewMenuItem(string name, string text)
+		{
+			ToolStripMenuItem item = new ToolStripMenuItem(text);
+			item.Name = name;
+			return item;
+		}
+
+		private void InitializeComponent()
+		{
+			components = new Container();
+			STT_MainForm = new SuperTooltip();
+			SuspendLayout();
+
+			// Ribbon: the application button and the bars of the four tabs.
+			BI_New = NewButton("BI_New", "New");
+			BI_Open = NewButton("BI_Open", "Open...");
+			BI_OpenInNewWindow = NewButton("BI_OpenInNewWindow", "Open in New Window...");
+			BI_Save = NewButton("BI_Save", "Save");
+			BI_SaveAs = NewButton("BI_SaveAs", "Save As...");
+			BI_Print = NewButton("BI_Print", "Print...");
+			BI_Close = NewButton("BI_Close", "Close");
+			BI_Exit = NewButton("BI_Exit", "Exit");
+			BI_Exit.BeginGroup = true;
+			BICube = NewButton("BICube", "File");
+			BICube.AutoExpandOnClick = true;
+			BICube.SubItems.AddRange(new BaseItem[] { BI_New, BI_Open, BI_OpenInNewWindow, BI_Save, BI_SaveAs, BI_Print, BI_Close, BI_Exit });
+			BI_CreateClaim = NewButton("BI_CreateClaim", "Claim");
+			BI_CreateReason = NewButton("BI_CreateReason", "Reason");
+			BI_CreateObjection = NewButton("BI_CreateObjection", "Objection");
+			BI_AddNote = NewButton("BI_AddNote", "Note");
+			BI_Undo = NewButton("BI_Undo", "Undo");
+			BI_Redo = NewButton("BI_Redo", "Redo");
+			BI_Delete = NewButton("BI_Delete", "Delete");
+			BI_SpellCheck = NewButton("BI_SpellCheck", "Spelling");
+			BI_Cut = NewButton("BI_Cut", "Cut");
+			BI_Copy = NewButton("BI_Copy", "Copy");
+			BI_Paste = NewButton("BI_Paste", "Paste");
+			BI_ViewTemplatePanel = NewButton("BI_ViewTemplatePanel", "Templates");
+			BI_ViewPanelRight = NewButton("BI_ViewPanelRight", "Output Panel");
+			BI_ViewShowMapReferences = NewButton("BI_ViewShowMapReferences", "References");
+			BI_OverviewOn = NewButton("BI_OverviewOn", "Overview On");
+			BI_OverviewOff = NewButton("BI_OverviewOff", "Overview Off");
+			BI_OverviewAuto = NewButton("BI_OverviewAuto", "Overview Auto");
+			BI_FullScreen = NewButton("BI_FullScreen", "Full Screen");
+			BI_ResetPreferences = NewButton("BI_ResetPreferences", "Reset Preferences");
+			BI_ZoomToFitMap = NewButton("BI_ZoomToFitMap", "Fit Map");
+			BI_ZoomToFitWorkspace = NewButton("BI_ZoomToFitWorkspace", "Fit Workspace");
+			BI_ZoomIn = NewButton("BI_ZoomIn", "Zoom In");
+			BI_ZoomOut = NewButton("BI_ZoomOut", "Zoom Out");
+			BI_ExportImage = NewButton("BI_ExportImage", "Image");
+			BI_ExportTextOutline = NewButton("BI_ExportTextOutline", "Text Outline");
+			BI_ExportBundle = NewButton("BI_ExportBundle", "Web Bundle");
+			BI_ChooseBackground = NewButton("BI_ChooseBackground", "Background Image");
+			BI_ClearBackground = NewButton("BI_ClearBackground", "Clear Background");
+			BI_PrintPortrait = NewButton("BI_PrintPortrait", "Portrait");
+			BI_PrintLandscape = NewButton("BI_PrintLandscape", "Landscape");
+			BI_PageSetup = NewButton("BI_PageSetup", "Page Setup");
+			BI_PrintMap = NewButton("BI_PrintMap", "Print");
+			BI_PrintPreview = NewButton("BI_PrintPreview", "Page Preview");
+			BI_WebsiteHome = NewButton("BI_WebsiteHome", "Website");
+			BI_Support = NewButton("BI_Support", "Support");
+			BI_Training = NewButton("BI_Training", "Training");
+			BI_Forum = NewButton("BI_Forum", "Forum");
+			BI_Feedback = NewButton("BI_Feedback", "Feedback");
+			BI_Activate = NewButton("BI_Activate", "Activate");
+			BI_Purchase = NewButton("BI_Purchase", "Purchase");
+			BI_CheckVersion = NewButton("BI_CheckVersion", "Check for Updates");
+
+			RB_Start = NewBar("RB_Start", "Start", BICube, BI_CreateClaim, BI_CreateReason, BI_CreateObjection, BI_AddNote);
+			RB_Oops = NewBar("RB_Oops", "Oops", BI_Undo, BI_Redo, BI_Delete, BI_SpellCheck);
+			RB_Clipboard = NewBar("RB_Clipboard", "Clipboard", BI_Cut, BI_Copy, BI_Paste);
+			RB_Change = NewBar("RB_Change", "Change");
+			RB_ViewShowHide = NewBar("RB_ViewShowHide", "Show/Hide", BI_ViewTemplatePanel, BI_ViewPanelRight, BI_ViewShowMapReferences);
+			RB_ViewOverview = NewBar("RB_ViewOverview", "Overview", BI_OverviewOn, BI_OverviewOff, BI_OverviewAuto);
+			RB_ViewPreferences = NewBar("RB_ViewPreferences", "Preferences", BI_FullScreen, BI_ResetPreferences);
+			RB_ViewZoomToFit = NewBar("RB_ViewZoomToFit", "Zoom", BI_ZoomToFitMap, BI_ZoomToFitWorkspace, BI_ZoomIn, BI_ZoomOut);
+			RB_Export = NewBar("RB_Export", "Export", BI_ExportImage, BI_ExportTextOutline, BI_ExportBundle);
+			RB_Background = NewBar("RB_Background", "Background", BI_ChooseBackground, BI_ClearBackground);
+			RB_OutputPageLayout = NewBar("RB_OutputPageLayout", "Page Layout", BI_PrintPortrait, BI_PrintLandscape, BI_PageSetup);
+			RB_OutputPrint = NewBar("RB_OutputPrint", "Print", BI_PrintMap, BI_PrintPreview);
+			RB_HelpOnlineSupport = NewBar("RB_HelpOnlineSupport", "Online Support", BI_WebsiteHome, BI_Support, BI_Training, BI_Forum, BI_Feedback);
+			RB_HelpLicensing = NewBar("RB_HelpLicensing", "Licensing", BI_Activate, BI_Purchase, BI_CheckVersion);
+
+			RC_Top = new RibbonControl();
+			RC_Top.Name = "RC_Top";
+			RC_Top.Dock = DockStyle.Top;
+			RC_Top.Height = 130;
+			// Each bar docks left in the order added, so the last one added is the leftmost.
+			RP_Main = NewTab("Main", "Home", out RTI_Main, RB_Change, RB_Clipboard, RB_Oops, RB_Start);
+			RP_View = NewTab("View", "View", out RTI_View, RB_ViewPreferences, RB_ViewZoomToFit, RB_ViewOverview, RB_ViewShowHide);
+			RP_Output = NewTab("Output", "Output", out RTI_Output, RB_OutputPrint, RB_OutputPageLayout, RB_Background, RB_Export);
+			RP_Help = NewTab("Help", "Help", out RTI_Help, RB_HelpLicensing, RB_HelpOnlineSupport);
+
+			// Left panel: title bar over the template panel the product adds.
+			P_Left = NewPanel("P_Left", DockStyle.Left);
+			P_Left.Width = 246;
+			P_LeftTitleBar = NewPanel("P_LeftTitleBar", DockStyle.Top);
+			P_LeftTitleBar.Height = 24;
+			L_LeftPanelTitle = new LabelX();
+			L_LeftPanelTitle.Name = "L_LeftPanelTitle";
+			L_LeftPanelTitle.Dock = DockStyle.Fill;
+			L_LeftPanelTitle.Text = "Templates";
+			P_LeftTitleBar.Controls.Add(L_LeftPanelTitle);
+			P_Left.Controls.Add(P_LeftTitleBar);
+			ESplitter_Left = new ExpandableSplitter();
+			ESplitter_Left.Name = "ESplitter_Left";
+			ESplitter_Left.Dock = DockStyle.Left;
+			ESplitter_Left.Width = 5;
+
+			// Right panel: title bar over the output panel the product adds.
+			P_Right = NewPanel("P_Right", DockStyle.Right);
+			P_Right.Width = 300;
+			P_RightTitleBar = NewPanel("P_RightTitleBar", DockStyle.Top);
+			P_RightTitleBar.Height = 24;
+			L_RightPanelTitle = new LabelX();
+			L_RightPanelTitle.Name = "L_RightPanelTitle";
+			L_RightPanelTitle.Dock = DockStyle.Fill;
+			L_RightPanelTitle.Text = "Output";
+			P_RightTitleBar.Controls.Add(L_RightPanelTitle);
+			P_Right.Controls.Add(P_RightTitleBar);
+			ESplitter_Right = new ExpandableSplitter();
+			ESplitter_Right.Name = "ESplitter_Right";
+			ESplitter_Right.Dock = DockStyle.Right;
+			ESplitter_Right.Width = 5;
+
+			// Find panel above the map view, hidden until Find is asked for.
+			P_Find = NewPanel("P_Find", DockStyle.Top);
+			P_Find.Height = 30;
+			P_Find.Visible = false;
+			TB_Find = new TextBox();
+			TB_Find.SetBounds(6, 4, 200, 22);
+			TB_Find.KeyDown += delegate (object sender, KeyEventArgs e)
+			{
+				if (e.KeyCode == Keys.Enter)
+				{
+					FindNext(sender, e);
+				}
+			};
+			BX_FindNext = new Button();
+			BX_FindNext.Text = "Find Next";
+			BX_FindNext.SetBounds(212, 3, 80, 24);
+			BX_FindNext.Click += new EventHandler(FindNext);
+			BX_FindClose = new Button();
+			BX_FindClose.Text = "Close";
+			BX_FindClose.SetBounds(298, 3, 60, 24);
+			BX_FindClose.Click += delegate { P_Find.Visible = false; GiveFocus(); };
+			P_Find.Controls.AddRange(new Control[] { TB_Find, BX_FindNext, BX_FindClose });
+
+			P_View = NewPanel("P_View", DockStyle.Fill);
+
+			// Status bar with the zoom slider.
+			SB_Bottom = new Bar();
+			SB_Bottom.Name = "SB_Bottom";
+			SB_Bottom.Dock = DockStyle.Bottom;
+			SB_Bottom.Height = 26;
+			L_Status = new Label();
+			L_Status.Dock = DockStyle.Fill;
+			L_Status.TextAlign = ContentAlignment.MiddleLeft;
+			TBar_Zoom = new TrackBar();
+			TBar_Zoom.Name = "TBar_Zoom";
+			TBar_Zoom.Dock = DockStyle.Right;
+			TBar_Zoom.Width = 160;
+			TBar_Zoom.AutoSize = false;
+			TBar_Zoom.Minimum = 10;
+			TBar_Zoom.Maximum = 400;
+			TBar_Zoom.Value = 100;
+			TBar_Zoom.TickStyle = TickStyle.None;
+			TBar_Zoom.Scroll += new EventHandler(TBar_Zoom_Scroll);
+			SB_Bottom.Controls.Add(L_Status);
+			SB_Bottom.Controls.Add(TBar_Zoom);
+
+			// Box context menu.
+			TSMI_Cut = NewMenuItem("TSMI_Cut", "Cut");
+			TSMI_Copy = NewMenuItem("TSMI_Copy", "Copy");
+			TSMI_Paste = NewMenuItem("TSMI_Paste", "Paste");
+			TSMI_Delete = NewMenuItem("TSMI_Delete", "Delete");
+			TSMI_CreateReason = NewMenuItem("TSMI_CreateReason", "Add Reason");
+			TSMI_CreateObjection = NewMenuItem("TSMI_CreateObjection", "Add Objection");
+			TSMI_AddNote = NewMenuItem("TSMI_AddNote", "Add Note");
+			CM_ChangeTo = NewMenuItem("CM_ChangeTo", "Change To");
+			TSMI_CreateBasis = NewMenuItem("TSMI_CreateBasis", "Add Basis");
+			TSMI_Strong = NewMenuItem("TSMI_Strong", "Strong");
+			TSMI_Weak = NewMenuItem("TSMI_Weak", "Weak");
+			TSMI_MakesNoDifference = NewMenuItem("TSMI_MakesNoDifference", "Makes No Difference");
+			TSMI_Evaluate = NewMenuItem("TSMI_Evaluate", "Evaluate");
+			TSMI_Evaluate.DropDownItems.AddRange(new ToolStripItem[] { TSMI_Strong, TSMI_Weak, TSMI_MakesNoDifference });
+			CMS_Node = new ContextMenuStrip(components);
+			CMS_Node.Items.AddRange(new ToolStripItem[] {
+				TSMI_Cut, TSMI_Copy, TSMI_Paste, TSMI_Delete, new ToolStripSeparator(),
+				TSMI_CreateReason, TSMI_CreateObjection, TSMI_AddNote, TSMI_CreateBasis, new ToolStripSeparator(),
+				CM_ChangeTo, TSMI_Evaluate });
+
+			// Fill first, then the edges from the inside out.
+			Controls.Add(P_View);
+			Controls.Add(P_Find);
+			Controls.Add(ESplitter_Right);
+			Controls.Add(P_Right);
+			Controls.Add(ESplitter_Left);
+			Controls.Add(P_Left);
+			Controls.Add(SB_Bottom);
+			Controls.Add(RC_Top);
+
+			ClientSize = new Size(1024, 720);
+			StartPosition = FormStartPosition.WindowsDefaultLocation;
+			KeyPreview = true;
+			Resize += new EventHandler(FormMainRibbon_Resize);
+			FormClosing += new FormClosingEventHandler(FormMainRibbon_FormClosing);
+			ResumeLayout(false);
+		}
+
+		#endregion Designer
+	}
+}
