@@ -428,7 +428,7 @@ namespace Ixrorio.GUI
 		protected void SetAcceptRejectButtons(NodeFlavor flavor, ButtonItem accept, ButtonItem reject, ButtonItem takeNoStand)
 		{
 			accept.Image = GetImage(flavor, Rating.Accept, true);
-			reject.Image = GetImage(flavor, Rating.Unset, true);
+			reject.Image = GetImage(flavor, Rating.Reject, true);
 			takeNoStand.Image = GetImage(flavor, Rating.TakeNoStand, true);
 		}
 
@@ -758,7 +758,7 @@ namespace Ixrorio.GUI
 			string link = EditText(Text, "Hyperlink (web address or file):", node.Hyperlink, false);
 			if (link != null)
 			{
-				App.SetHyperlink(node, link, link, node.Text, true);
+				App.SetHyperlink(node, link, link, node.HyperlinkDescription, node.OpenHyperlinkExternally);
 			}
 		}
 
@@ -864,7 +864,6 @@ namespace Ixrorio.GUI
 			RibbonPanel panel = new RibbonPanel();
 			panel.Name = "RP_" + name;
 			panel.ColorSchemeStyle = eDotNetBarStyle.Office2007;
-			panel.Dock = DockStyle.Fill;
 			panel.Controls.AddRange(bars);
 			tab = new RibbonTabItem();
 			tab.Name = "RTI_" + name;

@@ -131,7 +131,6 @@ namespace Ixrorio.GUI.Forms
 			RibbonPanel panel = new RibbonPanel();
 			panel.Name = "RP_" + name;
 			panel.ColorSchemeStyle = eDotNetBarStyle.Office2007;
-			panel.Dock = DockStyle.Fill;
 			content.Dock = DockStyle.Fill;
 			panel.Controls.Add(content);
 			tab = new RibbonTabItem();
