@@ -483,6 +483,18 @@ namespace Ixrorio.GUI
 			}
 		}
 
+		/// <summary>
+		/// Shortcut keys run their actions wherever the focus is in the window.
+		/// </summary>
+		protected override bool ProcessCmdKey(ref Message msg, Keys keyData)
+		{
+			if (Actions != null && !TB_Find.Focused && Actions.UIActionList.ProcessShortcut(keyData))
+			{
+				return true;
+			}
+			return base.ProcessCmdKey(ref msg, keyData);
+		}
+
 		private void TBar_Zoom_Scroll(object sender, EventArgs e)
 		{
 			if (App != null && App.CurrentView != null && App.CurrentView.CanZoom())
