@@ -9,6 +9,7 @@ using Ixrorio.App;
 using Ixrorio.SimpleModel.Interfaces;
 using Ixrorio.Scripting;
 using Ixrorio.Views.Fern;
+using Constants = Ixrorio.AppAndViews.Constants;
 
 namespace Ixrorio.TemplateConverter
 {

@@ -11,6 +11,7 @@ using Ixrorio.GUI.Properties;
 using Ixrorio.SimpleModel.Interfaces;
 using Label=System.Windows.Forms.Label;
 using TextBox=System.Windows.Forms.TextBox;
+using Constants=Ixrorio.AppAndViews.Constants;
 #endregion
 
 namespace Ixrorio.Rationale.Gui

@@ -303,14 +303,14 @@ namespace Ixrorio.App
 		public void Undo()
 		{
 			commandManager.Undo();
-			SyncViews(model.Nodes);
+			SyncViews(null);
 			PostCommand();
 		}
 
 		public void Redo()
 		{
 			commandManager.Redo();
-			SyncViews(model.Nodes);
+			SyncViews(null);
 			PostCommand();
 		}
 
@@ -383,8 +383,8 @@ namespace Ixrorio.App
 		/// <summary>
 		/// Shows the model's change in every view: boxes new to the views are added (the last of
 		/// them becomes the selected box), boxes gone are deleted, boxes under a new parent are
-		/// moved, and the boxes named (all, after an undo or redo) are updated; then the maps are
-		/// laid out again.
+		/// moved, and the boxes named are updated (with none named, as after an undo or redo,
+		/// the views are refreshed whole); then the maps are laid out again.
 		/// </summary>
 		private void SyncViews(IEnumerable<INode> updated)
 		{
@@ -412,10 +412,14 @@ namespace Ixrorio.App
 				}
 			}
 			shown = now;
-			foreach (INode node in updated)
-				if (now.ContainsKey(node))
-					foreach (IView view in views)
-						view.Update(node);
+			if (updated == null)
+				foreach (IView view in views)
+					view.Refresh(false);
+			else
+				foreach (INode node in updated)
+					if (now.ContainsKey(node))
+						foreach (IView view in views)
+							view.Update(node);
 			foreach (INode root in model.GetRootNodes())
 				LayoutAllViews(root);
 			RefreshAlliedViews();
@@ -443,7 +447,7 @@ namespace Ixrorio.App
 		private INode Made(INode node)
 		{
 			SyncViews(new INode[0]);
-			current = node;
+			Select(node);
 			PostCommand();
 			return node;
 		}
@@ -691,15 +695,15 @@ namespace Ixrorio.App
 		public void ClearAllEvaluationsOnMap(INode node)
 		{
 			model.ClearAllEvaluationsOnMap(node);
-			Changed(null);
-			SyncViews(model.Nodes);
+			SyncViews(null);
+			PostCommand();
 		}
 
 		public void AutoEvaluateMap(INode CurrentAbstraction)
 		{
 			model.AutoEvaluateMap(CurrentAbstraction);
-			Changed(null);
-			SyncViews(model.Nodes);
+			SyncViews(null);
+			PostCommand();
 		}
 
 		public void ChangeTint(INode node)
@@ -799,9 +803,22 @@ namespace Ixrorio.App
 		public INode MorphMap(INode root, int mapType)
 		{
 			INode result = model.MorphMap(root, mapType);
-			Changed(null);
-			SyncViews(model.Nodes);
+			SyncViews(null);
+			PostCommand();
 			return result;
+		}
+
+		/// <summary>
+		/// The map becomes an analysis map (a jumble), and back into a reasoning map.
+		/// </summary>
+		public INode JumbleMap(INode root)
+		{
+			return MorphMap(root, SimpleModelConstants.MAP_ANALYSIS);
+		}
+
+		public INode UnJumbleMap(INode root)
+		{
+			return MorphMap(root, SimpleModelConstants.MAP_REASONING);
 		}
 
 		public void SetBasisType(INode node, string type)
