@@ -99,10 +99,19 @@ namespace Ixrorio.App
 
 		#region Views
 
+		/// <summary>
+		/// The new view shows the boxes already in the workspace and becomes the current one.
+		/// </summary>
 		public void AddView(IView view)
 		{
 			views.Add(view);
 			currentView = view;
+			foreach (INode node in shown.Keys)
+			{
+				view.Add(node, SelectAfterAdd.None, true);
+				if (node.Parent != null)
+					view.Attach(node);
+			}
 		}
 
 		public ICommand GetCommandAddView(IView view)

@@ -355,7 +355,7 @@ namespace Ixrorio.App
 			{
 				scripting = false;
 				EndBlock();
-				SyncViews(new INode[0]);
+				SyncViews(null);
 			}
 		}
 
