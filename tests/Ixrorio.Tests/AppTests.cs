@@ -123,8 +123,10 @@ namespace Ixrorio.Tests
 			MasterApp app = NewApp();
 			INode root = BuildMap(app);
 			app.SetEvaluation(root[0], Rating.Strong);
+			Dialogs(app).NextPath = Path.Combine(dir, "walk");
+			app.InteractiveSave();  // untitled, so it asks for a name and adds the extension
 			string path = Path.Combine(dir, "walk.rtnl");
-			Assert.True(app.OnSaveTo(path));
+			Assert.Equal(path, app.CurrentPath);
 			Assert.False(app.IsDirty);
 
 			MasterApp other = NewApp();
