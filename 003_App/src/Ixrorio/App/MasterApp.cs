@@ -88,6 +88,7 @@ namespace Ixrorio.App
 		private bool stopPostCommandRefresh;
 		private bool suspendLayouts;
 		private bool scripting;
+		private bool atDefaultLocation = true;
 
 		public event RefreshActionsEventHandler RefreshAllActions;
 		public event RefreshActionsEventHandler RefreshUndoRedo;
@@ -264,7 +265,7 @@ namespace Ixrorio.App
 
 		private void PostCommand()
 		{
-			if (!stopPostCommandRefresh)
+			if (!stopPostCommandRefresh && !scripting)
 			{
 				OnRefreshUndoRedo();
 				OnRefreshAllActions();
@@ -388,6 +389,8 @@ namespace Ixrorio.App
 		/// </summary>
 		private void SyncViews(IEnumerable<INode> updated)
 		{
+			if (scripting)
+				return;
 			Dictionary<INode, INode> now = new Dictionary<INode, INode>();
 			foreach (INode node in model.Nodes)
 				now[node] = node.Parent;
@@ -404,7 +407,7 @@ namespace Ixrorio.App
 				foreach (IView view in views)
 				{
 					if (!known)
-						view.Add(node, SelectAfterAdd.Select, true);
+						view.Add(node, SelectAfterAdd.Select, atDefaultLocation);
 					else if (parent != node.Parent)
 						view.Detach(node);
 					if ((!known || parent != node.Parent) && node.Parent != null)
@@ -425,11 +428,6 @@ namespace Ixrorio.App
 			RefreshAlliedViews();
 		}
 
-		private void Updated(INode node)
-		{
-			SyncViews(new INode[] { node });
-		}
-
 		#endregion
 
 		#region Creating
@@ -439,15 +437,28 @@ namespace Ixrorio.App
 			return Create(flavor, true);
 		}
 
+		/// <summary>
+		/// A new map; not at the default location, the views place it in the middle of the window.
+		/// </summary>
 		public INode Create(NodeFlavor flavor, bool atDefaultLocation)
 		{
-			return Made(model.Create(flavor, !scripting));
+			this.atDefaultLocation = atDefaultLocation;
+			INode node = model.Create(flavor, !scripting);
+			Made(node);
+			this.atDefaultLocation = true;
+			return node;
 		}
 
+		/// <summary>
+		/// While a script runs the views wait for its end, when its last box is selected.
+		/// </summary>
 		private INode Made(INode node)
 		{
 			SyncViews(new INode[0]);
-			Select(node);
+			if (scripting)
+				current = node;
+			else
+				Select(node);
 			PostCommand();
 			return node;
 		}
