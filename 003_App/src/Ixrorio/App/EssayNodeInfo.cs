@@ -1,5 +1,6 @@
 using System;
 using Ixrorio.SimpleModel.Interfaces;
+using Ixrorio.Views.Fern;
 
 namespace Ixrorio.App
 {
@@ -106,6 +107,16 @@ namespace Ixrorio.App
 		public static MasterApp CreateMasterApp()
 		{
 			return new MasterApp(new MockInstanceManager());
+		}
+
+		/// <summary>
+		/// A map view on the app, made its current view.
+		/// </summary>
+		public static FernView CreateAndAddFernView(MasterApp app)
+		{
+			FernView view = new FernView(app, app.GetNewViewName());
+			app.AddView(view);
+			return view;
 		}
 	}
 }

@@ -679,8 +679,9 @@ namespace Ixrorio.App
 		public void SetText(INode node, string text)
 		{
 			model.SetText(node, text);
-			foreach (IView view in views)
-				view.RefreshText(node);
+			if (!scripting)
+				foreach (IView view in views)
+					view.RefreshText(node);
 			Changed(node);
 		}
 
