@@ -11,7 +11,7 @@ namespace Ixrorio.Views.Fern {
 	/// All of the separation amongst nodes of the map.
 	/// Includes vertical separation and horizontal separation for each branch.
 	/// </summary>
-	public class FernLayoutInfo {
+	public partial class FernLayoutInfo {
 		/// <summary>
 		/// The explicit vertical separation amongst fern nodes.
 		/// </summary>

@@ -68,7 +68,7 @@ namespace Ixrorio.Views.Fern {
 		/// </summary>
 		internal static string GetEditPrompt (ControllerNode controller, string key) {
 			return FernData.GetString(key + ".General" +
-					(controller.Abstraction.IsRoot ? "Conclusion": controller.Orientation == Orientation.At ? "UpwardLinking" : string.Empty));
+					(controller.Abstraction.IsRoot ? "Conclusion": controller.Orientation == NodeOrientation.At ? "UpwardLinking" : string.Empty));
 		}
 	}
 }
