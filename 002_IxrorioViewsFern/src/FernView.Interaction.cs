@@ -321,6 +321,30 @@ namespace Ixrorio.Views.Fern {
 			}
 			g.Restore(state);
 			PaintWatermark(g, onScreen ? control.ClientRectangle : Rectangle.Round(g.VisibleClipBounds));
+			if (onScreen)
+				PaintOverview(g);
+		}
+
+		/// <summary>
+		/// The whole workspace in small in the bottom right corner, with the part in the window
+		/// framed: always (On), never (Off), or while the workspace overflows the window (Auto).
+		/// </summary>
+		private void PaintOverview (Graphics g) {
+			Rectangle world = canvas.Bounds;
+			Size client = ClientSize;
+			Rectangle visible = new Rectangle(canvas.ToWorld(Point.Empty), new Size((int)(client.Width / canvas.Zoom), (int)(client.Height / canvas.Zoom)));
+			if (world.IsEmpty || MapOverview == DisplayOption.Off || (MapOverview == DisplayOption.Auto && visible.Contains(world)))
+				return;
+			world.Inflate(EXPORT_MARGIN, EXPORT_MARGIN);
+			float scale = FitScale(world, new Size(client.Width / 5, client.Height / 5));
+			Rectangle frame = new Rectangle(client.Width - (int)(world.Width * scale) - 10, client.Height - (int)(world.Height * scale) - 10,
+					(int)(world.Width * scale), (int)(world.Height * scale));
+			g.FillRectangle(Brushes.White, frame);
+			Render(g, world, frame, null, true, scale);
+			g.DrawRectangle(Pens.Gray, frame);
+			RectangleF seen = RectangleF.Intersect(frame, new RectangleF(frame.X + (visible.X - world.X) * scale,
+					frame.Y + (visible.Y - world.Y) * scale, visible.Width * scale, visible.Height * scale));
+			g.DrawRectangle(Pens.RoyalBlue, seen.X, seen.Y, seen.Width, seen.Height);
 		}
 
 		private void PaintSelection (Graphics g) {
