@@ -93,9 +93,8 @@ namespace Ixrorio.Views.Fern {
 
 		public IEnumerable<ControllerNode> Annotations {
 			get {
-				foreach (ControllerNode c in Children)
-					if (c.Abstraction.IsAnnotation)
-						yield return c;
+				foreach (INode a in abstraction.Annotations)
+					yield return view.GetControllerNode(a);
 			}
 		}
 
@@ -113,7 +112,7 @@ namespace Ixrorio.Views.Fern {
 		public bool CanShowHideChildren {
 			get {
 				foreach (ControllerNode c in Children)
-					if (!c.Abstraction.IsAnnotation && !c.Abstraction.IsInternal)
+					if (!c.Abstraction.IsInternal)
 						return true;
 				return false;
 			}

@@ -78,7 +78,7 @@ namespace Ixrorio.Views.Fern {
 		}
 
 		public Rating Rating {
-			get { return controller.Abstraction.Rating; }
+			get { return controller.Abstraction.Evaluation; }
 		}
 
 		public string ImageKey {

@@ -99,13 +99,13 @@ namespace Ixrorio.Views.Fern {
 		}
 
 		/// <summary>
-		/// The children placed on the next level: shown, neither internal nor annotations.
+		/// The children placed on the next level: shown and not inside the node.
 		/// </summary>
 		private static List<ControllerNode> Outers (ControllerNode n) {
 			List<ControllerNode> list = new List<ControllerNode>();
 			if (n.VisibleChildren)
 				foreach (ControllerNode c in n.Children)
-					if (!c.Abstraction.IsInternal && !c.Abstraction.IsAnnotation)
+					if (!c.Abstraction.IsInternal)
 						list.Add(c);
 			return list;
 		}

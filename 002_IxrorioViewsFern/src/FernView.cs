@@ -207,8 +207,12 @@ namespace Ixrorio.Views.Fern {
 		private void LayoutMap (FernMap map) {
 			foreach (ControllerNode c in map.Root.DepthFirst) {
 				c.Presentation.Measure();
-				if (c.Edge is Edge)
-					((Edge)c.Edge).Horizontal = c.IsHorizontal;
+				Edge edge = c.Edge as Edge;
+				if (edge != null) {
+					edge.Horizontal = c.IsHorizontal;
+					edge.Color = c.FernFlavor.OutlineColor;
+					edge.Label = c.Abstraction.IsAnnotation ? string.Empty : c.Abstraction.Flavor.EdgeText ?? string.Empty;
+				}
 			}
 			map.LayoutInfo.Compact = layoutStyle == LayoutStyle.Compact;
 			map.LayoutInfo.Layout(map.Root);

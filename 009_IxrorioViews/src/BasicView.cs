@@ -100,3 +100,8 @@ namespace Ixrorio.AppAndViews
 		}
 	}
 }
+
+// View.cs imports this namespace; nothing of it is used.
+namespace Ixrorio.AppAndViews.ModelInterface
+{
+}
