@@ -233,7 +233,7 @@ namespace Ixrorio.Views.Fern {
 
 	/// <summary>
 	/// The look of every flavour without a class of its own: a rounded box with a plain
-	/// outline, tinted where the node is.
+	/// outline, tinted where the node is, in its own fill and outline where it has a style.
 	/// </summary>
 	public class FernGeneral : FernFlavor {
 
@@ -246,7 +246,23 @@ namespace Ixrorio.Views.Fern {
 		protected override Color DefaultBackColor {
 			get {
 				IFlavor flavor = FernBox.Controller.Abstraction.Flavor;
+				if (flavor.FillStyle != null && flavor.FillStyle.Show)
+					return flavor.FillStyle.Color;
 				return flavor.IsTinted ? Ixrorio.AppAndViews.Services.GetNeutralNodeColor(flavor.Tint) : Color.White;
+			}
+		}
+
+		protected override Color DefaultOutlineColor {
+			get {
+				IBoxStyle style = FernBox.Controller.Abstraction.Flavor.BoxStyle;
+				return style != null ? style.Color : Color.Black;
+			}
+		}
+
+		public override bool ShowOutline {
+			get {
+				IBoxStyle style = FernBox.Controller.Abstraction.Flavor.BoxStyle;
+				return (style == null || style.Show) && base.ShowOutline;
 			}
 		}
 
