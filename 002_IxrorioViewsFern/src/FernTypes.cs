@@ -1,4 +1,5 @@
 using System.Collections.Generic;
+using System.Drawing;
 using System.Resources;
 using Ixrorio.AppAndViews.Interfaces;
 
@@ -56,25 +57,37 @@ namespace Ixrorio.Views.Fern {
 	}
 
 	/// <summary>
-	/// A slide show over the maps of the workspace, one frame per map.
+	/// A slide show of the view: frames grabbed from what the window shows (zoom and scroll),
+	/// shown again in turn.
 	/// </summary>
 	public class Presentation {
 		private readonly FernView view;
+		private readonly List<KeyValuePair<float, PointF>> frames = new List<KeyValuePair<float, PointF>>();
+		private int current = -1;
 
 		public Presentation (FernView view) {
 			this.view = view;
 		}
 
 		public bool HasFrames {
-			get { return view.App.RootNodeCount > 1; }
+			get { return frames.Count > 0; }
 		}
 
-		/// <summary>
-		/// Selects and fits the next map.
-		/// </summary>
+		public void Grab () {
+			frames.Add(new KeyValuePair<float, PointF>(view.Canvas.Zoom, view.Canvas.Offset));
+		}
+
+		public void Clear () {
+			frames.Clear();
+			current = -1;
+		}
+
 		public void GoNext () {
-			view.SelectNextMap();
-			view.ZoomToFitMap(false);
+			if (!HasFrames)
+				return;
+			current = (current + 1) % frames.Count;
+			view.Canvas.Zoom = frames[current].Key;
+			view.Canvas.Offset = frames[current].Value;
 		}
 	}
 
@@ -96,5 +109,24 @@ namespace Ixrorio.Views.Fern {
 	/// </summary>
 	public class MockFernView : FernView {
 		public MockFernView (IMasterApp app, string name) : base(app, name) { }
+	}
+
+	/// <summary>
+	/// Makes map views for the app's view registry.
+	/// </summary>
+	public class FernViewFactory : IFactoryForView {
+		private readonly IMasterApp app;
+
+		public FernViewFactory (IMasterApp app) {
+			this.app = app;
+		}
+
+		public string Name {
+			get { return "FernView"; }
+		}
+
+		public Ixrorio.AppAndViews.ViewControl CreateView () {
+			return new FernView(app, app.GetNewViewName()).Control;
+		}
 	}
 }

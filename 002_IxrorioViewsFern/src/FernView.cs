@@ -242,8 +242,19 @@ namespace Ixrorio.Views.Fern {
 			LayoutAll();
 		}
 
+		/// <summary>
+		/// Shows a new node; a new map goes to the right of the others or, if not at the default
+		/// location, in the middle of the window.
+		/// </summary>
 		public override void Add (INode node, SelectAfterAdd select, bool atDefaultLocation) {
+			bool known = Contains(node);
 			LayoutAll();
+			if (!known && !atDefaultLocation && node.Parent == null) {
+				Size client = ClientSize;
+				FernBox box = GetPresentation(node);
+				Point centre = canvas.ToWorld(new Point(client.Width / 2, client.Height / 2));
+				SetLocation(node, centre.X - box.Width / 2, centre.Y - box.Height / 2);
+			}
 			if (select != SelectAfterAdd.None)
 				SetSelection(node);
 			if (select == SelectAfterAdd.SelectAndEdit)
@@ -476,13 +487,13 @@ namespace Ixrorio.Views.Fern {
 				ChangeMapOrientation(c, (NodeOrientation)Enum.Parse(typeof(NodeOrientation), orientation, true));
 		}
 
-		public LayoutStyle LayoutStyle {
+		/// <summary>
+		/// The layout style: Compact tightens the spacing, the others dim all but the
+		/// selection's chosen relatives.
+		/// </summary>
+		public LayoutStyle FlowLayout {
 			get { return layoutStyle; }
-		}
-
-		public void SetLayoutStyle (LayoutStyle style) {
-			layoutStyle = style;
-			LayoutAll();
+			set { layoutStyle = value; LayoutAll(); }
 		}
 
 		/// <summary>
