@@ -310,8 +310,7 @@ namespace Ixrorio.Views.Fern {
 		private void Paint (Graphics g, bool onScreen) {
 			GraphicsState state = g.Save();
 			canvas.ApplyTransform(g);
-			if (printPage.BackgroundImage != null)
-				g.DrawImage(printPage.BackgroundImage.Image, 0, 0);
+			printPage.PaintBackground(g);
 			canvas.Paint(g);
 			PaintMapReferences(g);
 			if (onScreen) {

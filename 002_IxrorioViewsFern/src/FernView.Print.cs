@@ -57,8 +57,7 @@ namespace Ixrorio.Views.Fern {
 			g.TranslateTransform(-world.X, -world.Y);
 			g.SmoothingMode = System.Drawing.Drawing2D.SmoothingMode.AntiAlias;
 			if (branch == null) {
-				if (printPage.BackgroundImage != null)
-					g.DrawImage(printPage.BackgroundImage.Image, 0, 0);
+				printPage.PaintBackground(g);
 				canvas.Paint(g);
 			} else {
 				List<ControllerNode> nodes = new List<ControllerNode>(recursive ? branch.DepthFirst : new ControllerNode[] { branch });
@@ -221,9 +220,29 @@ namespace Ixrorio.Views.Fern {
 		public bool ShowMultiPageGuides;
 		public PrintZoom Zoom = PrintZoom.FitToPage;
 		public EmbeddableImage BackgroundImage;
+		/// <summary>
+		/// How opaque the background image is drawn, 0 to 1.
+		/// </summary>
+		public float Opacity = 1f;
 
 		public PrintPage (FernView view) {
 			this.view = view;
+		}
+
+		/// <summary>
+		/// The background image at the workspace origin, behind the maps.
+		/// </summary>
+		public void PaintBackground (Graphics g) {
+			if (BackgroundImage == null || BackgroundImage.Image == null)
+				return;
+			Image image = BackgroundImage.Image;
+			ColorMatrix matrix = new ColorMatrix();
+			matrix.Matrix33 = Opacity;
+			using (ImageAttributes attributes = new ImageAttributes()) {
+				attributes.SetColorMatrix(matrix);
+				g.DrawImage(image, new Rectangle(0, 0, image.Width, image.Height), 0, 0, image.Width, image.Height,
+						GraphicsUnit.Pixel, attributes);
+			}
 		}
 
 		/// <summary>

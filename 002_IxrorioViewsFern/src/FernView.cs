@@ -587,6 +587,11 @@ namespace Ixrorio.Views.Fern {
 			canvas.Invalidate();
 		}
 
+		public override void SetOpacity (float opacity) {
+			printPage.Opacity = Math.Max(0f, Math.Min(1f, opacity));
+			canvas.Invalidate();
+		}
+
 		public override void ShowPrintPagePreview (bool show, bool animate) {
 			printPage.IsVisible = show;
 			canvas.Invalidate();
