@@ -142,10 +142,10 @@ namespace Ixrorio.Views.Fern {
 			}
 		}
 
+		private static readonly Graphics measuring = Graphics.FromImage(new Bitmap(1, 1));
+
 		private static SizeF MeasureText (string text, Font font, int width) {
-			using (Bitmap b = new Bitmap(1, 1))
-			using (Graphics g = Graphics.FromImage(b))
-				return g.MeasureString(text.Length == 0 ? " " : text, font, width);
+			return measuring.MeasureString(text.Length == 0 ? " " : text, font, width);
 		}
 
 		/// <summary>

@@ -30,6 +30,7 @@ namespace Ixrorio.Views.Fern {
 		private PrintRange printRange = PrintRange.Workspace;
 		private TextBox editBox;
 		private ControllerNode editNode;
+		private bool structureChanged = true;
 
 		// dragging a box, or panning on the background
 		private ControllerNode dragNode, dropTarget;
@@ -199,6 +200,7 @@ namespace Ixrorio.Views.Fern {
 		/// </summary>
 		public void LayoutAll () {
 			Synchronise();
+			structureChanged = false;
 			foreach (FernMap map in maps)
 				LayoutMap(map);
 			canvas.Invalidate();
@@ -219,9 +221,30 @@ namespace Ixrorio.Views.Fern {
 			map.UpdateZOrder();
 		}
 
+		/// <summary>
+		/// Catches up with nodes added, moved or deleted since the last time.
+		/// </summary>
+		private void EnsureSynchronised () {
+			if (structureChanged) {
+				Synchronise();
+				structureChanged = false;
+			}
+		}
+
+		/// <summary>
+		/// Lays out the map holding a node.
+		/// </summary>
 		public override void Layout (INode root, bool selectionStable) {
-			if (!App.SuspendLayouts)
+			if (App.SuspendLayouts)
+				return;
+			EnsureSynchronised();
+			ControllerNode c = GetControllerNode(root == null ? null : root.MyRoot);
+			if (c == null || c.MyMap == null)
 				LayoutAll();
+			else {
+				LayoutMap(c.MyMap);
+				canvas.Invalidate();
+			}
 		}
 
 		public override void Layout (INode root, bool selectionStable, bool repulse) {
@@ -239,7 +262,7 @@ namespace Ixrorio.Views.Fern {
 		}
 
 		public override void RefreshText (INode item) {
-			LayoutAll();
+			Layout(item, true);
 		}
 
 		/// <summary>
@@ -248,8 +271,10 @@ namespace Ixrorio.Views.Fern {
 		/// </summary>
 		public override void Add (INode node, SelectAfterAdd select, bool atDefaultLocation) {
 			bool known = Contains(node);
-			LayoutAll();
+			structureChanged = true;
+			EnsureSynchronised();
 			if (!known && !atDefaultLocation && node.Parent == null) {
+				Layout(node, true);
 				Size client = ClientSize;
 				FernBox box = GetPresentation(node);
 				Point centre = canvas.ToWorld(new Point(client.Width / 2, client.Height / 2));
@@ -262,19 +287,19 @@ namespace Ixrorio.Views.Fern {
 		}
 
 		public override void Update (INode node) {
-			LayoutAll();
+			structureChanged = true;
 		}
 
 		public override void DeleteItem (INode node) {
-			LayoutAll();
+			structureChanged = true;
 		}
 
 		public override void Attach (INode idea) {
-			LayoutAll();
+			structureChanged = true;
 		}
 
 		public override void Detach (INode idea) {
-			LayoutAll();
+			structureChanged = true;
 		}
 
 		public override void PostLoadAction () {
@@ -689,7 +714,7 @@ namespace Ixrorio.Views.Fern {
 		}
 
 		private static void AppendHtml (StringBuilder sb, INode node) {
-			sb.Append("<li>").Append(System.Web.HttpUtility.HtmlEncode(node.Text ?? string.Empty));
+			sb.Append("<li>").Append(System.Net.WebUtility.HtmlEncode(node.Text ?? string.Empty));
 			if (node.ChildCount > 0) {
 				sb.Append("<ul>");
 				foreach (INode child in node.GetChildren())
