@@ -128,8 +128,18 @@ namespace Ixrorio.Views.Fern {
 			}
 		}
 
+		/// <summary>
+		/// The prompt an empty box shows: the node's own, else its flavour's.
+		/// </summary>
+		public string EditPrompt {
+			get {
+				string prompt = controller.Abstraction.EditPrompt;
+				return string.IsNullOrEmpty(prompt) ? FernFlavor.EditPrompt ?? string.Empty : prompt;
+			}
+		}
+
 		private bool ShowsPrompt {
-			get { return Text.Length == 0 && !string.IsNullOrEmpty(FernFlavor.EditPrompt); }
+			get { return Text.Length == 0 && EditPrompt.Length > 0; }
 		}
 
 		private Size ImageSize {
@@ -156,7 +166,7 @@ namespace Ixrorio.Views.Fern {
 			FernFlavor flavor = FernFlavor;
 			int textWidth = FixedSize.IsEmpty || controller.FernView.AutoTrim ?
 					MAX_TEXT_WIDTH : Math.Max(10, FixedSize.Width - 2 * PADDING);
-			SizeF prompt = MeasureText(flavor.EditPrompt ?? string.Empty, flavor.Font, textWidth);
+			SizeF prompt = MeasureText(EditPrompt, flavor.Font, textWidth);
 			SizeF text = ShowsPrompt ? prompt : MeasureText(Text, flavor.Font, textWidth);
 			Size image = ImageSize;
 			editPromptHeight = Math.Max(MIN_HEIGHT, (int)Math.Ceiling(prompt.Height) + 2 * PADDING);
@@ -211,7 +221,7 @@ namespace Ixrorio.Views.Fern {
 				StringFormat format = new StringFormat();
 				format.Alignment = StringAlignment.Center;
 				if (ShowsPrompt)
-					g.DrawString(flavor.EditPrompt, flavor.Font, Brushes.Gray, content, format);
+					g.DrawString(EditPrompt, flavor.Font, Brushes.Gray, content, format);
 				else
 					g.DrawString(Text, flavor.Font, Brushes.Black, content, format);
 			}
