@@ -108,7 +108,9 @@ namespace Ixrorio.Views.Fern {
 	/// nowhere.
 	/// </summary>
 	public class MockFernView : FernView {
-		public MockFernView (IMasterApp app, string name) : base(app, name) { }
+		public MockFernView (IMasterApp app, string name) : base(app, name) {
+			((FernPrintManager)PrintManager).Dialogs = null;
+		}
 	}
 
 	/// <summary>

@@ -412,4 +412,40 @@ namespace Ixrorio.Views.Fern {
 			}
 		}
 	}
+
+	/// <summary>
+	/// The Windows Forms print, page setup and message dialogs.
+	/// </summary>
+	public class FormsPrintDialogs : IPrintDialogs {
+
+		private static IxrorioDialogResult Result (DialogResult result) {
+			return result == DialogResult.OK ? IxrorioDialogResult.OK : IxrorioDialogResult.Cancel;
+		}
+
+		public IxrorioDialogResult ShowPrint (PrintDocument printDocument) {
+			using (PrintDialog dialog = new PrintDialog()) {
+				dialog.Document = printDocument;
+				dialog.AllowSomePages = true;
+				return Result(dialog.ShowDialog());
+			}
+		}
+
+		public IxrorioDialogResult ShowPageSetup (PrintDocument printDocument, ref PageSettings pageSettings) {
+			using (PageSetupDialog dialog = new PageSetupDialog()) {
+				dialog.Document = printDocument;
+				dialog.PageSettings = pageSettings;
+				IxrorioDialogResult result = Result(dialog.ShowDialog());
+				pageSettings = dialog.PageSettings;
+				return result;
+			}
+		}
+
+		public void ShowError (string caption, Exception e) {
+			MessageBox.Show(e.Message, caption, MessageBoxButtons.OK, MessageBoxIcon.Error);
+		}
+
+		public void ShowMessage (string message, string caption) {
+			MessageBox.Show(message, caption);
+		}
+	}
 }

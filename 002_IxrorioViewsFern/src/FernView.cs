@@ -49,7 +49,9 @@ namespace Ixrorio.Views.Fern {
 			canvas.Invalidated += delegate { control.Invalidate(); };
 			presentation = new Presentation(this);
 			printPage = new PrintPage(this);
-			PrintManager = new FernPrintManager(this);
+			FernPrintManager printing = new FernPrintManager(this);
+			printing.Dialogs = new FormsPrintDialogs();
+			PrintManager = printing;
 		}
 
 		public override ViewControl Control {
