@@ -104,8 +104,8 @@ namespace Ixrorio.Views.Fern {
 	}
 
 	/// <summary>
-	/// A FernView for headless use (template generation, tests): never shows dialogs and prints
-	/// nowhere.
+	/// A FernView for headless use (template generation, tests): it asks no dialog and prints
+	/// straight to the default printer.
 	/// </summary>
 	public class MockFernView : FernView {
 		public MockFernView (IMasterApp app, string name) : base(app, name) {
