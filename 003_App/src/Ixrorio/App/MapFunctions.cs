@@ -11,7 +11,7 @@ namespace Ixrorio.App
 	/// Create, CreateChild and CreateAnnotation return the new node, and the Set calls that name
 	/// no node apply to the node made last.
 	/// </summary>
-	internal class MapFunctions
+	public class MapFunctions
 	{
 		private readonly MasterApp _app;
 		private INode _node;

@@ -13,10 +13,8 @@ namespace Ixrorio.App
 
 		public ScriptFile(string script)
 		{
-			// ContentLine knows a call only by its closing bracket, so the ";" it writes after
-			// one is taken off here and written again by ToString.
 			foreach (string line in script.Split('\n'))
-				_lines.Add(new ContentLine(line.TrimEnd().TrimEnd(';')));
+				_lines.Add(new ContentLine(line));
 		}
 
 		public List<ContentLine> Lines

@@ -10,9 +10,10 @@ using Ixrorio.SimpleModel.Interfaces;
 namespace Ixrorio.App
 {
 	/// <summary>
-	/// Runs an app's scripts. Template files run through RunScript: there Create(caption) and
-	/// SetEssayType(caption) make templates. Map scripts run through RunMapScript: there the
-	/// Template.PRELUDE names build nodes in the app. ToScript writes nodes as a map script.
+	/// Runs an app's scripts, where the Template.PRELUDE names build nodes in the app. Template
+	/// files run through RunScript, where Create(caption) and SetEssayType(caption) make
+	/// templates instead; map scripts run through RunMapScript. ToScript writes nodes as a map
+	/// script.
 	/// </summary>
 	public class ScriptManager
 	{
@@ -27,6 +28,8 @@ namespace Ixrorio.App
 			_map = new MapFunctions(app);
 			_engine.SetVariable("app", app);
 			_engine.SetVariable("coreModel", this);
+			foreach (MethodInfo m in typeof(MapFunctions).GetMethods(BindingFlags.Public | BindingFlags.Instance | BindingFlags.DeclaredOnly))
+				_engine.Bind(_map, m.Name);
 		}
 
 		public ScriptEngine Engine
@@ -108,8 +111,7 @@ namespace Ixrorio.App
 		/// </summary>
 		public void RunMapScript(string script)
 		{
-			foreach (MethodInfo m in typeof(MapFunctions).GetMethods(BindingFlags.Public | BindingFlags.Instance | BindingFlags.DeclaredOnly))
-				_engine.Bind(_map, m.Name);
+			_engine.Bind(_map, "Create", "SetEssayType");
 			_engine.Execute(Convert(MasterApp.ScriptFileGovernor.FromScript(script)).Script);
 		}
 

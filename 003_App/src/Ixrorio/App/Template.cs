@@ -143,6 +143,12 @@ namespace Ixrorio.App
 			"def SetEssayType(node, type):\r\n" +
 			"   return None\r\n" +
 			"\r\n" +
+			"def SetBasisType(type):\r\n" +
+			"   return None\r\n" +
+			"\r\n" +
+			"def SetMapType(node, type):\r\n" +
+			"   return None\r\n" +
+			"\r\n" +
             "def JumbleMap(node):\r\n" +
             "   return None\r\n" +
 			"\r\n" +
