@@ -1,5 +1,4 @@
 using System;
-using System.Drawing.Imaging;
 using Ixrorio.AppAndViews;
 using Ixrorio.AppAndViews.Interfaces;
 using Ixrorio.SimpleModel.Interfaces;
@@ -116,6 +115,21 @@ namespace Ixrorio.App
 			_app.SetNodeNotes(_node, notes);
 		}
 
+		public void SetBasisType(string type)
+		{
+			_app.SetBasisType(_node, type);
+		}
+
+		public void MarkAsPureImage()
+		{
+			_app.Model.MarkAsPureImage(_node, true);
+		}
+
+		public void SetMapType(INode node, int mapType)
+		{
+			_app.MorphMap(node, mapType);
+		}
+
 		public void SetEssayType(INode node, string type)
 		{
 			_app.SetEssayType(node, type);
@@ -129,7 +143,7 @@ namespace Ixrorio.App
 
 		public EmbeddableImage StringToImage(string guid, string imageAsString)
 		{
-			return new EmbeddableImage(new ImageFormat(new Guid(guid)), imageAsString);
+			return _app.StringToImage(guid, imageAsString);
 		}
 
 		public void SetSelection(INode node)

@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using System.Reflection;
-using System.Text;
 using Ixrorio.AppAndViews;
 using Ixrorio.AppAndViews.Interfaces;
 using Ixrorio.SimpleModel;
@@ -12,8 +11,7 @@ namespace Ixrorio.App
 	/// <summary>
 	/// Runs an app's scripts, where the Template.PRELUDE names build nodes in the app. Template
 	/// files run through RunScript, where Create(caption) and SetEssayType(caption) make
-	/// templates instead; map scripts run through RunMapScript. ToScript writes nodes as a map
-	/// script.
+	/// templates instead; map scripts run through RunMapScript.
 	/// </summary>
 	public class ScriptManager
 	{
@@ -130,46 +128,6 @@ namespace Ixrorio.App
 				line.RenameParameter("ARGB: ", "0x");
 			}
 			return file;
-		}
-
-		/// <summary>
-		/// The nodes (with their subtrees if recursive) as a map script: each node is made by
-		/// Create, CreateChild or CreateAnnotation into a variable n1, n2, ..., followed by its
-		/// flavour's lines, and, if asked, its image registered first.
-		/// </summary>
-		public string ToScript(IEnumerable<INode> nodes, bool recursive, bool optimise, bool includeImageRegistration)
-		{
-			List<IContentLine> lines = new List<IContentLine>();
-			int count = 0;
-			foreach (INode node in nodes)
-				Write(lines, node, null, "Create", recursive, optimise, includeImageRegistration, ref count);
-			StringBuilder res = new StringBuilder();
-			foreach (IContentLine line in lines)
-				res.Append(line.ToString()).Append("\r\n");
-			return res.ToString();
-		}
-
-		private void Write(List<IContentLine> lines, INode node, string parent, string create,
-			bool recursive, bool optimise, bool includeImageRegistration, ref int count)
-		{
-			string name = "n" + (++count);
-			if (includeImageRegistration && node.ImageKey != string.Empty && ImageCache.ContainsImage(node.ImageKey))
-			{
-				EmbeddableImage image = ImageCache.GetEmbeddableImage(node.ImageKey);
-				lines.Add(ContentLine.Call("RegisterImage").Q(node.ImageKey)
-					.P("StringToImage(\"" + image.ImageFormat.Guid + "\",\"" + image.AsString() + "\")"));
-			}
-			ContentLine line = ContentLine.Assign(name, create);
-			if (parent != null)
-				line.P(parent);
-			lines.Add(line.Q(node.Flavor.AsEnum.ToString()));
-			lines.AddRange(node.Flavor.ToScript(optimise));
-			if (!recursive)
-				return;
-			foreach (INode child in node.GetChildren())
-				Write(lines, child, name, "CreateChild", true, optimise, includeImageRegistration, ref count);
-			foreach (INode annotation in node.Annotations)
-				Write(lines, annotation, name, "CreateAnnotation", true, optimise, includeImageRegistration, ref count);
 		}
 
 		#endregion
