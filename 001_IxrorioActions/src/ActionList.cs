@@ -107,11 +107,7 @@ namespace Ixrorio.Actions
 
 		void Hook(object component)
 		{
-			if(component is ComboBoxItem)
-			{
-				((ComboBoxItem)component).SelectedIndexChanged += OnClick;
-			}
-			else if(component is BaseItem)
+			if(component is BaseItem)
 			{
 				((BaseItem)component).Click += OnClick;
 			}
@@ -130,7 +126,6 @@ namespace Ixrorio.Actions
 			Action action;
 			if(bindings.TryGetValue(sender, out action))
 			{
-				action.Update();
 				action.Execute(sender);
 			}
 		}

@@ -6,13 +6,11 @@ namespace Ixrorio.Actions
     using System.Windows.Forms;
     using Ixrorio.AppAndViews;
     using Ixrorio.AppAndViews.Interfaces;
-    using Ixrorio.App.Diagram;
     using Ixrorio.App;
     using Ixrorio.Views;
     using Ixrorio.Views.Fern;
     using Ixrorio.SimpleModel.Interfaces;
     using Ixrorio.Fern;
-    using Ixrorio.Utilities;
     using DesignByContract;
     using DevComponents.Editors;
     using DevComponents.DotNetBar;

@@ -22,7 +22,6 @@ namespace Ixrorio.Actions
 		protected IContainer components;
 		private IDisposable fv;
 		private readonly MasterApp app;
-		private readonly SuperTooltip superTooltip;
 		// The tint LastTintSet gives; the colour buttons change it.
 		protected int tint = 1;
 		private bool workspaceLocked;
@@ -60,13 +59,11 @@ namespace Ixrorio.Actions
 		public EvaluateAction EvaluateAsAccept, EvaluateAsReject, EvaluateAsTakeNoStand;
 
 		/// <summary>
-		/// Creates the actions for the given application; the tooltip shows the actions' tips on
-		/// the window that binds them.
+		/// Creates the actions for the given application and the window's tooltip.
 		/// </summary>
 		public ActionManager(MasterApp app, SuperTooltip superTooltip)
 		{
 			this.app = app;
-			this.superTooltip = superTooltip;
 			InitializeComponent();
 			UIActionList.InEditMode = delegate { return App.View != null && App.View.InEditMode; };
 			UIActionList.SaveText = delegate { App.View.ExitEditMode(); };
@@ -349,7 +346,7 @@ namespace Ixrorio.Actions
 
 		private void CreateCompoundReason_ExecuteAction(object sender, EventArgs e)
 		{
-			CreateChildInBranch(sender, NodeFlavor.CompoundReason);
+			CreateChildInBranch(sender, NodeFlavor.Case);
 		}
 
 		private void CreateCompoundReason_UpdateAction(object sender, EventArgs e)
@@ -395,12 +392,23 @@ namespace Ixrorio.Actions
 		{
 			INode source = CurrentAbstraction;
 			Workspace.StartBlock();
-			INode node = Workspace.CreateChild(source.Parent, source.Flavor.AsEnum, source.Parent.IndexOf(source) + 1);
+			INode node = Workspace.CreateChild(source.Parent, source.Flavor.AsEnum, IndexOf(source) + 1);
 			PropagateProperties(source, node);
 			CommitStyleChanges();
 			Workspace.EndBlock();
 			App.View.SetSelection(node);
 			GoIntoEditMode();
+		}
+
+		// The box's place among its parent's children.
+		private static int IndexOf(INode node)
+		{
+			int index = 0;
+			while(node.Parent[index] != node)
+			{
+				index++;
+			}
+			return index;
 		}
 
 		/// <summary>
@@ -506,7 +514,7 @@ namespace Ixrorio.Actions
 			INode node = CurrentAbstraction;
 			action.Enabled = CanEditContent && node != null &&
 				(node.Flavor.AsEnum == flavor || node.Flavor.AsEnum == otherFlavor) && node.Flavor.Valid(rating);
-			action.Checked = action.Enabled && node.Rating == rating;
+			action.Checked = action.Enabled && node.Evaluation == rating;
 		}
 
 		// A basis box names the rating with the basis text, every other box with the claim text.
@@ -552,19 +560,20 @@ namespace Ixrorio.Actions
 
 		private void SetFlowLayout(LayoutStyle style)
 		{
-			CurrentFernView.FlowLayout = style;
+			CurrentFernView.SetLayoutStyle(style);
 		}
 
 		// Enabled with a map view; checked when the view has the given flow layout.
 		private void LayoutShowFamily_UpdateAction(Action action, LayoutStyle style)
 		{
 			action.Enabled = CurrentFernView != null;
-			action.Checked = action.Enabled && CurrentFernView.FlowLayout == style;
+			action.Checked = action.Enabled && CurrentFernView.LayoutStyle == style;
 		}
 
 		private void SetMapOverview(DisplayOption option)
 		{
 			CurrentFernView.MapOverview = option;
+			App.View.Refresh();
 		}
 
 		private void SetMapOverviewOn_UpdateAction(object sender, EventArgs e)
@@ -810,12 +819,18 @@ namespace Ixrorio.Actions
 
 		private void CopyBoxAsImage_ExecuteAction(object sender, EventArgs e)
 		{
-			App.View.CopyAsImage(Specificity.SpecificBox);
+			CopyBoxAsBitmap_ExecuteAction(sender, e);
 		}
 
+		// A picture of the selected box alone, at its size on the map.
 		private void CopyBoxAsBitmap_ExecuteAction(object sender, EventArgs e)
 		{
-			App.View.CopyAsBitmap(Specificity.SpecificBox, false);
+			Rectangle bounds = CurrentFernView.GetPresentation(CurrentAbstraction).Bounds;
+			using(Bitmap bitmap = new Bitmap(bounds.Width + 4, bounds.Height + 4))
+			{
+				CurrentFernView.DrawToBitmap(bitmap, CurrentShape, false);
+				Clipboard.SetImage(bitmap);
+			}
 		}
 
 		private void CopyBoxAsBitmap_UpdateAction(object sender, EventArgs e)
@@ -924,14 +939,10 @@ namespace Ixrorio.Actions
 			Workspace.EndBlock();
 		}
 
-		// The Change box button opens its menu of flavours.
+		// The Change box button itself (not its menu) changes the box to its next flavour.
 		private void ChangeBoxToTooltip_ExecuteAction(object sender, EventArgs e)
 		{
-			ButtonItem button = sender as ButtonItem;
-			if(button != null)
-			{
-				button.Expanded = true;
-			}
+			App.MorphToNext(CurrentAbstraction);
 		}
 
 		private void ChangeBoxToTooltip_UpdateAction(object sender, EventArgs e)
@@ -1107,32 +1118,39 @@ namespace Ixrorio.Actions
 
 		private void ShowSupportPage_ExecuteAction(object sender, EventArgs e)
 		{
-			ProcessStarter.OpenURL(Constants.vendorURL + "support");
+			ProcessStarter.OpenURL(VendorPage("support"));
 		}
 
 		private void ShowTrainingPage_ExecuteAction(object sender, EventArgs e)
 		{
-			ProcessStarter.OpenURL(Constants.vendorURL + "training");
+			ProcessStarter.OpenURL(VendorPage("training"));
 		}
 
 		private void ShowPurchasePage_ExecuteAction(object sender, EventArgs e)
 		{
-			ProcessStarter.OpenURL(Constants.vendorURL + "purchase");
+			ProcessStarter.OpenURL(VendorPage("purchase"));
 		}
 
 		private void ShowFeedbackPage_ExecuteAction(object sender, EventArgs e)
 		{
-			ProcessStarter.OpenURL(Constants.vendorURL + "feedback");
+			ProcessStarter.OpenURL(VendorPage("feedback"));
 		}
 
 		private void ShowWebsiteHome_ExecuteAction(object sender, EventArgs e)
 		{
-			ProcessStarter.OpenURL(Constants.vendorURL);
+			ProcessStarter.OpenURL(VendorPage(String.Empty));
 		}
 
 		private void ShowForumPage_ExecuteAction(object sender, EventArgs e)
 		{
-			ProcessStarter.OpenURL(Constants.vendorURL + "forum");
+			ProcessStarter.OpenURL(VendorPage("forum"));
+		}
+
+		// The vendor's page shipped with the program, at the given section.
+		private static string VendorPage(string section)
+		{
+			string page = Constants.GetLocalizedResourceFilePath(Constants.vendorURL);
+			return section.Length == 0 ? page : page + "#" + section;
 		}
 
 		// The map guide, a help page shipped with the program, in the output panel.
