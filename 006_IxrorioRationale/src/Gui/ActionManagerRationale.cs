@@ -22,11 +22,6 @@ namespace Ixrorio.Rationale.Gui
 		/// </summary>
 		public const string RAT = "rat";
 
-		// Map kinds as MorphMap numbers them.
-		const int GroupingMap = 1;
-		const int ReasoningMap = 2;
-		const int AnalysisMap = 3;
-
 		readonly ComponentResourceManager resources = new ComponentResourceManager(typeof(ActionManager));
 
 		public Action ShowProfile, EditProfile, Repeat, CreateBasis,
@@ -64,9 +59,9 @@ namespace Ixrorio.Rationale.Gui
 				},
 				delegate { CreateBasis.Enabled = CanEditStructure; });
 
-			MorphMapToAnalysisMap = MakeMorph("Morph.AnalysisMap", AnalysisMap);
-			MorphMapToReasoningMap = MakeMorph("Morph.ReasoningMap", ReasoningMap);
-			MorphMapToGroupingMap = MakeMorph("Morph.GroupingMap", GroupingMap);
+			MorphMapToAnalysisMap = MakeMorph("Morph.AnalysisMap", SimpleModelConstants.MAP_ANALYSIS);
+			MorphMapToReasoningMap = MakeMorph("Morph.ReasoningMap", SimpleModelConstants.MAP_REASONING);
+			MorphMapToGroupingMap = MakeMorph("Morph.GroupingMap", SimpleModelConstants.MAP_GROUPING);
 
 			ChangeMapOrientation = Make("View.ChangeMapOrientation", EditTransition.SaveTextReEdit,
 				delegate
@@ -77,19 +72,20 @@ namespace Ixrorio.Rationale.Gui
 				},
 				delegate { ChangeMapOrientation.Enabled = CanEditContent && CurrentShape != null; });
 
+			// A jumble is the analysis map; leaving it makes the map a reasoning map again.
 			MakeJumble = Make("Jumble.Make", EditTransition.SaveTextExitEdit,
-				delegate { App.JumbleMap(CurrentAbstraction.MyRoot); },
-				delegate { MakeJumble.Enabled = CanEditStructure && CurrentAbstraction != null && !CurrentAbstraction.MyRoot.IsJumble; });
+				delegate { App.MorphMap(CurrentAbstraction.MyRoot, SimpleModelConstants.MAP_ANALYSIS); },
+				delegate { MakeJumble.Enabled = CanEditStructure && CurrentAbstraction != null && !IsJumble; });
 			ExitJumble = Make("Jumble.Exit", EditTransition.SaveTextExitEdit,
-				delegate { App.UnJumbleMap(CurrentAbstraction.MyRoot); },
+				delegate { App.MorphMap(CurrentAbstraction.MyRoot, SimpleModelConstants.MAP_REASONING); },
 				delegate
 				{
-					ExitJumble.Enabled = CanEditStructure && CurrentAbstraction != null && CurrentAbstraction.MyRoot.IsJumble;
+					ExitJumble.Enabled = CanEditStructure && IsJumble;
 					ExitJumble.Visible = ExitJumble.Enabled;
 				});
 			SaveAsJumble = Make("Jumble.Save", EditTransition.SaveTextExitEdit,
 				delegate { Workspace.InstanceServices.AppDocument.InteractiveSaveAs(); },
-				delegate { SaveAsJumble.Enabled = CurrentAbstraction != null && CurrentAbstraction.MyRoot.IsJumble; });
+				delegate { SaveAsJumble.Enabled = IsJumble; });
 
 			EvaluatePremiseAsAccept = MakeEvaluate("Evaluate.Premise.Accept", NodeFlavor.REASONING_PREMISE, Rating.Accept);
 			EvaluatePremiseAsReject = MakeEvaluate("Evaluate.Premise.Reject", NodeFlavor.REASONING_PREMISE, Rating.Reject);
@@ -107,6 +103,18 @@ namespace Ixrorio.Rationale.Gui
 			ShowEvaluationIndicatorsToggle = Make("View.ShowEvaluationIndicators", EditTransition.TakeNoAction,
 				delegate
 				{
+					CurrentFernView.EvaluationMode.ShowIndicators = !CurrentFernView.EvaluationMode.ShowIndicators;
+					App.View.Refresh();
+				},
+				delegate
+				{
+					ShowEvaluationIndicatorsToggle.Enabled = CurrentFernView != null;
+					ShowEvaluationIndicatorsToggle.Checked = CurrentFernView != null && CurrentFernView.EvaluationMode.ShowIndicators;
+				});
+			// Shading is the evaluation colouring of the boxes.
+			ShowEvaluationShadingToggle = Make("View.ShowEvaluationShading", EditTransition.TakeNoAction,
+				delegate
+				{
 					EvaluationMode mode = CurrentFernView.EvaluationMode;
 					mode.ShowEvaluations = !mode.ShowEvaluations;
 					Workspace.InstanceManager.UserPreferences.ShowEvaluations = mode.ShowEvaluations;
@@ -114,20 +122,8 @@ namespace Ixrorio.Rationale.Gui
 				},
 				delegate
 				{
-					ShowEvaluationIndicatorsToggle.Enabled = CurrentFernView != null;
-					ShowEvaluationIndicatorsToggle.Checked = CurrentFernView != null && CurrentFernView.EvaluationMode.ShowEvaluations;
-				});
-			ShowEvaluationShadingToggle = Make("View.ShowEvaluationShading", EditTransition.TakeNoAction,
-				delegate
-				{
-					EvaluationMode mode = CurrentFernView.EvaluationMode;
-					mode.ShowShading = !mode.ShowShading;
-					App.View.Refresh();
-				},
-				delegate
-				{
 					ShowEvaluationShadingToggle.Enabled = CurrentFernView != null;
-					ShowEvaluationShadingToggle.Checked = CurrentFernView != null && CurrentFernView.EvaluationMode.ShowShading;
+					ShowEvaluationShadingToggle.Checked = CurrentFernView != null && CurrentFernView.EvaluationMode.ShowEvaluations;
 				});
 			ShowEvaluationIconsToggle = Make("View.ShowEvaluationIcons", EditTransition.TakeNoAction,
 				delegate
@@ -157,6 +153,11 @@ namespace Ixrorio.Rationale.Gui
 		public string GetCreateName(string flavor)
 		{
 			return resources.GetString("Create." + flavor) ?? flavor;
+		}
+
+		bool IsJumble
+		{
+			get { return CurrentAbstraction != null && CurrentAbstraction.MyMapType == SimpleModelConstants.MAP_ANALYSIS; }
 		}
 
 		Action Make(string name, EditTransition transition, EventHandler execute, EventHandler update)
