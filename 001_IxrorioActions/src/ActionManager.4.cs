@@ -84,7 +84,7 @@ namespace Ixrorio.Actions
 
 		public INode CurrentAbstraction
 		{
-			get { return App.View == null ? null : App.View.SelectedAbstraction; }
+			get { return App.CurrentAbstraction; }
 		}
 
 		public FernView CurrentFernView
@@ -153,25 +153,34 @@ namespace Ixrorio.Actions
 			CutSelection.Enabled = (CanEditStructure || CanEditContent) && ViewNotNull && App.CanCut(false);
 		}
 
+		// The branch goes to the map clipboard and, as text, to the system clipboard.
 		private void Copy_ExecuteAction(object sender, EventArgs e)
 		{
+			App.Copy(true);
 			App.View.Copy(true, false);
 		}
 
 		private void CopySelection_ExecuteAction(object sender, EventArgs e)
 		{
+			App.Copy(false);
 			App.View.Copy(false, false);
 		}
 
+		// In an edit the text is pasted; otherwise the copied boxes go below the selected box, or
+		// as new maps.
 		private void Paste_ExecuteAction(object sender, EventArgs e)
 		{
-			if(App.View.CanPasteOnSelection)
+			if(App.View.InEditMode)
 			{
 				App.View.PasteAsReplacement();
 			}
+			else if(App.View.CanPasteOnSelection)
+			{
+				App.View.PasteAsDuplicate(false);
+			}
 			else
 			{
-				App.View.PasteAsDuplicate(CurrentAbstraction == null);
+				App.Paste();
 			}
 		}
 
@@ -953,7 +962,7 @@ namespace Ixrorio.Actions
 		// The custom type other than the box's own, within its custom group, that Ctrl+T switches to.
 		private string GetAlternativeCustomType(INode node)
 		{
-			foreach(string type in CustomGroupManager.GetTypes(node.CustomGroup))
+			foreach(string type in CustomGroupManager.GetGroup(node.CustomGroup).CustomTypes)
 			{
 				if(type != node.CustomType)
 				{
@@ -967,17 +976,16 @@ namespace Ixrorio.Actions
 		private bool GetAlternativeCustomTypes()
 		{
 			INode node = CurrentAbstraction;
-			return CanEditContent && node != null && !String.IsNullOrEmpty(node.CustomGroup) &&
+			return CanEditContent && node != null && CustomGroupManager.Contains(node.CustomGroup) &&
 				GetAlternativeCustomType(node) != node.CustomType;
 		}
 
-		// Changes the box to the custom type and gives it that type's tint.
+		// Changes the box to the custom type, with the default tint of the flavour it then has.
 		private void SetTypeAndTintTo(INode node, string type)
 		{
-			ITemplate template = CustomGroupManager.GetTemplate(node.CustomGroup, type);
 			Workspace.StartBlock();
 			Workspace.ChangeToCustomType(node, node.CustomGroup, type);
-			Workspace.SetTint(node, template.Tint, false);
+			Workspace.SetTint(node, node.Flavor.DefaultTint, false);
 			Workspace.EndBlock();
 		}
 
@@ -998,7 +1006,9 @@ namespace Ixrorio.Actions
 			{
 				App.StartBlock();
 				INode node = CurrentAbstraction == null ? Workspace.Create(NodeFlavor.Claim, true) : CurrentAbstraction;
-				Workspace.SetImageKey(node, ImageCache.Add(image), false);
+				string key = "Image" + image.AsString().GetHashCode().ToString("x");
+				ImageCache.RegisterImage(key, image);
+				Workspace.SetImageKey(node, key, false);
 				App.EndBlock();
 			}
 		}
@@ -1009,13 +1019,14 @@ namespace Ixrorio.Actions
 		private EmbeddableImage ChooseImage(Action action)
 		{
 			IUserPreferences preferences = Workspace.InstanceManager.UserPreferences;
-			string path = Workspace.InstanceManager.Dialogs.ShowFileOpenImageDialog(preferences.DefaultImageDir);
-			if(String.IsNullOrEmpty(path))
+			IFileDialogMgmt dialogs = Workspace.InstanceManager.Dialogs;
+			dialogs.ShowFileOpenImageDialog(preferences.DefaultImageDir, String.Empty);
+			if(dialogs.LastDialogResult != IxrorioDialogResult.OK)
 			{
 				return null;
 			}
-			preferences.DefaultImageDir = Path.GetDirectoryName(path);
-			return new EmbeddableImage(path);
+			preferences.DefaultImageDir = dialogs.LastDirectory;
+			return new EmbeddableImage(dialogs.LastPath);
 		}
 
 		private void SetImageTo_UpdateAction(object sender, EventArgs e)
