@@ -97,7 +97,7 @@ namespace Ixrorio.Actions
 			get { return CurrentFernView == null ? null : CurrentFernView.Selection; }
 		}
 
-		public LayoutManager LayoutManager
+		public FernLayoutInfo LayoutManager
 		{
 			get { return CurrentFernView.LayoutManager; }
 		}
