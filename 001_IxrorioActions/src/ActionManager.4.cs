@@ -569,14 +569,14 @@ namespace Ixrorio.Actions
 
 		private void SetFlowLayout(LayoutStyle style)
 		{
-			CurrentFernView.SetLayoutStyle(style);
+			CurrentFernView.FlowLayout = style;
 		}
 
 		// Enabled with a map view; checked when the view has the given flow layout.
 		private void LayoutShowFamily_UpdateAction(Action action, LayoutStyle style)
 		{
 			action.Enabled = CurrentFernView != null;
-			action.Checked = action.Enabled && CurrentFernView.LayoutStyle == style;
+			action.Checked = action.Enabled && CurrentFernView.FlowLayout == style;
 		}
 
 		private void SetMapOverview(DisplayOption option)
@@ -1160,14 +1160,14 @@ namespace Ixrorio.Actions
 		// The vendor's page shipped with the program, at the given section.
 		private static string VendorPage(string section)
 		{
-			string page = Constants.GetLocalizedResourceFilePath(Constants.vendorURL);
+			string page = Ixrorio.AppAndViews.Constants.GetLocalizedResourceFilePath(Ixrorio.AppAndViews.Constants.vendorURL);
 			return section.Length == 0 ? page : page + "#" + section;
 		}
 
 		// The map guide, a help page shipped with the program, in the output panel.
 		private void ShowHelp_ExecuteAction(object sender, EventArgs e)
 		{
-			Workspace.Gui.ShowExplore(Constants.GetLocalizedResourceFilePath("Documents/MapGuide.htm"));
+			Workspace.Gui.ShowExplore(Ixrorio.AppAndViews.Constants.GetLocalizedResourceFilePath("Documents/MapGuide.htm"));
 		}
 
 		#endregion

@@ -140,7 +140,7 @@ namespace Ixrorio.Rationale.Gui
 				});
 
 			ShowGeneralGuide = Make("Help.ShowGeneralGuide", EditTransition.SaveTextReEdit,
-				delegate { Workspace.Gui.ShowExplore(Constants.GetLocalizedResourceFilePath("Documents/GeneralGuide.htm")); },
+				delegate { Workspace.Gui.ShowExplore(Ixrorio.AppAndViews.Constants.GetLocalizedResourceFilePath("Documents/GeneralGuide.htm")); },
 				null);
 			EssayExport = Make("Output.EssayExport", EditTransition.SaveTextExitEdit,
 				delegate { App.Export(App.EssayView as IView, true); },
