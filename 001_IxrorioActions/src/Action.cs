@@ -124,10 +124,6 @@ namespace Ixrorio.Actions
 			{
 				list.ReEdit();
 			}
-			if(list != null)
-			{
-				list.UpdateAll();
-			}
 		}
 
 		/// <summary>
