@@ -248,21 +248,29 @@ namespace Ixrorio.Actions
 			EditExit.Enabled = ViewNotNull && App.View.InEditMode;
 		}
 
+		// In an edit, the typing is undone first; then the edit ends and the last change is undone.
 		private void Undo_ExecuteAction(object sender, EventArgs e)
 		{
-			if(App.View != null && App.View.InEditMode)
+			if(UndoInEdit)
 			{
 				App.View.UndoInEdit();
+				return;
 			}
-			else
+			if(App.View != null && App.View.InEditMode)
 			{
-				App.Undo();
+				App.View.ExitEditMode();
 			}
+			App.Undo();
 		}
 
 		private void Undo_UpdateAction(object sender, EventArgs e)
 		{
-			Undo.Enabled = ViewNotNull && App.View.InEditMode ? App.View.CanUndoInEdit : App.CanUndo;
+			Undo.Enabled = UndoInEdit || App.CanUndo;
+		}
+
+		private bool UndoInEdit
+		{
+			get { return ViewNotNull && App.View.InEditMode && App.View.CanUndoInEdit; }
 		}
 
 		private void Redo_UpdateAction(object sender, EventArgs e)
