@@ -1057,7 +1057,7 @@ internal sealed class ImageResources
 	/// </summary>
 	internal static global::System.Drawing.Bitmap GetBitmap113()
 	{
-		object @object = GetResourceManager().GetObject(Ixrorio.Licensing.StringTable.GetString(858093777), resourceCulture);
+		object @object = GetResourceManager().GetObject(StringTable.GetString(858093777), resourceCulture);
 		return (global::System.Drawing.Bitmap)@object;
 	}
 
@@ -1066,7 +1066,7 @@ internal sealed class ImageResources
 	/// </summary>
 	internal static global::System.Drawing.Bitmap GetBitmap114()
 	{
-		object @object = GetResourceManager().GetObject(Ixrorio.Licensing.StringTable.GetString(858093870), resourceCulture);
+		object @object = GetResourceManager().GetObject(StringTable.GetString(858093870), resourceCulture);
 		return (global::System.Drawing.Bitmap)@object;
 	}
 
@@ -1075,7 +1075,7 @@ internal sealed class ImageResources
 	/// </summary>
 	internal static global::System.Drawing.Bitmap GetBitmap115()
 	{
-		object @object = GetResourceManager().GetObject(Ixrorio.Licensing.StringTable.GetString(858093824), resourceCulture);
+		object @object = GetResourceManager().GetObject(StringTable.GetString(858093824), resourceCulture);
 		return (global::System.Drawing.Bitmap)@object;
 	}
 
@@ -1084,7 +1084,7 @@ internal sealed class ImageResources
 	/// </summary>
 	internal static global::System.Drawing.Bitmap GetBitmap116()
 	{
-		object @object = GetResourceManager().GetObject(Ixrorio.Licensing.StringTable.GetString(858093922), resourceCulture);
+		object @object = GetResourceManager().GetObject(StringTable.GetString(858093922), resourceCulture);
 		return (global::System.Drawing.Bitmap)@object;
 	}
 
@@ -1093,7 +1093,7 @@ internal sealed class ImageResources
 	/// </summary>
 	internal static global::System.Drawing.Bitmap GetBitmap117()
 	{
-		object @object = GetResourceManager().GetObject(Ixrorio.Licensing.StringTable.GetString(858093892), resourceCulture);
+		object @object = GetResourceManager().GetObject(StringTable.GetString(858093892), resourceCulture);
 		return (global::System.Drawing.Bitmap)@object;
 	}
 
@@ -1102,7 +1102,7 @@ internal sealed class ImageResources
 	/// </summary>
 	internal static global::System.Drawing.Bitmap GetBitmap118()
 	{
-		object @object = GetResourceManager().GetObject(Ixrorio.Licensing.StringTable.GetString(858093990), resourceCulture);
+		object @object = GetResourceManager().GetObject(StringTable.GetString(858093990), resourceCulture);
 		return (global::System.Drawing.Bitmap)@object;
 	}
 
@@ -1111,7 +1111,7 @@ internal sealed class ImageResources
 	/// </summary>
 	internal static global::System.Drawing.Bitmap GetBitmap119()
 	{
-		object @object = GetResourceManager().GetObject(Ixrorio.Licensing.StringTable.GetString(858093963), resourceCulture);
+		object @object = GetResourceManager().GetObject(StringTable.GetString(858093963), resourceCulture);
 		return (global::System.Drawing.Bitmap)@object;
 	}
 
@@ -1120,7 +1120,7 @@ internal sealed class ImageResources
 	/// </summary>
 	internal static global::System.Drawing.Bitmap GetBitmap120()
 	{
-		object @object = GetResourceManager().GetObject(Ixrorio.Licensing.StringTable.GetString(858094064), resourceCulture);
+		object @object = GetResourceManager().GetObject(StringTable.GetString(858094064), resourceCulture);
 		return (global::System.Drawing.Bitmap)@object;
 	}
 
@@ -1129,7 +1129,7 @@ internal sealed class ImageResources
 	/// </summary>
 	internal static global::System.Drawing.Bitmap GetBitmap121()
 	{
-		object @object = GetResourceManager().GetObject(Ixrorio.Licensing.StringTable.GetString(858094053), resourceCulture);
+		object @object = GetResourceManager().GetObject(StringTable.GetString(858094053), resourceCulture);
 		return (global::System.Drawing.Bitmap)@object;
 	}
 
@@ -1138,7 +1138,7 @@ internal sealed class ImageResources
 	/// </summary>
 	internal static global::System.Drawing.Bitmap GetBitmap122()
 	{
-		object @object = GetResourceManager().GetObject(Ixrorio.Licensing.StringTable.GetString(858094026), resourceCulture);
+		object @object = GetResourceManager().GetObject(StringTable.GetString(858094026), resourceCulture);
 		return (global::System.Drawing.Bitmap)@object;
 	}
 
@@ -1147,7 +1147,7 @@ internal sealed class ImageResources
 	/// </summary>
 	internal static global::System.Drawing.Bitmap GetBitmap123()
 	{
-		object @object = GetResourceManager().GetObject(Ixrorio.Licensing.StringTable.GetString(858094122), resourceCulture);
+		object @object = GetResourceManager().GetObject(StringTable.GetString(858094122), resourceCulture);
 		return (global::System.Drawing.Bitmap)@object;
 	}
 
@@ -1156,7 +1156,7 @@ internal sealed class ImageResources
 	/// </summary>
 	internal static global::System.Drawing.Bitmap GetBitmap124()
 	{
-		object @object = GetResourceManager().GetObject(Ixrorio.Licensing.StringTable.GetString(858094090), resourceCulture);
+		object @object = GetResourceManager().GetObject(StringTable.GetString(858094090), resourceCulture);
 		return (global::System.Drawing.Bitmap)@object;
 	}
 
@@ -1165,7 +1165,7 @@ internal sealed class ImageResources
 	/// </summary>
 	internal static global::System.Drawing.Bitmap GetBitmap125()
 	{
-		object @object = GetResourceManager().GetObject(Ixrorio.Licensing.StringTable.GetString(858094186), resourceCulture);
+		object @object = GetResourceManager().GetObject(StringTable.GetString(858094186), resourceCulture);
 		return (global::System.Drawing.Bitmap)@object;
 	}
 
@@ -1174,7 +1174,7 @@ internal sealed class ImageResources
 	/// </summary>
 	internal static global::System.Drawing.Bitmap GetBitmap126()
 	{
-		object @object = GetResourceManager().GetObject(Ixrorio.Licensing.StringTable.GetString(858094154), resourceCulture);
+		object @object = GetResourceManager().GetObject(StringTable.GetString(858094154), resourceCulture);
 		return (global::System.Drawing.Bitmap)@object;
 	}
 
@@ -1183,7 +1183,7 @@ internal sealed class ImageResources
 	/// </summary>
 	internal static global::System.Drawing.Bitmap GetBitmap127()
 	{
-		object @object = GetResourceManager().GetObject(Ixrorio.Licensing.StringTable.GetString(858094271), resourceCulture);
+		object @object = GetResourceManager().GetObject(StringTable.GetString(858094271), resourceCulture);
 		return (global::System.Drawing.Bitmap)@object;
 	}
 
@@ -1192,7 +1192,7 @@ internal sealed class ImageResources
 	/// </summary>
 	internal static global::System.Drawing.Bitmap GetBitmap128()
 	{
-		object @object = GetResourceManager().GetObject(Ixrorio.Licensing.StringTable.GetString(858094244), resourceCulture);
+		object @object = GetResourceManager().GetObject(StringTable.GetString(858094244), resourceCulture);
 		return (global::System.Drawing.Bitmap)@object;
 	}
 
@@ -1201,7 +1201,7 @@ internal sealed class ImageResources
 	/// </summary>
 	internal static global::System.Drawing.Bitmap GetBitmap129()
 	{
-		object @object = GetResourceManager().GetObject(Ixrorio.Licensing.StringTable.GetString(858094217), resourceCulture);
+		object @object = GetResourceManager().GetObject(StringTable.GetString(858094217), resourceCulture);
 		return (global::System.Drawing.Bitmap)@object;
 	}
 
@@ -1210,7 +1210,7 @@ internal sealed class ImageResources
 	/// </summary>
 	internal static global::System.Drawing.Bitmap GetBitmap130()
 	{
-		object @object = GetResourceManager().GetObject(Ixrorio.Licensing.StringTable.GetString(858094334), resourceCulture);
+		object @object = GetResourceManager().GetObject(StringTable.GetString(858094334), resourceCulture);
 		return (global::System.Drawing.Bitmap)@object;
 	}
 
@@ -1219,7 +1219,7 @@ internal sealed class ImageResources
 	/// </summary>
 	internal static global::System.Drawing.Bitmap GetBitmap131()
 	{
-		object @object = GetResourceManager().GetObject(Ixrorio.Licensing.StringTable.GetString(858094307), resourceCulture);
+		object @object = GetResourceManager().GetObject(StringTable.GetString(858094307), resourceCulture);
 		return (global::System.Drawing.Bitmap)@object;
 	}
 
@@ -1228,7 +1228,7 @@ internal sealed class ImageResources
 	/// </summary>
 	internal static global::System.Drawing.Bitmap GetBitmap132()
 	{
-		object @object = GetResourceManager().GetObject(Ixrorio.Licensing.StringTable.GetString(858094280), resourceCulture);
+		object @object = GetResourceManager().GetObject(StringTable.GetString(858094280), resourceCulture);
 		return (global::System.Drawing.Bitmap)@object;
 	}
 
@@ -1237,7 +1237,7 @@ internal sealed class ImageResources
 	/// </summary>
 	internal static global::System.Drawing.Bitmap GetBitmap133()
 	{
-		object @object = GetResourceManager().GetObject(Ixrorio.Licensing.StringTable.GetString(858094397), resourceCulture);
+		object @object = GetResourceManager().GetObject(StringTable.GetString(858094397), resourceCulture);
 		return (global::System.Drawing.Bitmap)@object;
 	}
 
@@ -1246,7 +1246,7 @@ internal sealed class ImageResources
 	/// </summary>
 	internal static global::System.Drawing.Bitmap GetBitmap134()
 	{
-		object @object = GetResourceManager().GetObject(Ixrorio.Licensing.StringTable.GetString(858094370), resourceCulture);
+		object @object = GetResourceManager().GetObject(StringTable.GetString(858094370), resourceCulture);
 		return (global::System.Drawing.Bitmap)@object;
 	}
 
@@ -1255,7 +1255,7 @@ internal sealed class ImageResources
 	/// </summary>
 	internal static global::System.Drawing.Bitmap GetBitmap135()
 	{
-		object @object = GetResourceManager().GetObject(Ixrorio.Licensing.StringTable.GetString(858094359), resourceCulture);
+		object @object = GetResourceManager().GetObject(StringTable.GetString(858094359), resourceCulture);
 		return (global::System.Drawing.Bitmap)@object;
 	}
 
@@ -1264,7 +1264,7 @@ internal sealed class ImageResources
 	/// </summary>
 	internal static global::System.Drawing.Bitmap GetBitmap136()
 	{
-		object @object = GetResourceManager().GetObject(Ixrorio.Licensing.StringTable.GetString(858094460), resourceCulture);
+		object @object = GetResourceManager().GetObject(StringTable.GetString(858094460), resourceCulture);
 		return (global::System.Drawing.Bitmap)@object;
 	}
 
@@ -1273,7 +1273,7 @@ internal sealed class ImageResources
 	/// </summary>
 	internal static global::System.Drawing.Bitmap GetBitmap137()
 	{
-		object @object = GetResourceManager().GetObject(Ixrorio.Licensing.StringTable.GetString(858094433), resourceCulture);
+		object @object = GetResourceManager().GetObject(StringTable.GetString(858094433), resourceCulture);
 		return (global::System.Drawing.Bitmap)@object;
 	}
 
@@ -1282,7 +1282,7 @@ internal sealed class ImageResources
 	/// </summary>
 	internal static global::System.Drawing.Bitmap GetBitmap138()
 	{
-		object @object = GetResourceManager().GetObject(Ixrorio.Licensing.StringTable.GetString(858094422), resourceCulture);
+		object @object = GetResourceManager().GetObject(StringTable.GetString(858094422), resourceCulture);
 		return (global::System.Drawing.Bitmap)@object;
 	}
 
@@ -1291,7 +1291,7 @@ internal sealed class ImageResources
 	/// </summary>
 	internal static global::System.Drawing.Bitmap GetBitmap139()
 	{
-		object @object = GetResourceManager().GetObject(Ixrorio.Licensing.StringTable.GetString(858094523), resourceCulture);
+		object @object = GetResourceManager().GetObject(StringTable.GetString(858094523), resourceCulture);
 		return (global::System.Drawing.Bitmap)@object;
 	}
 
@@ -1300,7 +1300,7 @@ internal sealed class ImageResources
 	/// </summary>
 	internal static global::System.Drawing.Bitmap GetBitmap140()
 	{
-		object @object = GetResourceManager().GetObject(Ixrorio.Licensing.StringTable.GetString(858094496), resourceCulture);
+		object @object = GetResourceManager().GetObject(StringTable.GetString(858094496), resourceCulture);
 		return (global::System.Drawing.Bitmap)@object;
 	}
 
@@ -1309,7 +1309,7 @@ internal sealed class ImageResources
 	/// </summary>
 	internal static global::System.Drawing.Bitmap GetBitmap141()
 	{
-		object @object = GetResourceManager().GetObject(Ixrorio.Licensing.StringTable.GetString(858094485), resourceCulture);
+		object @object = GetResourceManager().GetObject(StringTable.GetString(858094485), resourceCulture);
 		return (global::System.Drawing.Bitmap)@object;
 	}
 
@@ -1318,7 +1318,7 @@ internal sealed class ImageResources
 	/// </summary>
 	internal static global::System.Drawing.Bitmap GetBitmap142()
 	{
-		object @object = GetResourceManager().GetObject(Ixrorio.Licensing.StringTable.GetString(858094586), resourceCulture);
+		object @object = GetResourceManager().GetObject(StringTable.GetString(858094586), resourceCulture);
 		return (global::System.Drawing.Bitmap)@object;
 	}
 
@@ -1327,7 +1327,7 @@ internal sealed class ImageResources
 	/// </summary>
 	internal static global::System.Drawing.Bitmap GetBitmap143()
 	{
-		object @object = GetResourceManager().GetObject(Ixrorio.Licensing.StringTable.GetString(858094575), resourceCulture);
+		object @object = GetResourceManager().GetObject(StringTable.GetString(858094575), resourceCulture);
 		return (global::System.Drawing.Bitmap)@object;
 	}
 
@@ -1336,7 +1336,7 @@ internal sealed class ImageResources
 	/// </summary>
 	internal static global::System.Drawing.Bitmap GetBitmap144()
 	{
-		object @object = GetResourceManager().GetObject(Ixrorio.Licensing.StringTable.GetString(858094548), resourceCulture);
+		object @object = GetResourceManager().GetObject(StringTable.GetString(858094548), resourceCulture);
 		return (global::System.Drawing.Bitmap)@object;
 	}
 
@@ -1345,7 +1345,7 @@ internal sealed class ImageResources
 	/// </summary>
 	internal static global::System.Drawing.Bitmap GetBitmap145()
 	{
-		object @object = GetResourceManager().GetObject(Ixrorio.Licensing.StringTable.GetString(858092601), resourceCulture);
+		object @object = GetResourceManager().GetObject(StringTable.GetString(858092601), resourceCulture);
 		return (global::System.Drawing.Bitmap)@object;
 	}
 
@@ -1354,7 +1354,7 @@ internal sealed class ImageResources
 	/// </summary>
 	internal static global::System.Drawing.Bitmap GetBitmap146()
 	{
-		object @object = GetResourceManager().GetObject(Ixrorio.Licensing.StringTable.GetString(858092590), resourceCulture);
+		object @object = GetResourceManager().GetObject(StringTable.GetString(858092590), resourceCulture);
 		return (global::System.Drawing.Bitmap)@object;
 	}
 
@@ -1363,7 +1363,7 @@ internal sealed class ImageResources
 	/// </summary>
 	internal static global::System.Drawing.Bitmap GetBitmap147()
 	{
-		object @object = GetResourceManager().GetObject(Ixrorio.Licensing.StringTable.GetString(858092563), resourceCulture);
+		object @object = GetResourceManager().GetObject(StringTable.GetString(858092563), resourceCulture);
 		return (global::System.Drawing.Bitmap)@object;
 	}
 
@@ -1372,7 +1372,7 @@ internal sealed class ImageResources
 	/// </summary>
 	internal static global::System.Drawing.Bitmap GetBitmap148()
 	{
-		object @object = GetResourceManager().GetObject(Ixrorio.Licensing.StringTable.GetString(858092664), resourceCulture);
+		object @object = GetResourceManager().GetObject(StringTable.GetString(858092664), resourceCulture);
 		return (global::System.Drawing.Bitmap)@object;
 	}
 
@@ -1381,7 +1381,7 @@ internal sealed class ImageResources
 	/// </summary>
 	internal static global::System.Drawing.Bitmap GetBitmap149()
 	{
-		object @object = GetResourceManager().GetObject(Ixrorio.Licensing.StringTable.GetString(858092653), resourceCulture);
+		object @object = GetResourceManager().GetObject(StringTable.GetString(858092653), resourceCulture);
 		return (global::System.Drawing.Bitmap)@object;
 	}
 
@@ -1390,7 +1390,7 @@ internal sealed class ImageResources
 	/// </summary>
 	internal static global::System.Drawing.Bitmap GetBitmap150()
 	{
-		object @object = GetResourceManager().GetObject(Ixrorio.Licensing.StringTable.GetString(858092626), resourceCulture);
+		object @object = GetResourceManager().GetObject(StringTable.GetString(858092626), resourceCulture);
 		return (global::System.Drawing.Bitmap)@object;
 	}
 
@@ -1399,7 +1399,7 @@ internal sealed class ImageResources
 	/// </summary>
 	internal static global::System.Drawing.Bitmap GetBitmap151()
 	{
-		object @object = GetResourceManager().GetObject(Ixrorio.Licensing.StringTable.GetString(858092615), resourceCulture);
+		object @object = GetResourceManager().GetObject(StringTable.GetString(858092615), resourceCulture);
 		return (global::System.Drawing.Bitmap)@object;
 	}
 
@@ -1408,7 +1408,7 @@ internal sealed class ImageResources
 	/// </summary>
 	internal static global::System.Drawing.Bitmap GetBitmap152()
 	{
-		object @object = GetResourceManager().GetObject(Ixrorio.Licensing.StringTable.GetString(858092716), resourceCulture);
+		object @object = GetResourceManager().GetObject(StringTable.GetString(858092716), resourceCulture);
 		return (global::System.Drawing.Bitmap)@object;
 	}
 
@@ -1417,7 +1417,7 @@ internal sealed class ImageResources
 	/// </summary>
 	internal static global::System.Drawing.Bitmap GetBitmap153()
 	{
-		object @object = GetResourceManager().GetObject(Ixrorio.Licensing.StringTable.GetString(858092689), resourceCulture);
+		object @object = GetResourceManager().GetObject(StringTable.GetString(858092689), resourceCulture);
 		return (global::System.Drawing.Bitmap)@object;
 	}
 }
