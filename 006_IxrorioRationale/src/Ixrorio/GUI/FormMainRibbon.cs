@@ -14,6 +14,7 @@ using Ixrorio.GUI.Forms;
 using Ixrorio.Licensing;
 using Ixrorio.SimpleModel.Interfaces;
 using Ixrorio.TemplateConverter;
+using Ixrorio.Views.Fern;
 
 using Action = Ixrorio.Actions.Action;
 
@@ -38,6 +39,11 @@ namespace Ixrorio.GUI
 		/// Width of one column of the template panel.
 		/// </summary>
 		private const int TemplateColumnWidth = 76;
+
+		/// <summary>
+		/// The preference that keeps the window layout (see IUserPreferences.UpdateFrom).
+		/// </summary>
+		private const string LayoutKey = "Layout";
 
 		private MasterApp app;
 		private bool exiting;
@@ -165,17 +171,21 @@ namespace Ixrorio.GUI
 		protected virtual void Init(IInstanceManager windowManager, string path)
 		{
 			app = new MasterApp(windowManager, this);
+			FernViewFactory fern = new FernViewFactory(app);
+			app.RegistryViewFactories.Add(fern.Name, fern);
 
 			InitActions();
 			InitContextMenus();
 			BuildPanel.Init(this);
 			OutputPanel.Init(this);
 			SetupEvaluationRibbon();
-			ApplyUserPreferences(windowManager.UserPreferences);
+			CreateView(fern.Name);
 
 			FormClosed += new FormClosedEventHandler(app.InstanceServices.OnFormClosed);
 			app.SelectionChanged += delegate { RefreshGui(app.WindowsMainTitle); };
 
+			// Launch joins the instance manager, applies the user's preferences and shows the
+			// window.
 			app.Launch();
 			if (!string.IsNullOrEmpty(path))
 			{
@@ -183,6 +193,32 @@ namespace Ixrorio.GUI
 			}
 			UpdateWatermark();
 			RefreshGui(app.WindowsMainTitle);
+		}
+
+		/// <summary>
+		/// Makes the map views a window shows.
+		/// </summary>
+		private class FernViewFactory : IFactoryForView
+		{
+			private MasterApp app;
+
+			public FernViewFactory(MasterApp app)
+			{
+				this.app = app;
+			}
+
+			public string Name
+			{
+				get
+				{
+					return "FernView";
+				}
+			}
+
+			public ViewControl CreateView()
+			{
+				return new FernView(app, app.GetNewViewName()).Control;
+			}
 		}
 
 		#endregion Constructors
@@ -562,10 +598,14 @@ namespace Ixrorio.GUI
 
 		#region IGui
 
+		/// <summary>
+		/// Makes a view of the registered type, shows it and adds it to the workspace.
+		/// </summary>
 		public IView CreateView(string viewType)
 		{
 			ViewControl control = App.RegistryViewFactories.Get(viewType).CreateView();
 			AddView(control.View, control);
+			App.AddView(control.View);
 			return control.View;
 		}
 
@@ -697,21 +737,26 @@ namespace Ixrorio.GUI
 			RefreshEvaluationsButtons();
 		}
 
+		/// <summary>
+		/// Restores the layout ToPersistance kept in the preferences; before there is one, the
+		/// preferences' own defaults apply.
+		/// </summary>
 		public virtual void ApplyUserPreferences(IUserPreferences u)
 		{
-			if (u.FormWidth > 0 && u.FormHeight > 0)
+			string[] layout = (u[LayoutKey] ?? string.Empty).Split(';');
+			if (layout.Length == 8)
 			{
 				StartPosition = FormStartPosition.Manual;
-				Bounds = new Rectangle(u.FormLocationX, u.FormLocationY, u.FormWidth, u.FormHeight);
+				Bounds = new Rectangle(int.Parse(layout[0]), int.Parse(layout[1]), int.Parse(layout[2]), int.Parse(layout[3]));
+				WindowState = (FormWindowState)int.Parse(layout[4]) == FormWindowState.Maximized ? FormWindowState.Maximized : FormWindowState.Normal;
+				ShowBuildPanel(bool.Parse(layout[5]));
+				ShowTextPanel(bool.Parse(layout[6]));
+				P_Right.Width = int.Parse(layout[7]);
 			}
-			if ((FormWindowState)u.WindowState != FormWindowState.Minimized)
+			else
 			{
-				WindowState = (FormWindowState)u.WindowState;
-			}
-			ShowBuildPanel(u.PanelLeftExpanded);
-			ShowTextPanel(u.PanelRightExpanded);
-			if (u.PanelRightWidth > 0)
-			{
+				ShowBuildPanel(u.PanelLeftExpanded);
+				ShowTextPanel(u.PanelRightExpanded);
 				P_Right.Width = u.PanelRightWidth;
 			}
 			if (App != null && App.CurrentView != null)
@@ -721,12 +766,13 @@ namespace Ixrorio.GUI
 		}
 
 		/// <summary>
-		/// The layout of the window: the bounds, the state and the panels.
+		/// The layout of the window: the bounds, the state and the side panels.
 		/// </summary>
 		public string ToPersistance()
 		{
+			Rectangle bounds = WindowState == FormWindowState.Normal ? Bounds : RestoreBounds;
 			return string.Join(";", new string[] {
-				Left.ToString(), Top.ToString(), Width.ToString(), Height.ToString(),
+				bounds.Left.ToString(), bounds.Top.ToString(), bounds.Width.ToString(), bounds.Height.ToString(),
 				((int)WindowState).ToString(), P_Left.Visible.ToString(), P_Right.Visible.ToString(),
 				P_Right.Width.ToString() });
 		}
