@@ -457,7 +457,7 @@ namespace Ixrorio.Rationale.Gui
         /// </summary>
         private void MmbShow_Expanded(object sender, EventArgs e)
         {
-            app.Gui.ShowExplore(Constants.GetLocalizedResourceFilePath("Documents/examples.htm"));
+            app.Gui.ShowExplore(Ixrorio.AppAndViews.Constants.GetLocalizedResourceFilePath("Documents/examples.htm"));
             Close();
         }
 
