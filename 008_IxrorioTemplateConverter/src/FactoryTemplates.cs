@@ -276,7 +276,7 @@ namespace Ixrorio.TemplateConverter
                         else if (Directory.Exists(tName))
                         {
                             // Recurse to process the subdirectory
-                            AddTemplatesFromOrderedTextFile(manager, groups, tName + "\\", rootPath, fern, includeAll);
+                            AddTemplatesFromOrderedTextFile(manager, groups, tName + "/", rootPath, fern, includeAll);
                             remainingDirs.Remove(tName.ToLower());
                         }
                     }
@@ -301,7 +301,7 @@ namespace Ixrorio.TemplateConverter
                     {
                         if (Directory.Exists(kvp.Key))
                         {
-                            AddTemplatesFromOrderedTextFile(manager, groups, kvp.Value + "\\", rootPath, fern, includeAll);
+                            AddTemplatesFromOrderedTextFile(manager, groups, kvp.Value + "/", rootPath, fern, includeAll);
                         }
                     }
                 }
@@ -473,13 +473,13 @@ namespace Ixrorio.TemplateConverter
 		{
 			DBC.Require(Directory.Exists(dir));
             List<string> arr = new List<string>(Directory.GetFiles(dir, Ixrorio.AppAndViews.Constants.SEARCH_USER_TEMPLATES, SearchOption.TopDirectoryOnly));
-            if (File.Exists(dir + "\\template-order.txt"))
+            if (File.Exists(dir + "/template-order.txt"))
             {
-                string[] order = File.ReadAllLines(dir + "\\template-order.txt");
+                string[] order = File.ReadAllLines(dir + "/template-order.txt");
                 // The separator is only used to build names from the order file. Those names must
                 // match the exact casing and form returned by Directory.GetFiles, or Contains
                 // misses them.
-                string separator = dir.EndsWith("\\") ? "" : "\\";
+                string separator = dir.EndsWith("/") ? "" : "/";
                 for (int i = 0; i < order.Length; i++)
                 {
                     string file = dir + separator + order[i] + ".rtnl";
@@ -603,12 +603,12 @@ namespace Ixrorio.TemplateConverter
         }
 		
         #region Static Stuff
-        static readonly string GROUPINGTEMPLATES = TemplateGenerator.BASE_TEMPLATE_DIR + @"Grouping Templates\"; 
-        static readonly string REASONINGTEMPLATES = TemplateGenerator.BASE_TEMPLATE_DIR + @"Reasoning Templates\";
-        static readonly string ANALYSISTEMPLATES = TemplateGenerator.BASE_TEMPLATE_DIR + @"Analysis Templates\";
-        static readonly string DIR_BASISTEMPLATES = TemplateGenerator.BASE_TEMPLATE_DIR + @"Basis Templates\";
-        internal static readonly string DIR_ESSAY_TEMPLATES = TemplateGenerator.BASE_TEMPLATE_DIR + @"EssayTemplates\Templates\";
-        internal static readonly string DIR_USER_TEMPLATES = TemplateGenerator.BASE_TEMPLATE_DIR + @"Templates\";
+        static readonly string GROUPINGTEMPLATES = TemplateGenerator.BASE_TEMPLATE_DIR + @"Grouping Templates/"; 
+        static readonly string REASONINGTEMPLATES = TemplateGenerator.BASE_TEMPLATE_DIR + @"Reasoning Templates/";
+        static readonly string ANALYSISTEMPLATES = TemplateGenerator.BASE_TEMPLATE_DIR + @"Analysis Templates/";
+        static readonly string DIR_BASISTEMPLATES = TemplateGenerator.BASE_TEMPLATE_DIR + @"Basis Templates/";
+        internal static readonly string DIR_ESSAY_TEMPLATES = TemplateGenerator.BASE_TEMPLATE_DIR + @"EssayTemplates/Templates/";
+        internal static readonly string DIR_USER_TEMPLATES = TemplateGenerator.BASE_TEMPLATE_DIR + @"Templates/";
         static readonly string SEARCHPATTERN_ALL = "*";
 		
         /// <summary>

@@ -405,7 +405,7 @@ namespace Ixrorio.TemplateConverter {
 			: base(view, caption, toolTipTextBody, templateFilePath, null, true) {
 			DBC.Require(Directory.Exists(directory));
 			this._directory = directory;
-			this._dirEssayExamples = _directory + "Examples\\";
+			this._dirEssayExamples = _directory + "Examples/";
 			LoadTemplates(view, templateFilePath);
 			// The script was first built in Init, before LoadTemplates added tags and reset sizes.
 			// It is built again here so the insertion script includes those changes.

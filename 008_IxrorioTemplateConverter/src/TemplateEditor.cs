@@ -1,29 +1,21 @@
 using System;
 using System.Collections.Generic;
 using System.Text;
-using Ixrorio.App.Plugins;
 using Ixrorio.AppAndViews.Interfaces;
 using Ixrorio.App;
 using System.Windows.Forms;
 using Ixrorio.TemplateConverter;
 using Ixrorio.Views;
-using Ixrorio.Views.TemplateConverter;
-using Ixrorio.PropertyGridUtils;
-using Ixrorio.Model;
 using Ixrorio.Views.Fern;
 using System.ComponentModel;
 using System.IO;
-using Ixrorio.Model.TemplateProperties;
-using Ixrorio.Model.Diagram;
 using System.Drawing;
 using DesignByContract;
 using Ixrorio.AppAndViews;
 using System.Drawing.Imaging;
 using Ixrorio.SimpleModel.Interfaces;
 using Ixrorio.SimpleModel.Implementation;
-using Ixrorio.SimpleModel.Generic.Implementation;
 using System.Collections;
-using Ixrorio.SimpleModel.Utils;
 
 namespace Ixrorio.TemplateConverter
 {
@@ -200,7 +192,7 @@ namespace Ixrorio.TemplateConverter
 			TemplateProperties.TooltipBody = "Click and drag to add a <b>" + templateName.ToLower() + "</b> to the workspace";
 
 			string directory = Path.GetDirectoryName(_scriptPath);
-			string basicPath = directory + "\\" + templateName;
+			string basicPath = directory + "/" + templateName;
 			// The image next to the script named "<name>BP.png" takes priority over the script's
 			// own name with ".png". If neither exists, the panel picture is generated.
 			string imagePath = basicPath + "BP.png";

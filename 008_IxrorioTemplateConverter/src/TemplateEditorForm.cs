@@ -8,7 +8,6 @@ using System.Windows.Forms;
 using Ixrorio.App;
 using Ixrorio.AppAndViews;
 using Ixrorio.DesignByContract;
-using Ixrorio.FernClassLibrary;
 
 using FernView=Ixrorio.Views.Fern.FernView;
 using IMasterApp=Ixrorio.AppAndViews.Interfaces.IMasterApp;

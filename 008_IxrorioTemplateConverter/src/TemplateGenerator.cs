@@ -9,17 +9,18 @@ using Ixrorio.App;
 using Ixrorio.SimpleModel.Interfaces;
 using Ixrorio.Scripting;
 using Ixrorio.Views.Fern;
+using Constants = Ixrorio.AppAndViews.Constants;
 
 namespace Ixrorio.TemplateConverter
 {
 	
 	public class TemplateGenerator
 	{
-        public static string APP_DIR = Constants.DIR_DEVEL + @"\Src\Rationale\App\";
-        public static string RESOURCE_DIR = APP_DIR + @"Resources\";
+        public static string APP_DIR = Constants.DIR_DEVEL + "/";
+        public static string RESOURCE_DIR = APP_DIR + @"Resources/";
         
-        public static string BASE_TEMPLATE_DIR = RESOURCE_DIR + @"default\";
-        public static string PRO_TEMPLATE_DIR = APP_DIR + @"ResourcesPro\default\Templates\";
+        public static string BASE_TEMPLATE_DIR = RESOURCE_DIR + @"default/";
+        public static string PRO_TEMPLATE_DIR = APP_DIR + @"ResourcesPro/default/Templates/";
 
         public static void ConvertTemplates()
         {
@@ -54,7 +55,7 @@ namespace Ixrorio.TemplateConverter
 		{
 			var culture = System.Threading.Thread.CurrentThread.CurrentUICulture;
 			string path = Constants.GetLocalizedResourcePath("");
-			path += @"\Basis Templates\";
+			path += @"/Basis Templates/";
 			
 			if (!Directory.Exists(path))
 				Directory.CreateDirectory(path);
@@ -95,7 +96,7 @@ namespace Ixrorio.TemplateConverter
 				newGroupPath = newPath + g.Name;
 				if (!newGroupPath.EndsWith(" Templates"))
 					newGroupPath += " Templates";
-				newGroupPath += @"\";
+				newGroupPath += @"/";
 				
 				if (!Directory.Exists(newGroupPath))
 					Directory.CreateDirectory(newGroupPath);

@@ -6,8 +6,6 @@ using System.Collections.Generic;
 using System.Windows.Forms;
 using Ixrorio.AppAndViews;
 using DesignByContract;
-using DocumentFiler;
-using Ixrorio.AppAndViews.Icons;
 using Ixrorio.AppAndViews.Interfaces;
 using Ixrorio.SimpleModel;
 using Ixrorio.SimpleModel.Interfaces;
@@ -913,7 +911,7 @@ namespace Ixrorio.App
 		private string FallbackPath()
 		{
 			// Unlike BasePath, the fallback ignores ResourceFolder.
-			return _groupPath + @"\essayTypes\";
+			return _groupPath + @"/essayTypes/";
 		}
 
 		/// <summary>
@@ -923,8 +921,8 @@ namespace Ixrorio.App
 		private string BasePath()
 		{
 			// ResourceFolder is concatenated directly, so it must carry its own leading separator;
-			// an empty value gives the group path followed by a backslash.
-			return _groupPath + ResourceFolder + @"\";
+			// an empty value gives the group path followed by a separator.
+			return _groupPath + ResourceFolder + @"/";
 		}
 
 		public bool RegisterEssayOnLoad
