@@ -41,9 +41,6 @@ namespace Ixrorio.App
 			"def SetCustomType(group, type):\r\n" +
 			"   template.Register(group, type)\r\n" +
 			"\r\n" +
-			"def SetBasisType(type):\r\n" +
-			"   template.Name = type\r\n" +
-			"\r\n" +
 			"def SetEditPrompt(text):\r\n" +
 			"   template.EditPrompt = text\r\n" +		
 			"     \r\n" +
