@@ -144,7 +144,7 @@ namespace Ixrorio.App
 			"   return None\r\n" +
 			"\r\n" +
 			"def SetBasisType(type):\r\n" +
-			"   return None\r\n" +
+			"   template.Name = type\r\n" +
 			"\r\n" +
 			"def SetMapType(node, type):\r\n" +
 			"   return None\r\n" +
