@@ -1,0 +1,110 @@
+using System.Drawing;
+using System.Drawing.Imaging;
+using System.IO;
+using System.Windows.Forms;
+using Ixrorio.App;
+using Ixrorio.SimpleModel.Interfaces;
+using Ixrorio.Views.Fern;
+using Xunit;
+
+namespace Ixrorio.Tests
+{
+	public class ViewTests
+	{
+		private MasterApp app;
+		private FernView view;
+		private INode root, reason, objection, evidence;
+
+		// A contention with a reason (itself with a reason) and an objection.
+		public ViewTests()
+		{
+			app = FactoryNoGUI.CreateMasterApp();
+			view = FactoryNoGUI.CreateAndAddFernView(app);
+			root = app.Create(NodeFlavor.Contention);
+			app.SetText(root, "We should cycle to work");
+			reason = app.CreateChild(root, NodeFlavor.Reason);
+			app.SetText(reason, "It keeps us fit");
+			evidence = app.CreateChild(reason, NodeFlavor.Reason);
+			objection = app.CreateChild(root, NodeFlavor.Objection);
+			app.SetText(objection, "It rains");
+		}
+
+		private Rectangle Box(INode node)
+		{
+			return view.GetPresentation(node).Rectangle;
+		}
+
+		[Fact]
+		public void ChildrenArePlacedByOrientationAndFoldedBranchesHidden()
+		{
+			int level = view.GetControllerNode(root).MyMap.LayoutInfo.LevelSpacing.Value;
+			Assert.Equal(Box(root).Bottom + level, Box(reason).Top);
+			Assert.True(Box(objection).Left > Box(reason).Right);
+
+			view.ChangeMapOrientation(view.GetControllerNode(root), NodeOrientation.Right);
+			Assert.Equal(Box(root).Right + level, Box(reason).Left);
+			Assert.True(Box(objection).Top > Box(reason).Bottom);
+
+			view.FoldChildren(view.GetControllerNode(reason));
+			Assert.False(view.GetPresentation(evidence).IsVisible);
+			Assert.True(view.GetPresentation(objection).IsVisible);
+			Assert.DoesNotContain(view.GetPresentation(evidence), view.GetControllerNode(root).MyMap.Entities);
+		}
+
+		[Fact]
+		public void ClickingABoxSelectsItAndDraggingAttachesIt()
+		{
+			Point centre = view.GetPresentation(objection).Center;
+			Assert.Same(view.GetPresentation(objection), view.Canvas.HitTest(centre));
+			Assert.Null(view.Canvas.HitTest(new Point(Box(root).Left - 5, Box(root).Top)));
+
+			Point at = view.Canvas.ToScreen(centre), to = view.Canvas.ToScreen(view.GetPresentation(evidence).Center);
+			view.MouseDown(null, new MouseEventArgs(MouseButtons.Left, 1, at.X, at.Y, 0));
+			Assert.Same(objection, view.SelectedAbstraction);
+			view.MouseMove(null, new MouseEventArgs(MouseButtons.Left, 0, to.X, to.Y, 0));
+			view.MouseUp(null, new MouseEventArgs(MouseButtons.Left, 1, to.X, to.Y, 0));
+			Assert.Same(evidence, objection.Parent);
+		}
+
+		[Fact]
+		public void TypingOnABoxEditsItInPlace()
+		{
+			view.SetSelection(objection);
+			view.KeyPress(null, new KeyPressEventArgs('N'));
+			Assert.True(view.InEditMode);
+			view.KeyDown(new KeyEventArgs(Keys.Escape));
+			Assert.Equal("It rains", objection.Text);
+
+			view.KeyPress(null, new KeyPressEventArgs('N'));
+			view.KeyDown(new KeyEventArgs(Keys.Enter));
+			Assert.False(view.InEditMode);
+			Assert.Equal("N", objection.Text);
+		}
+
+		[Fact]
+		public void MapIsExportedAtTheSizeAsked()
+		{
+			string path = Path.Combine(Path.GetTempPath(), "ixrorio-view-test.png");
+			view.ExportAsImage(path, ImageFormat.Png, 60, 24);
+			using (Image image = Image.FromFile(path))
+				Assert.Equal(new Size(60, 24), image.Size);
+			Rectangle map = view.GetControllerNode(root).MyMap.Bounds;
+			view.ExportAsImage(path, ImageFormat.Png, 0, 0);
+			using (Image image = Image.FromFile(path))
+				Assert.Equal(new Size(map.Width + 20, map.Height + 20), image.Size);
+			File.Delete(path);
+		}
+
+		[Fact]
+		public void NavigationMovesTheSelectionBetweenBoxes()
+		{
+			view.SetSelection(root);
+			view.MoveSelectionDown();
+			Assert.Same(reason, view.SelectedAbstraction);
+			view.MoveSelectionRight();
+			Assert.Same(objection, view.SelectedAbstraction);
+			view.MoveSelectionUp();
+			Assert.Same(root, view.SelectedAbstraction);
+		}
+	}
+}
