@@ -22,7 +22,6 @@ namespace Ixrorio.Actions
 		protected IContainer components;
 		private IDisposable fv;
 		private readonly MasterApp app;
-		private readonly SuperTooltip superTooltip;
 		// The tint LastTintSet gives; the colour buttons change it.
 		protected int tint = 1;
 		private bool workspaceLocked;
@@ -60,13 +59,11 @@ namespace Ixrorio.Actions
 		public EvaluateAction EvaluateAsAccept, EvaluateAsReject, EvaluateAsTakeNoStand;
 
 		/// <summary>
-		/// Creates the actions for the given application; the tooltip shows the actions' tips on
-		/// the window that binds them.
+		/// Creates the actions for the given application and the window's tooltip.
 		/// </summary>
 		public ActionManager(MasterApp app, SuperTooltip superTooltip)
 		{
 			this.app = app;
-			this.superTooltip = superTooltip;
 			InitializeComponent();
 			UIActionList.InEditMode = delegate { return App.View != null && App.View.InEditMode; };
 			UIActionList.SaveText = delegate { App.View.ExitEditMode(); };
@@ -87,7 +84,7 @@ namespace Ixrorio.Actions
 
 		public INode CurrentAbstraction
 		{
-			get { return App.View == null ? null : App.View.SelectedAbstraction; }
+			get { return App.CurrentAbstraction; }
 		}
 
 		public FernView CurrentFernView
@@ -100,7 +97,7 @@ namespace Ixrorio.Actions
 			get { return CurrentFernView == null ? null : CurrentFernView.Selection; }
 		}
 
-		public LayoutManager LayoutManager
+		public FernLayoutInfo LayoutManager
 		{
 			get { return CurrentFernView.LayoutManager; }
 		}
@@ -156,25 +153,34 @@ namespace Ixrorio.Actions
 			CutSelection.Enabled = (CanEditStructure || CanEditContent) && ViewNotNull && App.CanCut(false);
 		}
 
+		// The branch goes to the map clipboard and, as text, to the system clipboard.
 		private void Copy_ExecuteAction(object sender, EventArgs e)
 		{
+			App.Copy(true);
 			App.View.Copy(true, false);
 		}
 
 		private void CopySelection_ExecuteAction(object sender, EventArgs e)
 		{
+			App.Copy(false);
 			App.View.Copy(false, false);
 		}
 
+		// In an edit the text is pasted; otherwise the copied boxes go below the selected box, or
+		// as new maps.
 		private void Paste_ExecuteAction(object sender, EventArgs e)
 		{
-			if(App.View.CanPasteOnSelection)
+			if(App.View.InEditMode)
 			{
 				App.View.PasteAsReplacement();
 			}
+			else if(App.View.CanPasteOnSelection)
+			{
+				App.View.PasteAsDuplicate(false);
+			}
 			else
 			{
-				App.View.PasteAsDuplicate(CurrentAbstraction == null);
+				App.Paste();
 			}
 		}
 
@@ -242,21 +248,29 @@ namespace Ixrorio.Actions
 			EditExit.Enabled = ViewNotNull && App.View.InEditMode;
 		}
 
+		// In an edit, the typing is undone first; then the edit ends and the last change is undone.
 		private void Undo_ExecuteAction(object sender, EventArgs e)
 		{
-			if(App.View != null && App.View.InEditMode)
+			if(UndoInEdit)
 			{
 				App.View.UndoInEdit();
+				return;
 			}
-			else
+			if(App.View != null && App.View.InEditMode)
 			{
-				App.Undo();
+				App.View.ExitEditMode();
 			}
+			App.Undo();
 		}
 
 		private void Undo_UpdateAction(object sender, EventArgs e)
 		{
-			Undo.Enabled = ViewNotNull && App.View.InEditMode ? App.View.CanUndoInEdit : App.CanUndo;
+			Undo.Enabled = UndoInEdit || App.CanUndo;
+		}
+
+		private bool UndoInEdit
+		{
+			get { return ViewNotNull && App.View.InEditMode && App.View.CanUndoInEdit; }
 		}
 
 		private void Redo_UpdateAction(object sender, EventArgs e)
@@ -349,7 +363,7 @@ namespace Ixrorio.Actions
 
 		private void CreateCompoundReason_ExecuteAction(object sender, EventArgs e)
 		{
-			CreateChildInBranch(sender, NodeFlavor.CompoundReason);
+			CreateChildInBranch(sender, NodeFlavor.Case);
 		}
 
 		private void CreateCompoundReason_UpdateAction(object sender, EventArgs e)
@@ -395,12 +409,23 @@ namespace Ixrorio.Actions
 		{
 			INode source = CurrentAbstraction;
 			Workspace.StartBlock();
-			INode node = Workspace.CreateChild(source.Parent, source.Flavor.AsEnum, source.Parent.IndexOf(source) + 1);
+			INode node = Workspace.CreateChild(source.Parent, source.Flavor.AsEnum, IndexOf(source) + 1);
 			PropagateProperties(source, node);
 			CommitStyleChanges();
 			Workspace.EndBlock();
 			App.View.SetSelection(node);
 			GoIntoEditMode();
+		}
+
+		// The box's place among its parent's children.
+		private static int IndexOf(INode node)
+		{
+			int index = 0;
+			while(node.Parent[index] != node)
+			{
+				index++;
+			}
+			return index;
 		}
 
 		/// <summary>
@@ -506,7 +531,7 @@ namespace Ixrorio.Actions
 			INode node = CurrentAbstraction;
 			action.Enabled = CanEditContent && node != null &&
 				(node.Flavor.AsEnum == flavor || node.Flavor.AsEnum == otherFlavor) && node.Flavor.Valid(rating);
-			action.Checked = action.Enabled && node.Rating == rating;
+			action.Checked = action.Enabled && node.Evaluation == rating;
 		}
 
 		// A basis box names the rating with the basis text, every other box with the claim text.
@@ -565,6 +590,7 @@ namespace Ixrorio.Actions
 		private void SetMapOverview(DisplayOption option)
 		{
 			CurrentFernView.MapOverview = option;
+			App.View.Refresh();
 		}
 
 		private void SetMapOverviewOn_UpdateAction(object sender, EventArgs e)
@@ -810,12 +836,18 @@ namespace Ixrorio.Actions
 
 		private void CopyBoxAsImage_ExecuteAction(object sender, EventArgs e)
 		{
-			App.View.CopyAsImage(Specificity.SpecificBox);
+			CopyBoxAsBitmap_ExecuteAction(sender, e);
 		}
 
+		// A picture of the selected box alone, at its size on the map.
 		private void CopyBoxAsBitmap_ExecuteAction(object sender, EventArgs e)
 		{
-			App.View.CopyAsBitmap(Specificity.SpecificBox, false);
+			Rectangle bounds = CurrentFernView.GetPresentation(CurrentAbstraction).Bounds;
+			using(Bitmap bitmap = new Bitmap(bounds.Width + 4, bounds.Height + 4))
+			{
+				CurrentFernView.DrawToBitmap(bitmap, CurrentShape, false);
+				Clipboard.SetImage(bitmap);
+			}
 		}
 
 		private void CopyBoxAsBitmap_UpdateAction(object sender, EventArgs e)
@@ -924,14 +956,10 @@ namespace Ixrorio.Actions
 			Workspace.EndBlock();
 		}
 
-		// The Change box button opens its menu of flavours.
+		// The Change box button itself (not its menu) changes the box to its next flavour.
 		private void ChangeBoxToTooltip_ExecuteAction(object sender, EventArgs e)
 		{
-			ButtonItem button = sender as ButtonItem;
-			if(button != null)
-			{
-				button.Expanded = true;
-			}
+			App.MorphToNext(CurrentAbstraction);
 		}
 
 		private void ChangeBoxToTooltip_UpdateAction(object sender, EventArgs e)
@@ -942,7 +970,7 @@ namespace Ixrorio.Actions
 		// The custom type other than the box's own, within its custom group, that Ctrl+T switches to.
 		private string GetAlternativeCustomType(INode node)
 		{
-			foreach(string type in CustomGroupManager.GetTypes(node.CustomGroup))
+			foreach(string type in CustomGroupManager.GetGroup(node.CustomGroup).CustomTypes)
 			{
 				if(type != node.CustomType)
 				{
@@ -956,17 +984,16 @@ namespace Ixrorio.Actions
 		private bool GetAlternativeCustomTypes()
 		{
 			INode node = CurrentAbstraction;
-			return CanEditContent && node != null && !String.IsNullOrEmpty(node.CustomGroup) &&
+			return CanEditContent && node != null && CustomGroupManager.Contains(node.CustomGroup) &&
 				GetAlternativeCustomType(node) != node.CustomType;
 		}
 
-		// Changes the box to the custom type and gives it that type's tint.
+		// Changes the box to the custom type, with the default tint of the flavour it then has.
 		private void SetTypeAndTintTo(INode node, string type)
 		{
-			ITemplate template = CustomGroupManager.GetTemplate(node.CustomGroup, type);
 			Workspace.StartBlock();
 			Workspace.ChangeToCustomType(node, node.CustomGroup, type);
-			Workspace.SetTint(node, template.Tint, false);
+			Workspace.SetTint(node, node.Flavor.DefaultTint, false);
 			Workspace.EndBlock();
 		}
 
@@ -987,7 +1014,9 @@ namespace Ixrorio.Actions
 			{
 				App.StartBlock();
 				INode node = CurrentAbstraction == null ? Workspace.Create(NodeFlavor.Claim, true) : CurrentAbstraction;
-				Workspace.SetImageKey(node, ImageCache.Add(image), false);
+				string key = "Image" + image.AsString().GetHashCode().ToString("x");
+				ImageCache.RegisterImage(key, image);
+				Workspace.SetImageKey(node, key, false);
 				App.EndBlock();
 			}
 		}
@@ -998,13 +1027,14 @@ namespace Ixrorio.Actions
 		private EmbeddableImage ChooseImage(Action action)
 		{
 			IUserPreferences preferences = Workspace.InstanceManager.UserPreferences;
-			string path = Workspace.InstanceManager.Dialogs.ShowFileOpenImageDialog(preferences.DefaultImageDir);
-			if(String.IsNullOrEmpty(path))
+			IFileDialogMgmt dialogs = Workspace.InstanceManager.Dialogs;
+			dialogs.ShowFileOpenImageDialog(preferences.DefaultImageDir, String.Empty);
+			if(dialogs.LastDialogResult != IxrorioDialogResult.OK)
 			{
 				return null;
 			}
-			preferences.DefaultImageDir = Path.GetDirectoryName(path);
-			return new EmbeddableImage(path);
+			preferences.DefaultImageDir = dialogs.LastDirectory;
+			return new EmbeddableImage(dialogs.LastPath);
 		}
 
 		private void SetImageTo_UpdateAction(object sender, EventArgs e)
@@ -1107,38 +1137,45 @@ namespace Ixrorio.Actions
 
 		private void ShowSupportPage_ExecuteAction(object sender, EventArgs e)
 		{
-			ProcessStarter.OpenURL(Constants.vendorURL + "support");
+			ProcessStarter.OpenURL(VendorPage("support"));
 		}
 
 		private void ShowTrainingPage_ExecuteAction(object sender, EventArgs e)
 		{
-			ProcessStarter.OpenURL(Constants.vendorURL + "training");
+			ProcessStarter.OpenURL(VendorPage("training"));
 		}
 
 		private void ShowPurchasePage_ExecuteAction(object sender, EventArgs e)
 		{
-			ProcessStarter.OpenURL(Constants.vendorURL + "purchase");
+			ProcessStarter.OpenURL(VendorPage("purchase"));
 		}
 
 		private void ShowFeedbackPage_ExecuteAction(object sender, EventArgs e)
 		{
-			ProcessStarter.OpenURL(Constants.vendorURL + "feedback");
+			ProcessStarter.OpenURL(VendorPage("feedback"));
 		}
 
 		private void ShowWebsiteHome_ExecuteAction(object sender, EventArgs e)
 		{
-			ProcessStarter.OpenURL(Constants.vendorURL);
+			ProcessStarter.OpenURL(VendorPage(String.Empty));
 		}
 
 		private void ShowForumPage_ExecuteAction(object sender, EventArgs e)
 		{
-			ProcessStarter.OpenURL(Constants.vendorURL + "forum");
+			ProcessStarter.OpenURL(VendorPage("forum"));
+		}
+
+		// The vendor's page shipped with the program, at the given section.
+		private static string VendorPage(string section)
+		{
+			string page = Ixrorio.AppAndViews.Constants.GetLocalizedResourceFilePath(Ixrorio.AppAndViews.Constants.vendorURL);
+			return section.Length == 0 ? page : page + "#" + section;
 		}
 
 		// The map guide, a help page shipped with the program, in the output panel.
 		private void ShowHelp_ExecuteAction(object sender, EventArgs e)
 		{
-			Workspace.Gui.ShowExplore(Constants.GetLocalizedResourceFilePath("Documents/MapGuide.htm"));
+			Workspace.Gui.ShowExplore(Ixrorio.AppAndViews.Constants.GetLocalizedResourceFilePath("Documents/MapGuide.htm"));
 		}
 
 		#endregion
