@@ -189,6 +189,32 @@ namespace Ixrorio.Views.Fern {
 			}
 		}
 
+		/// <summary>
+		/// The evaluation's dot (indicators) and sign (icons) at the top left of the box.
+		/// </summary>
+		private void PaintRating (Graphics g, Rectangle r) {
+			Rating rating = Rating;
+			if (rating == Rating.Unset)
+				return;
+			if (EvaluationMode.ShowIndicators) {
+				Color color = FernFlavor is FernObjection ? FernObjection.RatingColor(rating) : FernReason.RatingColor(rating);
+				using (Brush brush = new SolidBrush(color))
+					g.FillEllipse(brush, r.X + 3, r.Y + 3, 7, 7);
+			}
+			if (EvaluationMode.ShowIcons) {
+				string sign;
+				switch (rating) {
+				case Rating.Accept: sign = "\u2714"; break;
+				case Rating.Reject: sign = "\u2718"; break;
+				case Rating.TakeNoStand: sign = "?"; break;
+				case Rating.Strong: sign = "++"; break;
+				case Rating.Weak: sign = "+"; break;
+				default: sign = "0"; break;
+				}
+				g.DrawString(sign, SystemFonts.DefaultFont, Brushes.DimGray, r.X + 10, r.Y + 1);
+			}
+		}
+
 		public override bool HitTest (Point p) {
 			if (!Visible)
 				return false;
@@ -225,6 +251,7 @@ namespace Ixrorio.Views.Fern {
 				else
 					g.DrawString(Text, flavor.Font, Brushes.Black, content, format);
 			}
+			PaintRating(g, r);
 			if (controller.FernView.ShowLockedHeading && HeadingLocked)
 				g.FillRectangle(Brushes.DarkGray, r.Right - 8, r.Top + 2, 6, 6);
 			if (!controller.VisibleChildren && controller.CanShowHideChildren) {

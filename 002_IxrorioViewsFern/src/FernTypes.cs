@@ -52,7 +52,18 @@ namespace Ixrorio.Views.Fern {
 	/// What the boxes show of the evaluations.
 	/// </summary>
 	public class EvaluationMode {
+		/// <summary>
+		/// Boxes coloured by their evaluation.
+		/// </summary>
 		public bool ShowEvaluations;
+		/// <summary>
+		/// A mark in each evaluated box: a dot in the colour of its rating.
+		/// </summary>
+		public bool ShowIndicators;
+		/// <summary>
+		/// A sign of the rating in each evaluated box.
+		/// </summary>
+		public bool ShowIcons;
 		public bool ShowContextHull;
 	}
 

@@ -601,6 +601,7 @@ namespace Ixrorio.Views.Fern {
 
 		public override void ApplyUserPreferences (IUserPreferences u) {
 			evaluationMode.ShowEvaluations = u.ShowEvaluations;
+			evaluationMode.ShowIcons = u.ShowEvaluationIcons;
 			evaluationMode.ShowContextHull = u.ShowSelectionOutline;
 			ShowLockedHeading = u.ShowLockedHeading;
 			defaultLayout.ShowMapReferences = u.ShowMapReferences;
