@@ -215,6 +215,13 @@ namespace Ixrorio.Views.Fern {
 			}
 		}
 
+		/// <summary>
+		/// The plus below a folded box; clicking it unfolds the branch.
+		/// </summary>
+		public Rectangle FoldMark {
+			get { return new Rectangle(Rectangle.X + Rectangle.Width / 2 - 5, Rectangle.Bottom + 2, 10, 10); }
+		}
+
 		public override bool HitTest (Point p) {
 			if (!Visible)
 				return false;
@@ -256,7 +263,7 @@ namespace Ixrorio.Views.Fern {
 				g.FillRectangle(Brushes.DarkGray, r.Right - 8, r.Top + 2, 6, 6);
 			if (!controller.VisibleChildren && controller.CanShowHideChildren) {
 				// A folded branch shows a plus below its box.
-				Rectangle mark = new Rectangle(r.X + r.Width / 2 - 5, r.Bottom + 2, 10, 10);
+				Rectangle mark = FoldMark;
 				g.FillRectangle(Brushes.White, mark);
 				g.DrawRectangle(Pens.Gray, mark);
 				g.DrawLine(Pens.Black, mark.X + 2, mark.Y + 5, mark.Right - 2, mark.Y + 5);

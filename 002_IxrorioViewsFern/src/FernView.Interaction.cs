@@ -166,6 +166,11 @@ namespace Ixrorio.Views.Fern {
 			if (InEditMode && hit != editNode)
 				ExitEditMode();
 			if (hit == null) {
+				foreach (ControllerNode c in controllers.Values)
+					if (c.Presentation.Visible && !c.VisibleChildren && c.Presentation.FoldMark.Contains(world)) {
+						ShowHideChildren(c, true);
+						return;
+					}
 				SetSelection(null);
 				panning = e.Button == MouseButtons.Left;
 				panStart = e.Location;

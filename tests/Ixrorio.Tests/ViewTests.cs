@@ -106,5 +106,31 @@ namespace Ixrorio.Tests
 			view.MoveSelectionUp();
 			Assert.Same(root, view.SelectedAbstraction);
 		}
+
+		[Fact]
+		public void PrintingFitsOnePageOrSpreadsOverPagesByZoom()
+		{
+			Rectangle margins = new Rectangle(100, 100, 626, 969);
+			using (Bitmap page = new Bitmap(827, 1169))
+			using (Graphics g = Graphics.FromImage(page))
+			{
+				Assert.False(view.PrintPageTo(g, margins, 0));
+				view.PrintPage.Zoom = new PrintZoom(4f, "400%");
+				Assert.True(view.PrintPageTo(g, margins, 0));
+			}
+		}
+
+		[Fact]
+		public void SpellingOpensTheBoxWithAnUnknownWord()
+		{
+			string words = Path.GetTempFileName();
+			File.WriteAllLines(words, new[] { "we", "should", "cycle", "to", "work", "it", "keeps", "us", "fit" });
+			FernView.DictionaryPath = words;
+			view.SetSelection(root);
+			view.CheckSpelling();
+			Assert.Same(objection, view.SelectedAbstraction);
+			Assert.Equal("rains", view.SelectedText);
+			File.Delete(words);
+		}
 	}
 }
