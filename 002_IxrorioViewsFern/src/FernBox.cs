@@ -159,6 +159,17 @@ namespace Ixrorio.Views.Fern {
 		}
 
 		/// <summary>
+		/// Draws text as outlines laid out at full size, so it wraps as it was measured and
+		/// scales with the zoom.
+		/// </summary>
+		private static void DrawText (Graphics g, string text, Font font, Brush brush, Rectangle r, StringFormat format) {
+			using (GraphicsPath path = new GraphicsPath()) {
+				path.AddString(text, font.FontFamily, (int)font.Style, font.SizeInPoints * measuring.DpiY / 72f, r, format);
+				g.FillPath(brush, path);
+			}
+		}
+
+		/// <summary>
 		/// Sizes the box to its text (or prompt) and image, unless it has a fixed size or is a
 		/// compound holding other boxes.
 		/// </summary>
@@ -173,7 +184,7 @@ namespace Ixrorio.Views.Fern {
 			if (controller.Abstraction.IsCompound && HasInternals)
 				return;
 			Size s = new Size(
-					Math.Max(MIN_WIDTH, Math.Max((int)Math.Ceiling(text.Width), image.Width) + 2 * PADDING),
+					Math.Max(MIN_WIDTH, Math.Max((int)Math.Ceiling(text.Width) + 4, image.Width) + 2 * PADDING),
 					Math.Max(MIN_HEIGHT, (int)Math.Ceiling(text.Height) + image.Height + 2 * PADDING));
 			if (!FixedSize.IsEmpty && !controller.FernView.AutoTrim)
 				s = new Size(FixedSize.Width, Math.Max(FixedSize.Height, s.Height));
@@ -253,10 +264,7 @@ namespace Ixrorio.Views.Fern {
 			if (!(controller.Abstraction.IsCompound && HasInternals)) {
 				StringFormat format = new StringFormat();
 				format.Alignment = StringAlignment.Center;
-				if (ShowsPrompt)
-					g.DrawString(EditPrompt, flavor.Font, Brushes.Gray, content, format);
-				else
-					g.DrawString(Text, flavor.Font, Brushes.Black, content, format);
+				DrawText(g, ShowsPrompt ? EditPrompt : Text, flavor.Font, ShowsPrompt ? Brushes.Gray : Brushes.Black, content, format);
 			}
 			PaintRating(g, r);
 			if (controller.FernView.ShowLockedHeading && HeadingLocked)
