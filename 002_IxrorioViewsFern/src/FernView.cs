@@ -427,6 +427,19 @@ namespace Ixrorio.Views.Fern {
 			LayoutAll();
 		}
 
+		/// <summary>
+		/// Puts a node's map beside another box: after it (to its right) or before it.
+		/// </summary>
+		public override void MoveNextTo (INode node, INode targetNode, Displacement d) {
+			EnsureSynchronised();
+			FernBox box = GetPresentation(node), target = GetPresentation(targetNode);
+			if (box == null || target == null)
+				return;
+			int x = d == Displacement.After ? target.Rectangle.Right + MAP_SEPARATION / 2 :
+					target.Rectangle.Left - MAP_SEPARATION / 2 - box.Width;
+			SetLocation(node, x, target.Rectangle.Top);
+		}
+
 		public void SetSize (INode node, int width, int height) {
 			ControllerNode c = GetControllerNode(node);
 			if (c != null) {
