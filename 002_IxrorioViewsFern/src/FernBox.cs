@@ -154,8 +154,22 @@ namespace Ixrorio.Views.Fern {
 
 		private static readonly Graphics measuring = Graphics.FromImage(new Bitmap(1, 1));
 
+		private static readonly System.Collections.Generic.Dictionary<string, SizeF> measured =
+				new System.Collections.Generic.Dictionary<string, SizeF>();
+
+		/// <summary>
+		/// The size of wrapped text, remembered, since every layout measures every box again.
+		/// </summary>
 		private static SizeF MeasureText (string text, Font font, int width) {
-			return measuring.MeasureString(text.Length == 0 ? " " : text, font, width);
+			string key = font.Name + "/" + font.Size + "/" + width + "/" + text;
+			SizeF size;
+			if (!measured.TryGetValue(key, out size)) {
+				if (measured.Count > 10000)
+					measured.Clear();
+				size = measuring.MeasureString(text.Length == 0 ? " " : text, font, width);
+				measured[key] = size;
+			}
+			return size;
 		}
 
 		/// <summary>
