@@ -3,6 +3,7 @@ using System.Drawing;
 using System.Drawing.Drawing2D;
 using System.Windows.Forms;
 using Ixrorio.AppAndViews;
+using Ixrorio.AppAndViews.Interfaces;
 using Ixrorio.Fern;
 using Ixrorio.SimpleModel.Interfaces;
 
@@ -241,6 +242,58 @@ namespace Ixrorio.Views.Fern {
 			LayoutAll();
 		}
 
+		#region Dropping templates
+
+		private static ITemplate DraggedTemplate (DragEventArgs e) {
+			foreach (string format in e.Data.GetFormats()) {
+				ITemplate t = e.Data.GetData(format) as ITemplate;
+				if (t != null)
+					return t;
+			}
+			return null;
+		}
+
+		private ControllerNode BoxAt (DragEventArgs e) {
+			return BoxAt(canvas.ToWorld(control.PointToClient(new Point(e.X, e.Y))));
+		}
+
+		public override void DragEnter (object sender, DragEventArgs e) {
+			DragOver(sender, e);
+		}
+
+		/// <summary>
+		/// A template dragged from the template panel: the box under it is marked as the one
+		/// the template will go on.
+		/// </summary>
+		public override void DragOver (object sender, DragEventArgs e) {
+			e.Effect = DraggedTemplate(e) != null ? DragDropEffects.Copy : DragDropEffects.None;
+			ControllerNode target = e.Effect == DragDropEffects.Copy ? BoxAt(e) : null;
+			if (target != dropTarget) {
+				dropTarget = target;
+				canvas.Invalidate();
+			}
+		}
+
+		public override void DragLeave (object sender, EventArgs e) {
+			dropTarget = null;
+			canvas.Invalidate();
+		}
+
+		/// <summary>
+		/// Runs a dropped template on the box it was dropped on, or as a new map on the background.
+		/// </summary>
+		public override void DragDrop (object sender, DragEventArgs e) {
+			ITemplate t = DraggedTemplate(e);
+			ControllerNode target = BoxAt(e);
+			dropTarget = null;
+			if (t == null)
+				return;
+			SetSelection(target == null ? null : target.Abstraction);
+			App.RunTemplateScript(t);
+		}
+
+		#endregion
+
 		public override void MouseWheel (object sender, MouseEventArgs e) {
 			if ((System.Windows.Forms.Control.ModifierKeys & Keys.Control) != 0)
 				RelativeZoom(e.Delta > 0 ? 0.1f : -0.1f);
@@ -376,10 +429,10 @@ namespace Ixrorio.Views.Fern {
 						c.Presentation.IsGhost = false;
 					}
 				g.Restore(state);
-				if (dropTarget != null)
-					using (Pen pen = new Pen(Color.ForestGreen, 3))
-						SafeDraw.Path(g, pen, dropTarget.FernFlavor.SelectionPath(Rectangle.Inflate(dropTarget.Presentation.Rectangle, 4, 4)));
 			}
+			if (dropTarget != null)
+				using (Pen pen = new Pen(Color.ForestGreen, 3))
+					SafeDraw.Path(g, pen, dropTarget.FernFlavor.SelectionPath(Rectangle.Inflate(dropTarget.Presentation.Rectangle, 4, 4)));
 		}
 
 		private void PaintMapReferences (Graphics g) {
