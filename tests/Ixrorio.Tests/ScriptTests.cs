@@ -1,0 +1,84 @@
+using System.Drawing;
+using System.IO;
+using System.Linq;
+using Ixrorio.App;
+using Ixrorio.AppAndViews;
+using Ixrorio.SimpleModel.Interfaces;
+using Xunit;
+
+namespace Ixrorio.Tests
+{
+	public class ScriptTests
+	{
+		[Fact]
+		public void AMapSavedAndOpenedAgainIsTheSameMap()
+		{
+			MasterApp app = FactoryNoGUI.CreateMasterApp();
+			INode claim = app.Create(NodeFlavor.Contention, false);
+			app.SetText(claim, "*Claim* says \"so\",\r\nand C:\\dir");
+			INode reason = app.CreateChild(claim, NodeFlavor.Reason);
+			app.SetEvaluation(reason, Rating.Strong);
+			app.SetNodeNotes(reason, "a note");
+			app.SetHyperlink(reason, "", "http://example.org/", "site", false);
+			app.CreateChild(reason, NodeFlavor.Objection);
+			app.CreateChild(claim, NodeFlavor.Case);
+			INode box = app.Create(NodeFlavor.Custom, false);
+			app.SetTint(box, 2);
+			app.SetEdgeStyle(box, "Curved", "Arrow", "Blank", false);
+			app.SetBoxOutline(box, "Dash", 2, 0x112233, true);
+			app.SetBoxFill(box, 0x336699, true);
+			ImageCache.RegisterImage("script-test", new EmbeddableImage(new Bitmap(4, 3)));
+			app.SetImageKey(box, "script-test", false);
+			string script = app.ToScript();
+
+			MasterApp opened = FactoryNoGUI.CreateMasterApp();
+			opened.RunScript(script);
+
+			Assert.Equal(script, opened.ToScript());
+			Assert.Equal(app.Nodes.Count(), opened.Nodes.Count());
+			Assert.Equal("*Claim* says \"so\",\r\nand C:\\dir", opened.GetRoots()[0].Text);
+		}
+
+		[Fact]
+		public void ATemplateFileLoadsIntoATemplate()
+		{
+			MasterApp app = FactoryNoGUI.CreateMasterApp();
+			app.SetText(app.Create(NodeFlavor.Reason, false), "*Why* \"because\"");
+			Template t = new Template();
+			t.Caption = "A \"quoted\" one";
+			t.TooltipHeader = "Head";
+			t.TooltipBody = "Body\r\nmore";
+			t.TooltipFooter = "C:\\foot";
+			t.Script = app.ToScript();
+			t.RegisterOnLoad = true;
+			string file = Path.GetTempFileName();
+			File.WriteAllText(file, t.ToScript());
+
+			MasterApp other = FactoryNoGUI.CreateMasterApp();
+			Template loaded = Template.LoadFromFile(file, other);
+
+			Assert.Equal(new[] { t.Caption, t.TooltipHeader, t.TooltipBody, t.TooltipFooter },
+				new[] { loaded.Caption, loaded.TooltipHeader, loaded.TooltipBody, loaded.TooltipFooter });
+			Assert.True(loaded.RegisterOnLoad);
+			other.RunTemplateScript(loaded);
+			Assert.Equal(app.ToScript(), other.ToScript());
+			// The prelude reads the box the script makes into the template.
+			Assert.Equal("Reason", loaded.Flavor);
+			Assert.Equal("Why", loaded.Heading);
+		}
+
+		[Fact]
+		public void AScriptErrorIsReportedWithItsLine()
+		{
+			MasterApp app = FactoryNoGUI.CreateMasterApp();
+			ScriptException e = Assert.Throws<ScriptException>(() => app.RunScript("n0 = Create(\"Reason\");\r\nSetTxt(\"x\");\r\n"));
+			Assert.Contains("line 2", e.Message);
+			Assert.Contains("SetTxt", e.Message);
+
+			string file = Path.GetTempFileName();
+			File.WriteAllText(file, "n0 = Create(\"Reason\");\r\nif True:\r\nSetText(\"x\");\r\n");
+			Assert.Contains("line 3", app.LoadFile(file).ErrorMessage);
+			Assert.Equal(0, app.RootNodeCount);
+		}
+	}
+}
