@@ -2,6 +2,7 @@ using System;
 using Ixrorio.AppAndViews;
 using Ixrorio.AppAndViews.Interfaces;
 using Ixrorio.SimpleModel.Interfaces;
+using Ixrorio.Views.Fern;
 
 namespace Ixrorio.App
 {
@@ -144,6 +145,21 @@ namespace Ixrorio.App
 		public EmbeddableImage StringToImage(string guid, string imageAsString)
 		{
 			return _app.StringToImage(guid, imageAsString);
+		}
+
+		public void SetLocation(INode node, int x, int y)
+		{
+			((FernView)_app.CurrentView).SetLocation(node, x, y);
+		}
+
+		public void SetSize(INode node, int width, int height)
+		{
+			((FernView)_app.CurrentView).SetSize(node, width, height);
+		}
+
+		public void SetImageWidth(INode node, int width)
+		{
+			((FernView)_app.CurrentView).SetImageWidth(node, width);
 		}
 
 		public void SetSelection(INode node)
