@@ -1,0 +1,221 @@
+using System.IO;
+using System.Windows.Forms;
+using Ixrorio.Actions;
+using Ixrorio.App;
+using Ixrorio.Rationale.Gui;
+using Ixrorio.SimpleModel.Interfaces;
+using Ixrorio.Views.Fern;
+using Xunit;
+using Action = Ixrorio.Actions.Action;
+
+namespace Ixrorio.Tests
+{
+	/// <summary>
+	/// The actions run on a map held by MasterApp and shown in a map view, as the ribbon and
+	/// the shortcut keys run them.
+	/// </summary>
+	public class ActionTests
+	{
+		private readonly MasterApp app;
+		private readonly FernView view;
+		private readonly ActionManagerRationale actions;
+		private readonly INode root;
+		private readonly INode reason;
+
+		public ActionTests()
+		{
+			Ixrorio.AppAndViews.Constants.DIR_USER_DATA = Path.Combine(Path.GetTempPath(), "ixrorio-actions-" + Path.GetRandomFileName());
+			Directory.CreateDirectory(Ixrorio.AppAndViews.Constants.DIR_USER_DATA);
+			app = new MasterApp(new MockInstanceManager());
+			view = new FernView(app, "Map");
+			app.AddView(view);
+			actions = new ActionManagerRationale(app, null);
+			root = app.Create(NodeFlavor.Contention, true);
+			app.SetText(root, "We should walk");
+			reason = app.CreateChild(root, NodeFlavor.Reason);
+			app.SetText(reason, "It is healthy");
+			view.SetSelection(root);
+		}
+
+		// Runs the action as a click does, after checking that its update handler enables it.
+		private static void Run(Action action)
+		{
+			action.Update();
+			Assert.True(action.Enabled, action.ActionName + " is disabled");
+			action.Execute(null);
+		}
+
+		private static bool Enabled(Action action)
+		{
+			action.Update();
+			return action.Enabled;
+		}
+
+		[Fact]
+		public void Create_ReasonObjectionAndClaim()
+		{
+			Run(actions.CreateReason);
+			Assert.Equal(NodeFlavor.Reason, root[1].Flavor.AsEnum);
+			Assert.Same(root[1], app.CurrentAbstraction);
+
+			view.SetSelection(root);
+			Run(actions.CreateObjection);
+			Assert.Equal(NodeFlavor.Objection, root[2].Flavor.AsEnum);
+
+			Run(actions.CreateClaim);
+			Assert.Equal(2, app.RootNodeCount);
+		}
+
+		[Fact]
+		public void Delete_RemovesTheBranch_ButNotWhileEditing()
+		{
+			app.CreateChild(reason, NodeFlavor.Reason);
+			view.SetSelection(reason);
+			view.EditSelection();
+			Assert.False(actions.UIActionList.ProcessShortcut(Keys.Delete));
+			Assert.Equal(1, root.ChildCount);
+
+			view.ExitEditMode();
+			Assert.True(actions.UIActionList.ProcessShortcut(Keys.Delete));
+			Assert.Equal(0, root.ChildCount);
+			Assert.Equal(1, app.Count);
+		}
+
+		[Fact]
+		public void CutAndPaste_MovesTheBranchBelowTheSelection()
+		{
+			INode objection = app.CreateChild(root, NodeFlavor.Objection);
+			view.SetSelection(reason);
+			Run(actions.Cut);
+			Assert.Equal(1, root.ChildCount);
+
+			view.SetSelection(objection);
+			Run(actions.Paste);
+			Assert.Equal("It is healthy", objection[0].Text);
+		}
+
+		[Fact]
+		public void UndoAndRedo_StepThroughTheChanges()
+		{
+			app.ResetCommandManager();
+			Assert.False(Enabled(actions.Undo));
+
+			Run(actions.CreateReason);
+			Run(actions.Undo);
+			Assert.Equal(1, root.ChildCount);
+			Run(actions.Redo);
+			Assert.Equal(2, root.ChildCount);
+			Assert.False(Enabled(actions.Redo));
+		}
+
+		[Theory]
+		[InlineData("EvaluateAsAccept", NodeFlavor.Claim, Rating.Accept)]
+		[InlineData("EvaluateAsReject", NodeFlavor.Claim, Rating.Reject)]
+		[InlineData("EvaluateAsTakeNoStand", NodeFlavor.Claim, Rating.TakeNoStand)]
+		[InlineData("EvaluatePremiseAsAccept", NodeFlavor.REASONING_PREMISE, Rating.Accept)]
+		[InlineData("EvaluateReasonAsStrong", NodeFlavor.Reason, Rating.Strong)]
+		[InlineData("EvaluateReasonAsWeak", NodeFlavor.Reason, Rating.Weak)]
+		[InlineData("EvaluateObjectionAsMakesNoDifference", NodeFlavor.Objection, Rating.MakesNoDiff)]
+		[InlineData("EvaluateBasisAsShaky", NodeFlavor.Basis, Rating.Shaky)]
+		public void Evaluate_SetsTheRating_OnlyOnItsKindOfBox(string name, NodeFlavor flavor, Rating rating)
+		{
+			Action action = (Action)typeof(ActionManagerRationale).GetField(name).GetValue(actions);
+			INode node = app.CreateChild(flavor == NodeFlavor.Basis ? app.CreateChild(reason, NodeFlavor.Claim) : reason, flavor);
+			view.SetSelection(root);
+			Assert.False(Enabled(action));
+
+			view.SetSelection(node);
+			Run(action);
+			Assert.Equal(rating, node.Evaluation);
+			action.Update();
+			Assert.True(action.Checked);
+		}
+
+		[Fact]
+		public void ClearEvaluations_OnTheBoxTheMapAndTheWorkspace()
+		{
+			INode other = app.Create(NodeFlavor.Contention, true);
+			INode otherReason = app.CreateChild(other, NodeFlavor.Reason);
+			app.SetEvaluation(reason, Rating.Strong);
+			app.SetEvaluation(otherReason, Rating.Weak);
+
+			view.SetSelection(reason);
+			Run(actions.Unevaluate);
+			Assert.Equal(Rating.Unset, reason.Evaluation);
+
+			app.SetEvaluation(reason, Rating.Strong);
+			Run(actions.ClearAllEvaluationsOnMap);
+			Assert.Equal(Rating.Unset, reason.Evaluation);
+			Assert.Equal(Rating.Weak, otherReason.Evaluation);
+
+			Run(actions.ClearAllEvaluationsOnWorkspace);
+			Assert.Equal(Rating.Unset, otherReason.Evaluation);
+		}
+
+		[Fact]
+		public void MorphMap_ChangesTheMapKind_AndChecksItsButton()
+		{
+			Run(actions.MorphMapToGroupingMap);
+			Assert.Equal(SimpleModelConstants.MAP_GROUPING, app.GetRoots()[0].MyMapType);
+			actions.MorphMapToGroupingMap.Update();
+			Assert.True(actions.MorphMapToGroupingMap.Checked);
+
+			Run(actions.MakeJumble);
+			Assert.Equal(SimpleModelConstants.MAP_ANALYSIS, app.GetRoots()[0].MyMapType);
+			Assert.False(Enabled(actions.MakeJumble));
+			Run(actions.ExitJumble);
+			Assert.Equal(SimpleModelConstants.MAP_REASONING, app.GetRoots()[0].MyMapType);
+		}
+
+		[Fact]
+		public void Tint_FromAColourButton_ThenAgainWithCtrlT()
+		{
+			INode note = app.CreateAnnotation(root, NodeFlavor.Note);
+			ToolStripMenuItem colour = new ToolStripMenuItem { Tag = "4" };
+			actions.UIActionList.SetAction(colour, actions.SetTint);
+			view.SetSelection(note);
+			actions.SetTint.Update();
+			Assert.True(colour.Enabled);
+
+			colour.PerformClick();
+			Assert.Equal(4, note.Flavor.Tint);
+
+			app.SetTint(note, 1);
+			Assert.True(actions.UIActionList.ProcessShortcut(Keys.Control | Keys.T));
+			Assert.Equal(4, note.Flavor.Tint);
+		}
+
+		[Fact]
+		public void Fold_HidesAndShowsTheChildren_WithOneKey()
+		{
+			Assert.True(actions.UIActionList.ProcessShortcut(Keys.Control | Keys.H));
+			Assert.False(view.Selection.VisibleChildren);
+			Assert.True(Enabled(actions.ShowChildren));
+			Assert.False(Enabled(actions.HideChildren));
+
+			Assert.True(actions.UIActionList.ProcessShortcut(Keys.Control | Keys.H));
+			Assert.True(view.Selection.VisibleChildren);
+		}
+
+		[Fact]
+		public void Zoom_StepsInAndOut()
+		{
+			float zoom = view.Zoom;
+			Run(actions.ZoomStepIn);
+			Assert.True(view.Zoom > zoom);
+			zoom = view.Zoom;
+			Run(actions.ZoomStepOut);
+			Assert.True(view.Zoom < zoom);
+		}
+
+		[Fact]
+		public void Save_WritesTheMap_ThenSavesInPlace()
+		{
+			string path = Path.Combine(Ixrorio.AppAndViews.Constants.DIR_USER_DATA, "walk.rtnl");
+			((MockFileDialogMgmt)app.InstanceManager.Dialogs).NextPath = path;
+			Run(actions.Save);
+			Assert.True(File.Exists(path));
+			Assert.False(app.IsDirty);
+		}
+	}
+}
