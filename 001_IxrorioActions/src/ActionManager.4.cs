@@ -82,9 +82,10 @@ namespace Ixrorio.Actions
 			get { return app; }
 		}
 
+		// The box selected in the current view; with no view, the app's current box.
 		public INode CurrentAbstraction
 		{
-			get { return App.CurrentAbstraction; }
+			get { return App.View != null ? App.View.SelectedAbstraction : App.CurrentAbstraction; }
 		}
 
 		public FernView CurrentFernView
