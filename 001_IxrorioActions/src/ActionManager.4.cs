@@ -372,9 +372,14 @@ namespace Ixrorio.Actions
 			CreateCompoundReason.Enabled = CanEditStructure;
 		}
 
+		// A note is an annotation of the selected box.
 		private void CreateNote_ExecuteAction(object sender, EventArgs e)
 		{
-			CreateChildInBranch(sender, NodeFlavor.Note);
+			Workspace.StartBlock();
+			INode note = Workspace.CreateAnnotation(CurrentAbstraction, NodeFlavor.Note);
+			Workspace.EndBlock();
+			App.View.SetSelection(note);
+			GoIntoEditMode();
 		}
 
 		private void CreateNote_UpdateAction(object sender, EventArgs e)
