@@ -21,7 +21,8 @@ namespace Ixrorio.Actions
 
 	/// <summary>
 	/// One user command. Its controls (set by ActionList.SetAction) run it when clicked and show
-	/// its Enabled, Checked, Visible, text and image; UpdateAction recomputes those.
+	/// its Enabled, Checked, Visible, text and image; UpdateAction recomputes those. A control is
+	/// only touched when a value changes, so the idle updates do not repaint the window.
 	/// </summary>
 	[ToolboxItem(false)]
 	public class Action : Component
@@ -60,37 +61,37 @@ namespace Ixrorio.Actions
 		public bool Enabled
 		{
 			get { return enabled; }
-			set { enabled = value; Apply(); }
+			set { if(enabled != value) { enabled = value; Apply(); } }
 		}
 
 		public bool Checked
 		{
 			get { return isChecked; }
-			set { isChecked = value; Apply(); }
+			set { if(isChecked != value) { isChecked = value; Apply(); } }
 		}
 
 		public bool Visible
 		{
 			get { return visible; }
-			set { visible = value; Apply(); }
+			set { if(visible != value) { visible = value; Apply(); } }
 		}
 
 		public string Text
 		{
 			get { return text; }
-			set { text = value; Apply(); }
+			set { if(text != value) { text = value; Apply(); } }
 		}
 
 		public string ToolTipText
 		{
 			get { return toolTipText; }
-			set { toolTipText = value; Apply(); }
+			set { if(toolTipText != value) { toolTipText = value; Apply(); } }
 		}
 
 		public Image Image
 		{
 			get { return image; }
-			set { image = value; Apply(); }
+			set { if(image != value) { image = value; Apply(); } }
 		}
 
 		/// <summary>

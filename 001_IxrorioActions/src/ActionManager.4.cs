@@ -108,10 +108,11 @@ namespace Ixrorio.Actions
 			get { return App.View != null; }
 		}
 
-		// A map view with a box selected.
+		// A map view with a box selected and not being edited; while a text is edited, keys such
+		// as Backspace and Ctrl+V go to the text.
 		protected bool ViewExists
 		{
-			get { return CurrentFernView != null && CurrentShape != null; }
+			get { return CurrentFernView != null && CurrentShape != null && !CurrentFernView.InEditMode; }
 		}
 
 		protected bool PrintViewIsAvailable
@@ -144,9 +145,18 @@ namespace Ixrorio.Actions
 
 		#region Edit
 
+		// In an edit the selected text is cut; otherwise the branch.
 		private void Cut_ExecuteAction(object sender, EventArgs e)
 		{
-			App.Cut(true);
+			if(App.View.InEditMode)
+			{
+				App.View.Copy(false, false);
+				App.View.DeleteSelectionInEdit();
+			}
+			else
+			{
+				App.Cut(true);
+			}
 		}
 
 		private void CutSelection_UpdateAction(object sender, EventArgs e)
@@ -167,15 +177,10 @@ namespace Ixrorio.Actions
 			App.View.Copy(false, false);
 		}
 
-		// In an edit the text is pasted; otherwise the copied boxes go below the selected box, or
-		// as new maps.
+		// The copied boxes go below the selected box, or as new maps.
 		private void Paste_ExecuteAction(object sender, EventArgs e)
 		{
-			if(App.View.InEditMode)
-			{
-				App.View.PasteAsReplacement();
-			}
-			else if(App.View.CanPasteOnSelection)
+			if(App.View.CanPasteOnSelection)
 			{
 				App.View.PasteAsDuplicate(false);
 			}
