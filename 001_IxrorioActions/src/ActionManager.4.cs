@@ -59,7 +59,7 @@ namespace Ixrorio.Actions
 		public EvaluateAction EvaluateAsAccept, EvaluateAsReject, EvaluateAsTakeNoStand;
 
 		/// <summary>
-		/// Creates the actions for the given application and the window's tooltip.
+		/// Creates the actions for the given application (the window passes its tooltip too).
 		/// </summary>
 		public ActionManager(MasterApp app, SuperTooltip superTooltip)
 		{
