@@ -1,0 +1,70 @@
+using System.IO;
+using System.Reflection;
+using System.Windows.Forms;
+
+using DevComponents.DotNetBar;
+using Ixrorio.App;
+using Ixrorio.Rationale;
+using Ixrorio.Rationale.Gui;
+using Ixrorio.SimpleModel.Interfaces;
+using Xunit;
+
+namespace Ixrorio.Tests
+{
+	public class GuiTests
+	{
+		static FormRationale OpenWindow(string path)
+		{
+			RationaleApplication.Instance.OpenNewWindow(path);
+			return (FormRationale)Application.OpenForms[Application.OpenForms.Count - 1];
+		}
+
+		static bool Visible(FormRationale form, string field)
+		{
+			return ((BaseItem)typeof(FormRationale).GetField(field, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(form)).Visible;
+		}
+
+		[Fact]
+		public void WindowOpensTheMapGivenOnTheCommandLine()
+		{
+			string path = Path.Combine(Path.GetTempPath(), Path.GetRandomFileName() + "." + Constants.EXTENSION_RATIONALE);
+			MasterApp maker = FactoryNoGUI.CreateMasterApp();
+			maker.SetText(maker.Create(NodeFlavor.Claim), "Cats make good pets");
+			maker.OnSaveTo(path);
+
+			FormRationale form = OpenWindow(path);
+			try
+			{
+				Assert.Equal("Cats make good pets", form.App.GetRoots()[0].Text);
+			}
+			finally
+			{
+				form.Dispose();
+				File.Delete(path);
+			}
+		}
+
+		[Fact]
+		public void BalanceBarsShowOnlyOnAJumbleMap()
+		{
+			FormRationale form = OpenWindow(null);
+			try
+			{
+				INode claim = form.App.Create(NodeFlavor.Claim, true);
+				form.App.CurrentView.SetSelection(claim);
+				form.RefreshGui("");
+				Assert.True(Visible(form, "IC_ReasonEvals"));
+				Assert.False(Visible(form, "IC_MultipleReasonEvals"));
+
+				form.App.CurrentView.SetSelection(form.App.MorphMap(claim, 3));
+				form.RefreshGui("");
+				Assert.False(Visible(form, "IC_ReasonEvals"));
+				Assert.True(Visible(form, "IC_MultipleReasonEvals"));
+			}
+			finally
+			{
+				form.Dispose();
+			}
+		}
+	}
+}
