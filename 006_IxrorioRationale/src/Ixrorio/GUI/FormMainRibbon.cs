@@ -327,13 +327,13 @@ namespace Ixrorio.GUI
 			SetAction(BI_Copy, Actions.Copy);
 			SetAction(BI_Paste, Actions.Paste);
 
-			SetAction(BI_ViewTemplatePanel, Actions.DisplayTemplatePanelToggle, true);
-			SetAction(BI_ViewPanelRight, Actions.DisplayPanelRightToggle, true);
-			SetAction(BI_ViewShowMapReferences, Actions.ShowMapReferences, true);
-			SetAction(BI_OverviewOn, Actions.SetMapOverviewOn, true);
-			SetAction(BI_OverviewOff, Actions.SetMapOverviewOff, true);
-			SetAction(BI_OverviewAuto, Actions.SetMapOverviewAuto, true);
-			SetAction(BI_FullScreen, Actions.FullScreenToggle, true);
+			SetAction(BI_ViewTemplatePanel, Actions.DisplayTemplatePanelToggle);
+			SetAction(BI_ViewPanelRight, Actions.DisplayPanelRightToggle);
+			SetAction(BI_ViewShowMapReferences, Actions.ShowMapReferences);
+			SetAction(BI_OverviewOn, Actions.SetMapOverviewOn);
+			SetAction(BI_OverviewOff, Actions.SetMapOverviewOff);
+			SetAction(BI_OverviewAuto, Actions.SetMapOverviewAuto);
+			SetAction(BI_FullScreen, Actions.FullScreenToggle);
 			SetAction(BI_ResetPreferences, Actions.ResetUserPreferences);
 			SetAction(BI_ZoomToFitMap, Actions.ZoomToFitMap);
 			SetAction(BI_ZoomToFitWorkspace, Actions.ZoomToFitWorkspace);
@@ -345,11 +345,11 @@ namespace Ixrorio.GUI
 			SetAction(BI_ExportBundle, Actions.ExportAsBundle);
 			SetAction(BI_ChooseBackground, Actions.ChooseBackgroundImage);
 			SetAction(BI_ClearBackground, Actions.ClearBackgroundImage);
-			SetAction(BI_PrintPortrait, Actions.PrintPortrait, true);
-			SetAction(BI_PrintLandscape, Actions.PrintLandscape, true);
+			SetAction(BI_PrintPortrait, Actions.PrintPortrait);
+			SetAction(BI_PrintLandscape, Actions.PrintLandscape);
 			SetAction(BI_PageSetup, Actions.PrintPageSetup);
 			SetAction(BI_PrintMap, Actions.Print);
-			SetAction(BI_PrintPreview, Actions.PrintPagePreviewToggle, true);
+			SetAction(BI_PrintPreview, Actions.PrintPagePreviewToggle);
 
 			SetAction(BI_WebsiteHome, Actions.ShowWebsiteHome);
 			SetAction(BI_Support, Actions.ShowSupportPage);
@@ -664,16 +664,30 @@ namespace Ixrorio.GUI
 			return FormFuture == null ? default(OnLoadMessage) : FormFuture.LoadFile;
 		}
 
+		/// <summary>
+		/// Shows or hides the template panel; its toggle follows.
+		/// </summary>
 		public void ShowBuildPanel(bool show)
 		{
 			P_Left.Visible = show;
 			ESplitter_Left.Visible = show;
+			if (Actions != null)
+			{
+				Actions.DisplayTemplatePanelToggle.Checked = show;
+			}
 		}
 
+		/// <summary>
+		/// Shows or hides the output panel; its toggle follows.
+		/// </summary>
 		public void ShowTextPanel(bool show)
 		{
 			P_Right.Visible = show;
 			ESplitter_Right.Visible = show;
+			if (Actions != null)
+			{
+				Actions.DisplayPanelRightToggle.Checked = show;
+			}
 		}
 
 		public void ReloadTemplates()
