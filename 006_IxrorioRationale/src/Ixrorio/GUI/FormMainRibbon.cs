@@ -138,7 +138,6 @@ namespace Ixrorio.GUI
 		protected Button BX_FindNext;
 		protected Button BX_FindClose;
 		protected Bar SB_Bottom;
-		protected Label L_Status;
 		protected TrackBar TBar_Zoom;
 		protected ContextMenuStrip CMS_Node;
 		protected ToolStripMenuItem TSMI_Cut;
@@ -1109,9 +1108,6 @@ namespace Ixrorio.GUI
 			SB_Bottom.Name = "SB_Bottom";
 			SB_Bottom.Dock = DockStyle.Bottom;
 			SB_Bottom.Height = 26;
-			L_Status = new Label();
-			L_Status.Dock = DockStyle.Fill;
-			L_Status.TextAlign = ContentAlignment.MiddleLeft;
 			TBar_Zoom = new TrackBar();
 			TBar_Zoom.Name = "TBar_Zoom";
 			TBar_Zoom.Dock = DockStyle.Right;
@@ -1122,7 +1118,6 @@ namespace Ixrorio.GUI
 			TBar_Zoom.Value = 100;
 			TBar_Zoom.TickStyle = TickStyle.None;
 			TBar_Zoom.Scroll += new EventHandler(TBar_Zoom_Scroll);
-			SB_Bottom.Controls.Add(L_Status);
 			SB_Bottom.Controls.Add(TBar_Zoom);
 
 			// Box context menu.
