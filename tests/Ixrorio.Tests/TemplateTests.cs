@@ -1,0 +1,101 @@
+using System.IO;
+using System.Linq;
+using Ixrorio.App;
+using Ixrorio.AppAndViews.Interfaces;
+using Ixrorio.SimpleModel.Interfaces;
+using Ixrorio.TemplateConverter;
+using Ixrorio.Views.Fern;
+using Xunit;
+
+namespace Ixrorio.Tests
+{
+	/// <summary>
+	/// Templates: the editor saves one that the palette loads, palette templates build their
+	/// boxes, basis types, and the old-template converter.
+	/// </summary>
+	public class TemplateTests
+	{
+		private readonly string dir;
+
+		public TemplateTests()
+		{
+			dir = Path.Combine(Path.GetTempPath(), "ixrorio-tmpl-" + Path.GetRandomFileName());
+			Directory.CreateDirectory(dir);
+			Ixrorio.AppAndViews.Constants.DIR_USER_DATA = dir;
+		}
+
+		[Fact]
+		public void EditorSave_AppearsInThePaletteWithCaptionFlavourAndScript()
+		{
+			MasterApp app = FactoryNoGUI.CreateMasterApp();
+			FernView view = FactoryNoGUI.CreateAndAddFernView(app);
+			ITemplateGroup user = app.TemplateMgr.Item(TemplateManager.NAME_USER);
+			Assert.Empty(user.Templates);
+
+			app.SetText(app.Create(NodeFlavor.Claim), "*Cost* It is cheap");
+			TemplateEditor editor = new TemplateEditor(app, view);
+			editor.SetType("Normal");
+			editor.Clear();
+			editor.TemplateProperties.Caption = "Cost claim";
+			editor.TemplateProperties.IsGeneratedImage = true;
+			Directory.CreateDirectory(user.Path);
+			editor.Save(Path.Combine(user.Path, "Cost claim" + Ixrorio.AppAndViews.Constants.TEMPLATE_FILE_EXT));
+
+			ITemplate t = user.GetTemplates(null).Single();
+			Assert.Equal("Cost claim", t.Caption);
+			Assert.Equal(NodeFlavor.Claim, (NodeFlavor)System.Enum.Parse(typeof(NodeFlavor), t.Flavor));
+			Assert.Equal("Cost", t.Heading);
+			Assert.NotNull(t.Image);
+
+			MasterApp map = FactoryNoGUI.CreateMasterApp();
+			map.RunTemplateScript(t);
+			Assert.Equal("*Cost* It is cheap", map.GetRoots().Single().Text);
+		}
+
+		[Fact]
+		public void PaletteTemplate_CreatesItsBoxesInTheMap()
+		{
+			MasterApp app = FactoryNoGUI.CreateMasterApp();
+			ITemplateGroup basis = app.TemplateMgr.Item(TemplateManager.NAME_BASIS);
+			ITemplate shape = basis.FindByName("Claim and objection");
+
+			app.RunTemplateScript(shape);
+
+			INode root = app.GetRoots().Single();
+			Assert.Equal(NodeFlavor.Contention, root.Flavor.AsEnum);
+			Assert.Equal(NodeFlavor.Reason, root[0].Flavor.AsEnum);
+			Assert.Equal(NodeFlavor.Objection, root[1].Flavor.AsEnum);
+		}
+
+		[Fact]
+		public void BasisType_MakesTheBoxABasisOfThatType()
+		{
+			MasterApp app = FactoryNoGUI.CreateMasterApp();
+			FernView view = FactoryNoGUI.CreateAndAddFernView(app);
+			INode node = app.Create(NodeFlavor.Claim);
+
+			new BasisTemplateProperties(app, view).BasisType = "Expert";
+
+			Assert.Equal(NodeFlavor.Basis, app.GetRoots().Single().Flavor.AsEnum);
+			Assert.Equal("Expert", app.GetRoots().Single().Flavor.BasisType);
+		}
+
+		[Fact]
+		public void ConvertTemplates_WritesTheOldBasisFolderAsTemplateFiles()
+		{
+			string oldBasis = TemplateGenerator.BASE_TEMPLATE_DIR + "Basis Templates/";
+			foreach (string file in Directory.GetFiles(oldBasis, "*" + Ixrorio.AppAndViews.Constants.TEMPLATE_FILE_EXT))
+				File.Delete(file);
+
+			TemplateGenerator.ConvertTemplates();
+
+			MasterApp app = FactoryNoGUI.CreateMasterApp();
+			TemplateGroup converted = new TemplateGroup(app, oldBasis, app.InstanceManager.Dialogs);
+			converted.LoadTemplates();
+			ITemplate t = converted.FindByName("Testimony");
+			Assert.NotNull(t.Image);
+			app.RunTemplateScript(t);
+			Assert.Equal(NodeFlavor.Basis, app.GetRoots().Single().Flavor.AsEnum);
+		}
+	}
+}
