@@ -10,7 +10,7 @@ namespace Ixrorio.TemplateConverter
 	/// <summary>
 	/// Form for editing template and node properties.
 	/// </summary>
-	public class TemplateEditorForm : DevComponents.DotNetBar.Office2007Form
+	public partial class TemplateEditorForm : DevComponents.DotNetBar.Office2007Form
 	{
 		private OpenFileDialog				_ofd;
 		private SaveFileDialog				_sfd;
