@@ -61,10 +61,13 @@ namespace Ixrorio.Tests
 
 			app.RunTemplateScript(shape);
 
-			INode root = app.GetRoots().Single();
+			INode root = app.GetRoots()[0];
 			Assert.Equal(NodeFlavor.Contention, root.Flavor.AsEnum);
 			Assert.Equal(NodeFlavor.Reason, root[0].Flavor.AsEnum);
 			Assert.Equal(NodeFlavor.Objection, root[1].Flavor.AsEnum);
+
+			app.RunTemplateScript(basis.FindByName("Statistic"));
+			Assert.Equal("Statistic", app.GetRoots()[1].Flavor.BasisType);
 		}
 
 		[Fact]
