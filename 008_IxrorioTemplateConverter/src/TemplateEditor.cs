@@ -211,7 +211,6 @@ namespace Ixrorio.TemplateConverter
 			{
 				TemplateProperties.IsGeneratedImage = true;
 			}
-			RunScript();
 		}
 		
 		void RunScript()
