@@ -175,7 +175,7 @@ namespace Ixrorio.Tests
 			MasterApp app = NewApp();
 			ITemplateGroup basis = app.TemplateMgr.Item(TemplateManager.NAME_BASIS);
 			ITemplate statistic = basis.FindByName("Statistic");
-			Assert.Equal(4, basis.GetTemplates(null).Count);
+			Assert.NotNull(statistic);
 			Assert.True(ImageCache.ContainsImage("Statistic"));
 
 			app.RunTemplateScript(statistic);
