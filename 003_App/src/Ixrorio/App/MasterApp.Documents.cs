@@ -410,8 +410,13 @@ namespace Ixrorio.App
 
 		#region IInstanceServices
 
+		/// <summary>
+		/// The window is gone: its layout goes to the preferences and the instance leaves its
+		/// manager.
+		/// </summary>
 		public void OnFormClosed(object sender, EventArgs e)
 		{
+			instanceManager.UserPreferences.UpdateFrom(this);
 			CloseAllViews();
 			instanceManager.Remove(this);
 		}
@@ -427,13 +432,12 @@ namespace Ixrorio.App
 		}
 
 		/// <summary>
-		/// Closes this window after asking to save; the window's layout goes to the preferences.
+		/// Closes this window after asking to save.
 		/// </summary>
 		public void InteractiveExit()
 		{
 			if (AskToSave() == IxrorioDialogResult.Cancel)
 				return;
-			instanceManager.UserPreferences.UpdateFrom(this);
 			isDirty = false;
 			if (gui != null)
 				gui.Exit();
