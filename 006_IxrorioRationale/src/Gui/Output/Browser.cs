@@ -1,0 +1,163 @@
+using System;
+using System.Windows.Forms;
+
+using Ixrorio.AppAndViews;
+
+namespace Ixrorio.GUI
+{
+	/// <summary>
+	/// A web page with, as chosen, a title, back and forward buttons, an address bar, a field to
+	/// find text in the page, and a button to open the page in the system's browser.
+	/// </summary>
+	public class Browser : UserControl
+	{
+		private WebBrowser webBrowser;
+		private ToolStrip toolStrip;
+		private ToolStripLabel titleLabel;
+		private ToolStripButton backButton;
+		private ToolStripButton forwardButton;
+		private ToolStripTextBox addressBox;
+		private ToolStripTextBox searchBox;
+		private ToolStripButton moreButton;
+
+		public Browser()
+		{
+			InitializeComponent();
+		}
+
+		public event WebBrowserNavigatingEventHandler Navigating
+		{
+			add
+			{
+				webBrowser.Navigating += value;
+			}
+			remove
+			{
+				webBrowser.Navigating -= value;
+			}
+		}
+
+		public string PageTitle
+		{
+			get
+			{
+				return titleLabel.Text;
+			}
+			set
+			{
+				titleLabel.Text = value;
+			}
+		}
+
+		public bool ShowAddressBar
+		{
+			get
+			{
+				return addressBox.Available;
+			}
+			set
+			{
+				addressBox.Available = value;
+			}
+		}
+
+		public bool ShowNavigationBar
+		{
+			get
+			{
+				return backButton.Available;
+			}
+			set
+			{
+				backButton.Available = value;
+				forwardButton.Available = value;
+			}
+		}
+
+		public bool ShowSearchField
+		{
+			get
+			{
+				return searchBox.Available;
+			}
+			set
+			{
+				searchBox.Available = value;
+			}
+		}
+
+		public bool ShowMoreOptions
+		{
+			get
+			{
+				return moreButton.Available;
+			}
+			set
+			{
+				moreButton.Available = value;
+			}
+		}
+
+		public void NavigateTo(string url)
+		{
+			addressBox.Text = url;
+			webBrowser.Navigate(url);
+		}
+
+		/// <summary>
+		/// Scrolls to the first element of the page whose own text holds the words.
+		/// </summary>
+		private void Find(string words)
+		{
+			if (webBrowser.Document == null || words == string.Empty)
+				return;
+			foreach (HtmlElement element in webBrowser.Document.All)
+			{
+				if (element.Children.Count == 0 && element.InnerText != null
+					&& element.InnerText.IndexOf(words, StringComparison.CurrentCultureIgnoreCase) >= 0)
+				{
+					element.ScrollIntoView(true);
+					return;
+				}
+			}
+		}
+
+		private void WebBrowser_DocumentCompleted(object sender, WebBrowserDocumentCompletedEventArgs e)
+		{
+			PageTitle = webBrowser.DocumentTitle;
+			addressBox.Text = e.Url.ToString();
+		}
+
+		private void InitializeComponent()
+		{
+			webBrowser = new WebBrowser();
+			webBrowser.Dock = DockStyle.Fill;
+			webBrowser.DocumentCompleted += new WebBrowserDocumentCompletedEventHandler(WebBrowser_DocumentCompleted);
+			webBrowser.PreviewKeyDown += delegate(object sender, PreviewKeyDownEventArgs e) { OnPreviewKeyDown(e); };
+
+			titleLabel = new ToolStripLabel();
+			backButton = new ToolStripButton("<", null, delegate { webBrowser.GoBack(); });
+			forwardButton = new ToolStripButton(">", null, delegate { webBrowser.GoForward(); });
+			addressBox = new ToolStripTextBox();
+			addressBox.Size = new System.Drawing.Size(200, 23);
+			addressBox.KeyDown += delegate(object sender, KeyEventArgs e)
+			{
+				if (e.KeyCode == Keys.Enter)
+					NavigateTo(addressBox.Text);
+			};
+			searchBox = new ToolStripTextBox();
+			searchBox.KeyDown += delegate(object sender, KeyEventArgs e)
+			{
+				if (e.KeyCode == Keys.Enter)
+					Find(searchBox.Text);
+			};
+			moreButton = new ToolStripButton("Open outside", null, delegate { ProcessStarter.OpenURL(addressBox.Text); });
+
+			toolStrip = new ToolStrip(new ToolStripItem[] { backButton, forwardButton, titleLabel, addressBox, searchBox, moreButton });
+			toolStrip.GripStyle = ToolStripGripStyle.Hidden;
+			toolStrip.Dock = DockStyle.Top;
+			Controls.Add(webBrowser);
+			Controls.Add(toolStrip);
+		}
+	}
+}
