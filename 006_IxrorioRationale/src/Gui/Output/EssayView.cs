@@ -134,11 +134,13 @@ namespace Ixrorio.GUI
 		}
 
 		/// <summary>
-		/// The guidance for a box: its guidance file, a heading and a body parted by '|'.
+		/// The guidance for a box: its guidance file, a heading and a body parted by '|'. A box
+		/// of a kind the essay type has no file for is headed by its kind alone.
 		/// </summary>
 		private static string GetGuidanceText(ITemplateEssay template, INode node)
 		{
-			return File.ReadAllText(template.GetGuidance(node).LocalPath).Trim();
+			string path = template.GetGuidance(node).LocalPath;
+			return File.Exists(path) ? File.ReadAllText(path).Trim() : node.Flavor.Name + "|";
 		}
 
 		/// <summary>
