@@ -520,6 +520,16 @@ namespace Ixrorio.GUI
 		}
 
 		/// <summary>
+		/// Shown is raised from the message loop, as Windows Forms does, so handlers attached
+		/// after the window was first shown during Init (the startup screen's) still run; Mono
+		/// raises it inside Show.
+		/// </summary>
+		protected override void OnShown(EventArgs e)
+		{
+			BeginInvoke((MethodInvoker)delegate { base.OnShown(e); });
+		}
+
+		/// <summary>
 		/// Shortcut keys run their actions wherever the focus is in the window.
 		/// </summary>
 		protected override bool ProcessCmdKey(ref Message msg, Keys keyData)
