@@ -93,6 +93,7 @@ namespace Ixrorio.Rationale.Gui
 			
 			try
 			{
+				Directory.CreateDirectory(Path.GetDirectoryName(path));
 				EmbeddableImage embeddable = new EmbeddableImage(Image);
 				
 				string profileText = profileLink + ",";

@@ -48,6 +48,7 @@ namespace Ixrorio.GUI
 		private MasterApp app;
 		private bool exiting;
 		private FormWindowState stateBeforeFullScreen;
+		private FormFutureFeatureUsed formFuture;
 		private IContainer components;
 
 		protected SuperTooltip STT_MainForm;
@@ -134,9 +135,7 @@ namespace Ixrorio.GUI
 		protected ExpandableSplitter ESplitter_Right;
 		protected PanelEx P_View;
 		protected PanelEx P_Find;
-		protected TextBox TB_Find;
-		protected Button BX_FindNext;
-		protected Button BX_FindClose;
+		protected FindPanel FindPanel;
 		protected Bar SB_Bottom;
 		protected Label L_Status;
 		protected TrackBar TBar_Zoom;
@@ -178,6 +177,7 @@ namespace Ixrorio.GUI
 			InitContextMenus();
 			BuildPanel.Init(this);
 			OutputPanel.Init(this);
+			FindPanel.Init(app);
 			SetupEvaluationRibbon();
 			CreateView(fern.Name);
 
@@ -287,7 +287,11 @@ namespace Ixrorio.GUI
 		{
 			get
 			{
-				return null;
+				if (formFuture == null || formFuture.IsDisposed)
+				{
+					formFuture = new FormFutureFeatureUsed();
+				}
+				return formFuture;
 			}
 		}
 
@@ -534,7 +538,7 @@ namespace Ixrorio.GUI
 		/// </summary>
 		protected override bool ProcessCmdKey(ref Message msg, Keys keyData)
 		{
-			if (Actions != null && !TB_Find.Focused && Actions.UIActionList.ProcessShortcut(keyData))
+			if (Actions != null && !P_Find.ContainsFocus && Actions.UIActionList.ProcessShortcut(keyData))
 			{
 				return true;
 			}
@@ -546,15 +550,6 @@ namespace Ixrorio.GUI
 			if (App != null && App.CurrentView != null && App.CurrentView.CanZoom())
 			{
 				App.CurrentView.SetZoom(TBar_Zoom.Value / 100f);
-			}
-		}
-
-		private void FindNext(object sender, EventArgs e)
-		{
-			App.Finder.Text = TB_Find.Text;
-			if (App.Finder.CanFind)
-			{
-				App.Finder.Find(true);
 			}
 		}
 
@@ -671,7 +666,8 @@ namespace Ixrorio.GUI
 
 		public OnLoadMessage ShowFutureFeaturesWarning()
 		{
-			return FormFuture == null ? default(OnLoadMessage) : FormFuture.LoadFile;
+			FormFuture.ShowFutureFeatureForm();
+			return FormFuture.LoadFile;
 		}
 
 		public void ShowBuildPanel(bool show)
@@ -823,10 +819,9 @@ namespace Ixrorio.GUI
 			{
 				return;
 			}
-			string link = EditText(Text, "Hyperlink (web address or file):", node.Hyperlink, false);
-			if (link != null)
+			using (FormHyperlinkEditor editor = new FormHyperlinkEditor(App, node))
 			{
-				App.SetHyperlink(node, link, link, node.HyperlinkDescription, node.OpenHyperlinkExternally);
+				editor.ShowDialog(this);
 			}
 		}
 
@@ -837,8 +832,8 @@ namespace Ixrorio.GUI
 		public void ShowFind()
 		{
 			P_Find.Visible = true;
-			TB_Find.Focus();
-			TB_Find.SelectAll();
+			FindPanel.TB_Find.Focus();
+			FindPanel.TB_Find.SelectAll();
 		}
 
 		/// <summary>
@@ -868,6 +863,10 @@ namespace Ixrorio.GUI
 
 		public void ShowImageExportWizard()
 		{
+			using (FormImageExportWizard wizard = new FormImageExportWizard(App))
+			{
+				wizard.ShowDialog(this);
+			}
 		}
 
 		public virtual void ShowWebBundleExportWizard()
@@ -1077,26 +1076,12 @@ namespace Ixrorio.GUI
 
 			// Find panel above the map view, hidden until Find is asked for.
 			P_Find = NewPanel("P_Find", DockStyle.Top);
-			P_Find.Height = 30;
+			P_Find.Height = 60;
 			P_Find.Visible = false;
-			TB_Find = new TextBox();
-			TB_Find.SetBounds(6, 4, 200, 22);
-			TB_Find.KeyDown += delegate (object sender, KeyEventArgs e)
-			{
-				if (e.KeyCode == Keys.Enter)
-				{
-					FindNext(sender, e);
-				}
-			};
-			BX_FindNext = new Button();
-			BX_FindNext.Text = "Find Next";
-			BX_FindNext.SetBounds(212, 3, 80, 24);
-			BX_FindNext.Click += new EventHandler(FindNext);
-			BX_FindClose = new Button();
-			BX_FindClose.Text = "Close";
-			BX_FindClose.SetBounds(298, 3, 60, 24);
-			BX_FindClose.Click += delegate { P_Find.Visible = false; GiveFocus(); };
-			P_Find.Controls.AddRange(new Control[] { TB_Find, BX_FindNext, BX_FindClose });
+			FindPanel = new FindPanel();
+			FindPanel.Dock = DockStyle.Fill;
+			FindPanel.CloseClick += delegate { P_Find.Visible = false; GiveFocus(); };
+			P_Find.Controls.Add(FindPanel);
 
 			P_View = NewPanel("P_View", DockStyle.Fill);
 
