@@ -48,6 +48,7 @@ namespace Ixrorio.GUI
 		private MasterApp app;
 		private bool exiting;
 		private FormWindowState stateBeforeFullScreen;
+		private Rectangle boundsBeforeFullScreen;
 		private IContainer components;
 
 		protected SuperTooltip STT_MainForm;
@@ -707,14 +708,16 @@ namespace Ixrorio.GUI
 			if (FormBorderStyle == FormBorderStyle.None)
 			{
 				FormBorderStyle = FormBorderStyle.Sizable;
+				Bounds = boundsBeforeFullScreen;
 				WindowState = stateBeforeFullScreen;
 			}
 			else
 			{
 				stateBeforeFullScreen = WindowState;
-				FormBorderStyle = FormBorderStyle.None;
 				WindowState = FormWindowState.Normal;
-				WindowState = FormWindowState.Maximized;
+				boundsBeforeFullScreen = Bounds;
+				FormBorderStyle = FormBorderStyle.None;
+				Bounds = Screen.FromControl(this).Bounds;
 			}
 		}
 
