@@ -68,13 +68,13 @@ namespace Ixrorio.Tests
 		public void TextOutline_IndentsNumbersAndLabelsTheBoxesOfTheMap()
 		{
 			INode root = app.Create(NodeFlavor.Contention);
-			app.SetText(root, "Cycle to work");
+			app.SetText(root, "*Plan* Cycle to work");
 			app.SetText(app.CreateChild(root, NodeFlavor.Reason), "It is cheap");
 			app.SetText(app.CreateChild(root, NodeFlavor.Objection), "It rains");
 			TextView outline = new TextView();
 			outline.Init(app);
 
-			Assert.Equal("1. Contention: Cycle to work\r\n    1.1. Reason: It is cheap\r\n    1.2. Objection: It rains\r\n",
+			Assert.Equal("1. Contention: Plan - Cycle to work\r\n    1.1. Reason: It is cheap\r\n    1.2. Objection: It rains\r\n",
 				outline.GetBranchText(root, false));
 			outline.ShowColor = false;
 			Assert.True(outline.MapShown);

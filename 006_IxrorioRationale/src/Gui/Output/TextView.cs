@@ -191,7 +191,10 @@ namespace Ixrorio.GUI
 				line.Append(number).Append(". ");
 			if (showLabels)
 				line.Append(node.Flavor.Name).Append(": ");
-			line.Append((node.Text ?? string.Empty).Replace("\r", string.Empty).Replace('\n', ' '));
+			string body = node.BodyText.Trim();
+			string text = node.HeadingText.Length == 0 || body.Length == 0
+				? node.HeadingText + body : node.HeadingText + " - " + body;
+			line.Append(text.Replace("\r", string.Empty).Replace('\n', ' '));
 
 			if (rtf)
 			{
