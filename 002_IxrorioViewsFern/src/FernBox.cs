@@ -154,8 +154,33 @@ namespace Ixrorio.Views.Fern {
 
 		private static readonly Graphics measuring = Graphics.FromImage(new Bitmap(1, 1));
 
+		private static readonly System.Collections.Generic.Dictionary<string, SizeF> measured =
+				new System.Collections.Generic.Dictionary<string, SizeF>();
+
+		/// <summary>
+		/// The size of wrapped text, remembered, since every layout measures every box again.
+		/// </summary>
 		private static SizeF MeasureText (string text, Font font, int width) {
-			return measuring.MeasureString(text.Length == 0 ? " " : text, font, width);
+			string key = font.Name + "/" + font.Size + "/" + width + "/" + text;
+			SizeF size;
+			if (!measured.TryGetValue(key, out size)) {
+				if (measured.Count > 10000)
+					measured.Clear();
+				size = measuring.MeasureString(text.Length == 0 ? " " : text, font, width);
+				measured[key] = size;
+			}
+			return size;
+		}
+
+		/// <summary>
+		/// Draws text as outlines laid out at full size, so it wraps as it was measured and
+		/// scales with the zoom.
+		/// </summary>
+		private static void DrawText (Graphics g, string text, Font font, Brush brush, Rectangle r, StringFormat format) {
+			using (GraphicsPath path = new GraphicsPath()) {
+				path.AddString(text, font.FontFamily, (int)font.Style, font.SizeInPoints * measuring.DpiY / 72f, r, format);
+				g.FillPath(brush, path);
+			}
 		}
 
 		/// <summary>
@@ -173,7 +198,7 @@ namespace Ixrorio.Views.Fern {
 			if (controller.Abstraction.IsCompound && HasInternals)
 				return;
 			Size s = new Size(
-					Math.Max(MIN_WIDTH, Math.Max((int)Math.Ceiling(text.Width), image.Width) + 2 * PADDING),
+					Math.Max(MIN_WIDTH, Math.Max((int)Math.Ceiling(text.Width) + 4, image.Width) + 2 * PADDING),
 					Math.Max(MIN_HEIGHT, (int)Math.Ceiling(text.Height) + image.Height + 2 * PADDING));
 			if (!FixedSize.IsEmpty && !controller.FernView.AutoTrim)
 				s = new Size(FixedSize.Width, Math.Max(FixedSize.Height, s.Height));
@@ -187,6 +212,39 @@ namespace Ixrorio.Views.Fern {
 						return true;
 				return false;
 			}
+		}
+
+		/// <summary>
+		/// The evaluation's dot (indicators) and sign (icons) at the top left of the box.
+		/// </summary>
+		private void PaintRating (Graphics g, Rectangle r) {
+			Rating rating = Rating;
+			if (rating == Rating.Unset)
+				return;
+			if (EvaluationMode.ShowIndicators) {
+				Color color = FernFlavor is FernObjection ? FernObjection.RatingColor(rating) : FernReason.RatingColor(rating);
+				using (Brush brush = new SolidBrush(color))
+					g.FillEllipse(brush, r.X + 3, r.Y + 3, 7, 7);
+			}
+			if (EvaluationMode.ShowIcons) {
+				string sign;
+				switch (rating) {
+				case Rating.Accept: sign = "\u2714"; break;
+				case Rating.Reject: sign = "\u2718"; break;
+				case Rating.TakeNoStand: sign = "?"; break;
+				case Rating.Strong: sign = "++"; break;
+				case Rating.Weak: sign = "+"; break;
+				default: sign = "0"; break;
+				}
+				g.DrawString(sign, SystemFonts.DefaultFont, Brushes.DimGray, r.X + 10, r.Y + 1);
+			}
+		}
+
+		/// <summary>
+		/// The plus below a folded box; clicking it unfolds the branch.
+		/// </summary>
+		public Rectangle FoldMark {
+			get { return new Rectangle(Rectangle.X + Rectangle.Width / 2 - 5, Rectangle.Bottom + 2, 10, 10); }
 		}
 
 		public override bool HitTest (Point p) {
@@ -220,16 +278,14 @@ namespace Ixrorio.Views.Fern {
 			if (!(controller.Abstraction.IsCompound && HasInternals)) {
 				StringFormat format = new StringFormat();
 				format.Alignment = StringAlignment.Center;
-				if (ShowsPrompt)
-					g.DrawString(EditPrompt, flavor.Font, Brushes.Gray, content, format);
-				else
-					g.DrawString(Text, flavor.Font, Brushes.Black, content, format);
+				DrawText(g, ShowsPrompt ? EditPrompt : Text, flavor.Font, ShowsPrompt ? Brushes.Gray : Brushes.Black, content, format);
 			}
+			PaintRating(g, r);
 			if (controller.FernView.ShowLockedHeading && HeadingLocked)
 				g.FillRectangle(Brushes.DarkGray, r.Right - 8, r.Top + 2, 6, 6);
 			if (!controller.VisibleChildren && controller.CanShowHideChildren) {
 				// A folded branch shows a plus below its box.
-				Rectangle mark = new Rectangle(r.X + r.Width / 2 - 5, r.Bottom + 2, 10, 10);
+				Rectangle mark = FoldMark;
 				g.FillRectangle(Brushes.White, mark);
 				g.DrawRectangle(Pens.Gray, mark);
 				g.DrawLine(Pens.Black, mark.X + 2, mark.Y + 5, mark.Right - 2, mark.Y + 5);

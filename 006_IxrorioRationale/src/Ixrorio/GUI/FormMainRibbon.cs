@@ -48,6 +48,7 @@ namespace Ixrorio.GUI
 		private MasterApp app;
 		private bool exiting;
 		private FormWindowState stateBeforeFullScreen;
+		private FormFutureFeatureUsed formFuture;
 		private IContainer components;
 
 		protected SuperTooltip STT_MainForm;
@@ -134,11 +135,8 @@ namespace Ixrorio.GUI
 		protected ExpandableSplitter ESplitter_Right;
 		protected PanelEx P_View;
 		protected PanelEx P_Find;
-		protected TextBox TB_Find;
-		protected Button BX_FindNext;
-		protected Button BX_FindClose;
+		protected FindPanel FindPanel;
 		protected Bar SB_Bottom;
-		protected Label L_Status;
 		protected TrackBar TBar_Zoom;
 		protected ContextMenuStrip CMS_Node;
 		protected ToolStripMenuItem TSMI_Cut;
@@ -178,6 +176,7 @@ namespace Ixrorio.GUI
 			InitContextMenus();
 			BuildPanel.Init(this);
 			OutputPanel.Init(this);
+			FindPanel.Init(app);
 			SetupEvaluationRibbon();
 			CreateView(fern.Name);
 
@@ -287,7 +286,11 @@ namespace Ixrorio.GUI
 		{
 			get
 			{
-				return null;
+				if (formFuture == null || formFuture.IsDisposed)
+				{
+					formFuture = new FormFutureFeatureUsed();
+				}
+				return formFuture;
 			}
 		}
 
@@ -327,13 +330,13 @@ namespace Ixrorio.GUI
 			SetAction(BI_Copy, Actions.Copy);
 			SetAction(BI_Paste, Actions.Paste);
 
-			SetAction(BI_ViewTemplatePanel, Actions.DisplayTemplatePanelToggle, true);
-			SetAction(BI_ViewPanelRight, Actions.DisplayPanelRightToggle, true);
-			SetAction(BI_ViewShowMapReferences, Actions.ShowMapReferences, true);
-			SetAction(BI_OverviewOn, Actions.SetMapOverviewOn, true);
-			SetAction(BI_OverviewOff, Actions.SetMapOverviewOff, true);
-			SetAction(BI_OverviewAuto, Actions.SetMapOverviewAuto, true);
-			SetAction(BI_FullScreen, Actions.FullScreenToggle, true);
+			SetAction(BI_ViewTemplatePanel, Actions.DisplayTemplatePanelToggle);
+			SetAction(BI_ViewPanelRight, Actions.DisplayPanelRightToggle);
+			SetAction(BI_ViewShowMapReferences, Actions.ShowMapReferences);
+			SetAction(BI_OverviewOn, Actions.SetMapOverviewOn);
+			SetAction(BI_OverviewOff, Actions.SetMapOverviewOff);
+			SetAction(BI_OverviewAuto, Actions.SetMapOverviewAuto);
+			SetAction(BI_FullScreen, Actions.FullScreenToggle);
 			SetAction(BI_ResetPreferences, Actions.ResetUserPreferences);
 			SetAction(BI_ZoomToFitMap, Actions.ZoomToFitMap);
 			SetAction(BI_ZoomToFitWorkspace, Actions.ZoomToFitWorkspace);
@@ -345,11 +348,11 @@ namespace Ixrorio.GUI
 			SetAction(BI_ExportBundle, Actions.ExportAsBundle);
 			SetAction(BI_ChooseBackground, Actions.ChooseBackgroundImage);
 			SetAction(BI_ClearBackground, Actions.ClearBackgroundImage);
-			SetAction(BI_PrintPortrait, Actions.PrintPortrait, true);
-			SetAction(BI_PrintLandscape, Actions.PrintLandscape, true);
+			SetAction(BI_PrintPortrait, Actions.PrintPortrait);
+			SetAction(BI_PrintLandscape, Actions.PrintLandscape);
 			SetAction(BI_PageSetup, Actions.PrintPageSetup);
 			SetAction(BI_PrintMap, Actions.Print);
-			SetAction(BI_PrintPreview, Actions.PrintPagePreviewToggle, true);
+			SetAction(BI_PrintPreview, Actions.PrintPagePreviewToggle);
 
 			SetAction(BI_WebsiteHome, Actions.ShowWebsiteHome);
 			SetAction(BI_Support, Actions.ShowSupportPage);
@@ -520,11 +523,21 @@ namespace Ixrorio.GUI
 		}
 
 		/// <summary>
+		/// Shown is raised from the message loop, as Windows Forms does, so handlers attached
+		/// after the window was first shown during Init (the startup screen's) still run; Mono
+		/// raises it inside Show.
+		/// </summary>
+		protected override void OnShown(EventArgs e)
+		{
+			BeginInvoke((MethodInvoker)delegate { base.OnShown(e); });
+		}
+
+		/// <summary>
 		/// Shortcut keys run their actions wherever the focus is in the window.
 		/// </summary>
 		protected override bool ProcessCmdKey(ref Message msg, Keys keyData)
 		{
-			if (Actions != null && !TB_Find.Focused && Actions.UIActionList.ProcessShortcut(keyData))
+			if (Actions != null && !P_Find.ContainsFocus && Actions.UIActionList.ProcessShortcut(keyData))
 			{
 				return true;
 			}
@@ -536,15 +549,6 @@ namespace Ixrorio.GUI
 			if (App != null && App.CurrentView != null && App.CurrentView.CanZoom())
 			{
 				App.CurrentView.SetZoom(TBar_Zoom.Value / 100f);
-			}
-		}
-
-		private void FindNext(object sender, EventArgs e)
-		{
-			App.Finder.Text = TB_Find.Text;
-			if (App.Finder.CanFind)
-			{
-				App.Finder.Find(true);
 			}
 		}
 
@@ -661,19 +665,34 @@ namespace Ixrorio.GUI
 
 		public OnLoadMessage ShowFutureFeaturesWarning()
 		{
-			return FormFuture == null ? default(OnLoadMessage) : FormFuture.LoadFile;
+			FormFuture.ShowFutureFeatureForm();
+			return FormFuture.LoadFile;
 		}
 
+		/// <summary>
+		/// Shows or hides the template panel; its toggle follows.
+		/// </summary>
 		public void ShowBuildPanel(bool show)
 		{
 			P_Left.Visible = show;
 			ESplitter_Left.Visible = show;
+			if (Actions != null)
+			{
+				Actions.DisplayTemplatePanelToggle.Checked = show;
+			}
 		}
 
+		/// <summary>
+		/// Shows or hides the output panel; its toggle follows.
+		/// </summary>
 		public void ShowTextPanel(bool show)
 		{
 			P_Right.Visible = show;
 			ESplitter_Right.Visible = show;
+			if (Actions != null)
+			{
+				Actions.DisplayPanelRightToggle.Checked = show;
+			}
 		}
 
 		public void ReloadTemplates()
@@ -813,10 +832,9 @@ namespace Ixrorio.GUI
 			{
 				return;
 			}
-			string link = EditText(Text, "Hyperlink (web address or file):", node.Hyperlink, false);
-			if (link != null)
+			using (FormHyperlinkEditor editor = new FormHyperlinkEditor(App, node))
 			{
-				App.SetHyperlink(node, link, link, node.HyperlinkDescription, node.OpenHyperlinkExternally);
+				editor.ShowDialog(this);
 			}
 		}
 
@@ -827,8 +845,8 @@ namespace Ixrorio.GUI
 		public void ShowFind()
 		{
 			P_Find.Visible = true;
-			TB_Find.Focus();
-			TB_Find.SelectAll();
+			FindPanel.TB_Find.Focus();
+			FindPanel.TB_Find.SelectAll();
 		}
 
 		/// <summary>
@@ -858,6 +876,10 @@ namespace Ixrorio.GUI
 
 		public void ShowImageExportWizard()
 		{
+			using (FormImageExportWizard wizard = new FormImageExportWizard(App))
+			{
+				wizard.ShowDialog(this);
+			}
 		}
 
 		public virtual void ShowWebBundleExportWizard()
@@ -1067,26 +1089,12 @@ namespace Ixrorio.GUI
 
 			// Find panel above the map view, hidden until Find is asked for.
 			P_Find = NewPanel("P_Find", DockStyle.Top);
-			P_Find.Height = 30;
+			P_Find.Height = 60;
 			P_Find.Visible = false;
-			TB_Find = new TextBox();
-			TB_Find.SetBounds(6, 4, 200, 22);
-			TB_Find.KeyDown += delegate (object sender, KeyEventArgs e)
-			{
-				if (e.KeyCode == Keys.Enter)
-				{
-					FindNext(sender, e);
-				}
-			};
-			BX_FindNext = new Button();
-			BX_FindNext.Text = "Find Next";
-			BX_FindNext.SetBounds(212, 3, 80, 24);
-			BX_FindNext.Click += new EventHandler(FindNext);
-			BX_FindClose = new Button();
-			BX_FindClose.Text = "Close";
-			BX_FindClose.SetBounds(298, 3, 60, 24);
-			BX_FindClose.Click += delegate { P_Find.Visible = false; GiveFocus(); };
-			P_Find.Controls.AddRange(new Control[] { TB_Find, BX_FindNext, BX_FindClose });
+			FindPanel = new FindPanel();
+			FindPanel.Dock = DockStyle.Fill;
+			FindPanel.CloseClick += delegate { P_Find.Visible = false; GiveFocus(); };
+			P_Find.Controls.Add(FindPanel);
 
 			P_View = NewPanel("P_View", DockStyle.Fill);
 
@@ -1095,9 +1103,6 @@ namespace Ixrorio.GUI
 			SB_Bottom.Name = "SB_Bottom";
 			SB_Bottom.Dock = DockStyle.Bottom;
 			SB_Bottom.Height = 26;
-			L_Status = new Label();
-			L_Status.Dock = DockStyle.Fill;
-			L_Status.TextAlign = ContentAlignment.MiddleLeft;
 			TBar_Zoom = new TrackBar();
 			TBar_Zoom.Name = "TBar_Zoom";
 			TBar_Zoom.Dock = DockStyle.Right;
@@ -1108,7 +1113,6 @@ namespace Ixrorio.GUI
 			TBar_Zoom.Value = 100;
 			TBar_Zoom.TickStyle = TickStyle.None;
 			TBar_Zoom.Scroll += new EventHandler(TBar_Zoom_Scroll);
-			SB_Bottom.Controls.Add(L_Status);
 			SB_Bottom.Controls.Add(TBar_Zoom);
 
 			// Box context menu.
