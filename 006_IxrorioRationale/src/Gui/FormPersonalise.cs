@@ -22,6 +22,7 @@ namespace Ixrorio.Rationale.Gui
 		private Button BX_DefaultPicture;
 		private Button BX_OK;
 		private Button BX_Cancel;
+		private Label L_Message;
 
 		public FormPersonalise(IMasterApp app)
 		{
@@ -72,8 +73,7 @@ namespace Ixrorio.Rationale.Gui
 				ProfileInfo shared = new ProfileInfo(false);
 				if (shared.Password != string.Empty && shared.Password != TB_Password.Text)
 				{
-					MessageBox.Show(this, "The password does not match the one set for all users.", Text,
-						MessageBoxButtons.OK, MessageBoxIcon.Warning);
+					L_Message.Text = "The password does not match the one set for all users.";
 					return false;
 				}
 				shared.Link = TB_Link.Text.Trim();
@@ -110,14 +110,17 @@ namespace Ixrorio.Rationale.Gui
 			TB_Password = new TextBox();
 			TB_Password.UseSystemPasswordChar = true;
 			TB_Password.SetBounds(30, 168, 200, 22);
+			L_Message = new Label();
+			L_Message.ForeColor = Color.Red;
+			L_Message.SetBounds(12, 194, 380, 18);
 			BX_OK = new Button();
 			BX_OK.Text = "OK";
-			BX_OK.SetBounds(236, 206, 75, 26);
+			BX_OK.SetBounds(236, 218, 75, 26);
 			BX_Cancel = new Button();
 			BX_Cancel.Text = "Cancel";
 			BX_Cancel.DialogResult = DialogResult.Cancel;
-			BX_Cancel.SetBounds(317, 206, 75, 26);
-			Controls.AddRange(new Control[] { link, TB_Link, PB_Image, BX_Picture, BX_DefaultPicture, CB_AllUsers, TB_Password, BX_OK, BX_Cancel });
+			BX_Cancel.SetBounds(317, 218, 75, 26);
+			Controls.AddRange(new Control[] { link, TB_Link, PB_Image, BX_Picture, BX_DefaultPicture, CB_AllUsers, TB_Password, L_Message, BX_OK, BX_Cancel });
 			AcceptButton = BX_OK;
 			CancelButton = BX_Cancel;
 			Text = "Personalise";
@@ -126,7 +129,7 @@ namespace Ixrorio.Rationale.Gui
 			MinimizeBox = false;
 			ShowInTaskbar = false;
 			StartPosition = FormStartPosition.CenterParent;
-			ClientSize = new Size(404, 244);
+			ClientSize = new Size(404, 256);
 		}
 	}
 }

@@ -529,7 +529,13 @@ namespace Ixrorio.GUI
 		/// </summary>
 		protected override void OnShown(EventArgs e)
 		{
-			BeginInvoke((MethodInvoker)delegate { base.OnShown(e); });
+			BeginInvoke((MethodInvoker)delegate
+			{
+				if (!IsDisposed)
+				{
+					base.OnShown(e);
+				}
+			});
 		}
 
 		/// <summary>
