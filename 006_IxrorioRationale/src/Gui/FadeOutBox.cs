@@ -30,8 +30,8 @@ namespace Ixrorio.GUI
 			text.Click += delegate { box.Close(); };
 			box.Controls.Add(text);
 
-			Form owner = Form.ActiveForm;
-			Rectangle area = owner != null ? owner.Bounds : Screen.PrimaryScreen.WorkingArea;
+			Form active = Form.ActiveForm;
+			Rectangle area = active != null ? active.Bounds : Screen.PrimaryScreen.WorkingArea;
 			box.Location = new Point(area.Left + (area.Width - box.Width) / 2, area.Top + (area.Height - box.Height) / 2);
 
 			int step = 0;
@@ -49,7 +49,7 @@ namespace Ixrorio.GUI
 				}
 			};
 			box.FormClosed += delegate { timer.Dispose(); box.Dispose(); };
-			box.Show(owner);
+			box.Show();
 			timer.Start();
 		}
 	}

@@ -115,25 +115,25 @@ namespace Ixrorio.GUI
 		private void InitializeComponent()
 		{
 			TB_Find = new TextBox();
-			TB_Find.SetBounds(6, 4, 200, 22);
-			BX_FindNext = NewButton("Find Next", 212, 3, 80);
-			BX_FindPrevious = NewButton("Find Previous", 296, 3, 96);
+			TB_Find.SetBounds(6, 4, 150, 22);
+			BX_FindNext = NewButton("Find Next", 162, 3, 76);
+			BX_FindPrevious = NewButton("Find Previous", 242, 3, 92);
+			BX_Close = NewButton("Close", 338, 3, 56);
+			TB_Replace = new TextBox();
+			TB_Replace.SetBounds(6, 32, 150, 22);
+			BX_Replace = NewButton("Replace", 162, 31, 76);
+			BX_ReplaceAll = NewButton("Replace All", 242, 31, 92);
 			CB_MatchCase = new CheckBox();
 			CB_MatchCase.Text = "Match case";
-			CB_MatchCase.SetBounds(400, 4, 96, 22);
+			CB_MatchCase.SetBounds(6, 58, 96, 22);
 			CB_HighlightAll = new CheckBox();
 			CB_HighlightAll.Text = "Highlight all";
-			CB_HighlightAll.SetBounds(500, 4, 100, 22);
-			BX_Close = NewButton("Close", 606, 3, 60);
-			TB_Replace = new TextBox();
-			TB_Replace.SetBounds(6, 32, 200, 22);
-			BX_Replace = NewButton("Replace", 212, 31, 80);
-			BX_ReplaceAll = NewButton("Replace All", 296, 31, 96);
+			CB_HighlightAll.SetBounds(106, 58, 100, 22);
 			L_Result = new Label();
-			L_Result.SetBounds(400, 34, 200, 20);
+			L_Result.SetBounds(212, 61, 180, 18);
 			Controls.AddRange(new Control[] { TB_Find, BX_FindNext, BX_FindPrevious, CB_MatchCase, CB_HighlightAll, BX_Close, TB_Replace, BX_Replace, BX_ReplaceAll, L_Result });
 			Name = "FindPanel";
-			Height = 58;
+			Height = 84;
 		}
 	}
 }

@@ -33,7 +33,8 @@ namespace Ixrorio.Rationale.Gui
 		{
 			this.app = app;
 			InitializeComponent();
-			TB_Folder.Text = app.CurrentDirectory;
+			TB_Folder.Text = app.CurrentDirectory != string.Empty ? app.CurrentDirectory
+				: Environment.GetFolderPath(Environment.SpecialFolder.MyDocuments);
 			TB_Name.Text = Path.GetFileNameWithoutExtension(app.CurrentFilename);
 			BX_Browse.Click += delegate
 			{

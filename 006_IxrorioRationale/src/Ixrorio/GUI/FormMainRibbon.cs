@@ -1095,7 +1095,7 @@ namespace Ixrorio.GUI
 
 			// Find panel above the map view, hidden until Find is asked for.
 			P_Find = NewPanel("P_Find", DockStyle.Top);
-			P_Find.Height = 60;
+			P_Find.Height = 86;
 			P_Find.Visible = false;
 			FindPanel = new FindPanel();
 			FindPanel.Dock = DockStyle.Fill;
