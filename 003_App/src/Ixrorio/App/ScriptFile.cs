@@ -41,7 +41,7 @@ namespace Ixrorio.App
 	{
 		public string FileExtension
 		{
-			get { return ".rtnl"; }
+			get { return "." + Constants.EXTENSION_RATIONALE; }
 		}
 
 		public ScriptFile FromScript(string script)
