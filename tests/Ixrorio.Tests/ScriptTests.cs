@@ -22,8 +22,12 @@ namespace Ixrorio.Tests
 			app.SetHyperlink(reason, "", "http://example.org/", "site", false);
 			app.CreateChild(reason, NodeFlavor.Objection);
 			app.CreateChild(claim, NodeFlavor.Case);
+			app.MorphMap(claim, 3);
 			INode box = app.Create(NodeFlavor.Custom, false);
 			app.SetTint(box, 2);
+			app.SetCustomType(box, "Nodes", "Thing");
+			app.SetEditPrompt(box, "Say it");
+			app.SetFontSizeDelta(box, 2);
 			app.SetEdgeStyle(box, "Curved", "Arrow", "Blank", false);
 			app.SetBoxOutline(box, "Dash", 2, 0x112233, true);
 			app.SetBoxFill(box, 0x336699, true);
