@@ -217,14 +217,15 @@ namespace Ixrorio.Rationale.Gui
             firstPole = txtPole1.Text;
             secondPole = txtPole2.Text;
 
-            // wire up a whole bunch of event handlers
-            txtExisting.Enter += txtDilemma_Enter;
+            // wire up a whole bunch of event handlers (GotFocus rather than Enter: Mono raises
+            // Enter before the box has the focus Tidy looks for)
+            txtExisting.GotFocus += txtDilemma_Enter;
             txtExisting.Leave += txtExisting_Leave;
-            txtDilemma.Enter += txtDilemma_Enter;
+            txtDilemma.GotFocus += txtDilemma_Enter;
             txtDilemma.Leave += txtDilemma_Leave;
-            txtPole1.Enter += txtDilemma_Enter;
+            txtPole1.GotFocus += txtDilemma_Enter;
             txtPole1.Leave += txtPole1_Leave;
-            txtPole2.Enter += txtDilemma_Enter;
+            txtPole2.GotFocus += txtDilemma_Enter;
             // txtPole2 uses an inline handler, but it behaves like the other Leave handlers.
             txtPole2.Leave += delegate(object sender, EventArgs e)
                                  {
