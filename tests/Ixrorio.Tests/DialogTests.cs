@@ -53,6 +53,11 @@ namespace Ixrorio.Tests
 			other.TB_Password.Text = "guess";
 			Assert.False(other.Save());
 			Assert.Equal("http://example.org/me", new ProfileInfo(false).Link);
+
+			FormPersonalise blank = new FormPersonalise(app);
+			blank.TB_Link.Text = string.Empty;
+			Assert.True(blank.Save());
+			Assert.Equal(string.Empty, new ProfileInfo(true).Link);
 		}
 
 		[Fact]

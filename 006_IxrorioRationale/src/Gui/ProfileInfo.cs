@@ -35,7 +35,7 @@ namespace Ixrorio.Rationale.Gui
 			if (File.Exists( profilePath ))
 			{
 				imageString = File.ReadAllText(profilePath);
-				string[] parts = imageString.Split(new char[] { ',' }, StringSplitOptions.RemoveEmptyEntries);
+				string[] parts = imageString.Split(new char[] { ',' }, StringSplitOptions.None);
 				profileLink = parts[0].Trim();
 				format = parts[1].Trim();
 				size = parts[2].Trim();
