@@ -1,10 +1,8 @@
 using System;
 using System.Drawing;
-using System.IO;
 using System.Windows.Forms;
 using Ixrorio.App;
 using Ixrorio.AppAndViews.Interfaces;
-using Action = Ixrorio.Actions.Action;
 
 namespace Ixrorio.Rationale.Gui
 {
@@ -44,9 +42,9 @@ namespace Ixrorio.Rationale.Gui
 				LB_Recent.Items.Add(path);
 			}
 			BX_New.Click += delegate { Choose(NewMap); };
-			BX_Open.Click += delegate { Choose(delegate { actions.Open.Execute(this); }); };
+			BX_Open.Click += delegate { Choose(delegate { actions.Open.Execute(null); }); };
 			BX_Example.Click += delegate { Choose(OpenExample); };
-			BX_Wizard.Click += delegate { Choose(delegate { actions.ShowIntroWizard.Execute(this); }); };
+			BX_Wizard.Click += delegate { Choose(delegate { actions.ShowIntroWizard.Execute(null); }); };
 			LB_Recent.DoubleClick += delegate
 			{
 				if (LB_Recent.SelectedItem != null)
@@ -101,7 +99,7 @@ namespace Ixrorio.Rationale.Gui
 		{
 			if (!App.IsWorkspaceEmpty)
 			{
-				actions.NewDocument.Execute(this);
+				actions.NewDocument.Execute(null);
 			}
 		}
 
