@@ -96,6 +96,10 @@ namespace Ixrorio.Actions
 				{
 					fv.Dispose();
 				}
+				if(components != null)
+				{
+					components.Dispose();
+				}
 			}
 			base.Dispose(disposing);
 		}
