@@ -143,8 +143,8 @@ namespace Ixrorio.Rationale.Gui
 				delegate { Workspace.Gui.ShowExplore(Ixrorio.AppAndViews.Constants.GetLocalizedResourceFilePath("Documents/GeneralGuide.htm")); },
 				null);
 			EssayExport = Make("Output.EssayExport", EditTransition.SaveTextExitEdit,
-				delegate { App.Export(App.EssayView as IView, true); },
-				delegate { EssayExport.Enabled = App.EssayView != null && CurrentAbstraction != null; });
+				delegate { App.Export(App.View, true); },
+				delegate { EssayExport.Enabled = App.EssayView != null && App.EssayView.CountEssaysPresent > 0; });
 		}
 
 		/// <summary>
