@@ -897,7 +897,7 @@ namespace Ixrorio.Actions
 
 		private void NewDocument_ExecuteAction(object sender, EventArgs e)
 		{
-			Workspace.InstanceManager.OpenNewInstance();
+			Workspace.InstanceServices.AppDocument.InteractiveNew();
 		}
 
 		private void OpenInNewWindow_ExecuteAction(object sender, EventArgs e)
