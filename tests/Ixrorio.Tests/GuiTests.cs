@@ -9,6 +9,10 @@ using Ixrorio.Rationale.Gui;
 using Ixrorio.SimpleModel.Interfaces;
 using Xunit;
 
+// Windows, their message loop and Application.Idle are shared by the whole process, so the tests
+// run one at a time.
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
+
 namespace Ixrorio.Tests
 {
 	public class GuiTests

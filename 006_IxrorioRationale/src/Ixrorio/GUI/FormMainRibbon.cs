@@ -173,13 +173,14 @@ namespace Ixrorio.GUI
 			FernViewFactory fern = new FernViewFactory(app);
 			app.RegistryViewFactories.Add(fern.Name, fern);
 
+			// The map view comes first, so the actions always find one.
+			CreateView(fern.Name);
 			InitActions();
 			InitContextMenus();
 			BuildPanel.Init(this);
 			OutputPanel.Init(this);
 			FindPanel.Init(app);
 			SetupEvaluationRibbon();
-			CreateView(fern.Name);
 
 			FormClosed += new FormClosedEventHandler(app.InstanceServices.OnFormClosed);
 			app.SelectionChanged += delegate { RefreshGui(app.WindowsMainTitle); };
@@ -921,9 +922,19 @@ namespace Ixrorio.GUI
 
 		protected override void Dispose(bool disposing)
 		{
-			if (disposing && components != null)
+			if (disposing)
 			{
-				components.Dispose();
+				// The action list stops updating the window's controls when the application
+				// is idle.
+				if (Actions != null)
+				{
+					Actions.UIActionList.Dispose();
+					Actions.Dispose();
+				}
+				if (components != null)
+				{
+					components.Dispose();
+				}
 			}
 			base.Dispose(disposing);
 		}
