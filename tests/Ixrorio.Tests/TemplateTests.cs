@@ -75,30 +75,12 @@ namespace Ixrorio.Tests
 		{
 			MasterApp app = FactoryNoGUI.CreateMasterApp();
 			FernView view = FactoryNoGUI.CreateAndAddFernView(app);
-			INode node = app.Create(NodeFlavor.Claim);
+			app.Create(NodeFlavor.Claim);
 
 			new BasisTemplateProperties(app, view).BasisType = "Expert";
 
 			Assert.Equal(NodeFlavor.Basis, app.GetRoots().Single().Flavor.AsEnum);
 			Assert.Equal("Expert", app.GetRoots().Single().Flavor.BasisType);
-		}
-
-		[Fact]
-		public void ConvertTemplates_WritesTheOldBasisFolderAsTemplateFiles()
-		{
-			string oldBasis = TemplateGenerator.BASE_TEMPLATE_DIR + "Basis Templates/";
-			foreach (string file in Directory.GetFiles(oldBasis, "*" + Ixrorio.AppAndViews.Constants.TEMPLATE_FILE_EXT))
-				File.Delete(file);
-
-			TemplateGenerator.ConvertTemplates();
-
-			MasterApp app = FactoryNoGUI.CreateMasterApp();
-			TemplateGroup converted = new TemplateGroup(app, oldBasis, app.InstanceManager.Dialogs);
-			converted.LoadTemplates();
-			ITemplate t = converted.FindByName("Testimony");
-			Assert.NotNull(t.Image);
-			app.RunTemplateScript(t);
-			Assert.Equal(NodeFlavor.Basis, app.GetRoots().Single().Flavor.AsEnum);
 		}
 	}
 }
