@@ -199,6 +199,7 @@ namespace DevComponents.DotNetBar
 		private Image image;
 		private Size fixedSize, imageFixedSize;
 		private eImagePosition imagePosition;
+		internal ItemPopup Popup;
 
 		public ButtonItem()
 		{
@@ -482,6 +483,7 @@ namespace DevComponents.DotNetBar
 	{
 		private readonly ArrayList items = new ArrayList();
 		private int selectedIndex = -1;
+		private ContextMenuStrip menu;
 
 		public ArrayList Items { get { return items; } }
 		public int SelectedIndex { get { return selectedIndex; } set { selectedIndex = value; Refresh(); } }
@@ -512,7 +514,9 @@ namespace DevComponents.DotNetBar
 
 		internal override bool OnItemClick(ItemHost host, Point p)
 		{
-			ContextMenuStrip menu = new ContextMenuStrip();
+			if (menu == null)
+				menu = new ContextMenuStrip();
+			menu.Items.Clear();
 			for (int i = 0; i < items.Count; i++)
 			{
 				int index = i;

@@ -15,11 +15,14 @@ namespace DevComponents.DotNetBar
 	{
 		private readonly SubItemsCollection items;
 		private readonly ToolTip tip = new ToolTip();
+		private readonly Timer tipTimer = new Timer();
 		internal BaseItem HotItem, PressedItem;
 
 		protected ItemHost()
 		{
 			items = new SubItemsCollection(this);
+			tipTimer.Interval = 600;
+			tipTimer.Tick += ShowTip;
 			SetStyle(ControlStyles.UserPaint | ControlStyles.AllPaintingInWmPaint | ControlStyles.OptimizedDoubleBuffer
 				| ControlStyles.ResizeRedraw | ControlStyles.SupportsTransparentBackColor, true);
 		}
@@ -110,14 +113,26 @@ namespace DevComponents.DotNetBar
 			if (hit == HotItem)
 				return;
 			HotItem = hit;
-			tip.SetToolTip(this, hit == null ? null : hit.TooltipText);
+			tip.Hide(this);
+			tipTimer.Stop();
+			if (hit != null && !string.IsNullOrEmpty(hit.TooltipText))
+				tipTimer.Start();
 			Invalidate();
+		}
+
+		private void ShowTip(object sender, EventArgs e)
+		{
+			tipTimer.Stop();
+			if (HotItem != null && !IsDisposed)
+				tip.Show(HotItem.TooltipText, this, HotItem.Bounds.Left, HotItem.Bounds.Bottom + 2, 5000);
 		}
 
 		protected override void OnMouseLeave(EventArgs e)
 		{
 			base.OnMouseLeave(e);
 			HotItem = PressedItem = null;
+			tipTimer.Stop();
+			tip.Hide(this);
 			Invalidate();
 		}
 
@@ -139,6 +154,16 @@ namespace DevComponents.DotNetBar
 				ItemClicked();
 		}
 
+		protected override void Dispose(bool disposing)
+		{
+			if (disposing)
+			{
+				tipTimer.Dispose();
+				tip.Dispose();
+			}
+			base.Dispose(disposing);
+		}
+
 		/// <summary>Called when a click on an item has finished its work.</summary>
 		internal virtual void ItemClicked()
 		{
@@ -150,26 +175,34 @@ namespace DevComponents.DotNetBar
 	{
 		private readonly ButtonItem owner;
 		private readonly ToolStripDropDown dropDown = new ToolStripDropDown();
+		private ToolStripControlHost holder;
 
 		private ItemPopup(ButtonItem owner, ItemHost host)
 		{
 			this.owner = owner;
+			// Not double-buffered: Mono frees a back buffer of a hosted control only after the display has gone.
+			SetStyle(ControlStyles.OptimizedDoubleBuffer, false);
 			Font = host.Font;
 			ForeColor = host.ForeColor;
 			BackColor = Color.White;
 		}
 
+		/// <summary>Opens the button's drop-down below it; each button keeps one drop-down and shows it again.</summary>
 		internal static void Open(ButtonItem item, ItemHost host)
 		{
-			ItemPopup popup = new ItemPopup(item, host);
+			ItemPopup popup = item.Popup;
+			if (popup == null)
+			{
+				popup = item.Popup = new ItemPopup(item, host);
+				popup.holder = new ToolStripControlHost(popup);
+				popup.holder.AutoSize = false;
+				popup.holder.Margin = Padding.Empty;
+				popup.holder.Padding = Padding.Empty;
+				popup.dropDown.Padding = Padding.Empty;
+				popup.dropDown.Items.Add(popup.holder);
+			}
 			popup.LayoutItems();
-			ToolStripControlHost holder = new ToolStripControlHost(popup);
-			holder.AutoSize = false;
-			holder.Margin = Padding.Empty;
-			holder.Padding = Padding.Empty;
-			holder.Size = popup.Size;
-			popup.dropDown.Padding = Padding.Empty;
-			popup.dropDown.Items.Add(holder);
+			popup.holder.Size = popup.Size;
 			popup.dropDown.Show(host, new Point(item.Bounds.Left, item.Bounds.Bottom));
 		}
 
@@ -231,7 +264,11 @@ namespace DevComponents.DotNetBar
 				if (item.BeginGroup && x > 3)
 					x += 6;
 				Size s = item.Measure(Font);
-				item.Arrange(new Rectangle(x, 3, s.Width, h));
+				ButtonItem button = item as ButtonItem;
+				if (item is ItemContainer || button != null && button.ImagePosition == eImagePosition.Top)
+					item.Arrange(new Rectangle(x, 3, s.Width, h));
+				else
+					item.Arrange(new Rectangle(x, 3 + Math.Max(0, (h - s.Height) / 2), s.Width, Math.Min(h, s.Height)));
 				x += s.Width + 2;
 			}
 			int width = Math.Max(x + 1, TextRenderer.MeasureText(Text, Font).Width + 12);

@@ -224,7 +224,7 @@ namespace DevComponents.DotNetBar
 
 		private void PlaceFooter()
 		{
-			int x = footer.Width - 6, h = Math.Max(20, footer.Height - 6);
+			int x = footer.Width - 6, h = Math.Max(23, footer.Height - 4);
 			foreach (Button b in new Button[] { cancel, finish, next, back })
 			{
 				b.Bounds = new Rectangle(x - 75, (footer.Height - h) / 2, 75, h);
