@@ -2,6 +2,8 @@ using System.IO;
 using System.Windows.Forms;
 using Ixrorio.App;
 using Ixrorio.GUI;
+using Ixrorio.Rationale;
+using Ixrorio.Rationale.Gui;
 using Ixrorio.SimpleModel.Interfaces;
 using Ixrorio.Views.Fern;
 using Xunit;
@@ -47,6 +49,26 @@ namespace Ixrorio.Tests
 			Assert.Contains("<p name=\"N_0\">Cycling keeps us fit &amp; well</p>", html);
 			Assert.Contains("<p name=\"N_1\">__Objection__</p>", html);
 			Assert.Contains("<div id=\"guidanceHeading\"><b>Reason</b></div>", html);
+		}
+
+		[Fact]
+		public void EssayPlanner_InTheWindowFollowsTheMapOfItsEssayType()
+		{
+			RationaleApplication.Instance.OpenNewWindow(null);
+			FormRationale form = (FormRationale)Application.OpenForms[Application.OpenForms.Count - 1];
+			try
+			{
+				form.App.RunTemplateScript(form.App.TemplateMgr.Item(TemplateManager.NAME_ESSAY).FindByName("Simple essay"));
+				form.ShowEssayPlanner();
+
+				Assert.True(((EssayView)form.App.EssayView).Visible);
+				Assert.Equal("Simple essay", form.App.EssayView.CurrentTemplate.Name);
+				Assert.Equal(1, form.App.EssayView.CountEssaysPresent);
+			}
+			finally
+			{
+				form.Dispose();
+			}
 		}
 
 		[Fact]
