@@ -878,7 +878,7 @@ namespace Ixrorio.App
 			// flavor fallback in essayTypes is used.
 			if (!File.Exists(finalPath))
 			{
-				finalPath = this.FallbackPath() + node.Flavor.AsEnum + ".html";
+				finalPath = this.FallbackPath() + node.Flavor.Name + ".html";
 			}
 
 			return finalPath;

@@ -73,6 +73,7 @@ namespace Ixrorio.GUI.Forms
 			this.gui = gui;
 			app = gui.App;
 			actions = gui.Actions;
+			((TextView)TextViewControl).Init(app);
 			actions.UIActionList.SetAction(BX_Clear, actions.ClearScratchpadText);
 			actions.UIActionList.SetAction(BX_Reset, actions.ResetScratchpadText);
 			Browser.PreviewKeyDown += new PreviewKeyDownEventHandler(WebBrowser_PreviewKeyDown);
@@ -147,8 +148,7 @@ namespace Ixrorio.GUI.Forms
 			TabPanel_SuperTooltip = new SuperTooltip();
 			Browser = new Browser();
 			Browser.Name = "Browser";
-			RichTextBox outline = new RichTextBox();
-			outline.ReadOnly = true;
+			TextView outline = new TextView();
 			outline.Name = "TextViewControl";
 			TextViewControl = outline;
 
