@@ -296,7 +296,7 @@ namespace Ixrorio.Views.Fern {
 
 		public override void MouseWheel (object sender, MouseEventArgs e) {
 			if ((System.Windows.Forms.Control.ModifierKeys & Keys.Control) != 0)
-				RelativeZoom(e.Delta > 0 ? 0.1f : -0.1f);
+				RelativeZoom(e.Delta > 0 ? 1f : -1f);
 			else if ((System.Windows.Forms.Control.ModifierKeys & Keys.Shift) != 0)
 				Pan(-e.Delta / 2, 0);
 			else
@@ -328,7 +328,7 @@ namespace Ixrorio.Views.Fern {
 		}
 
 		public override void RelativeZoom (float zoomStep) {
-			SetZoom(canvas.Zoom * (1 + zoomStep));
+			SetZoom(canvas.Zoom * (float)Math.Pow(1.25, zoomStep));
 		}
 
 		/// <summary>

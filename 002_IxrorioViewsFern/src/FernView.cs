@@ -748,7 +748,9 @@ namespace Ixrorio.Views.Fern {
 					editBox.Copy();
 				return;
 			}
-			Clipboard.SetText(recursive || structuredText ? GetTextOutline(selection.Abstraction) : selection.Abstraction.Text ?? string.Empty);
+			string text = recursive || structuredText ? GetTextOutline(selection.Abstraction) : selection.Abstraction.Text;
+			if (!string.IsNullOrEmpty(text))
+				Clipboard.SetText(text);
 		}
 
 		public override bool CanCopyOrDelete (bool recursive) {

@@ -235,7 +235,7 @@ namespace Ixrorio.App
 		{
 			get
 			{
-				if (currentView != null && currentView.SelectedAbstraction != null)
+				if (currentView != null)
 					return currentView.SelectedAbstraction;
 				return Contains(current) ? current : null;
 			}
