@@ -415,11 +415,12 @@ namespace Ixrorio.Views.Fern {
 		}
 
 		/// <summary>
-		/// Moves a node's map so the node's box lands at (x, y).
+		/// Moves a node's map so the node's box lands at (x, y); an annotation keeps the place
+		/// the layout gives it beside its box.
 		/// </summary>
 		public void SetLocation (INode node, int x, int y) {
 			ControllerNode c = GetControllerNode(node);
-			if (c == null)
+			if (c == null || node.IsAnnotation)
 				return;
 			FernBox root = GetControllerNode(c.MyRoot).Presentation;
 			root.Location = new Point(root.Location.X + x - c.Presentation.Location.X,

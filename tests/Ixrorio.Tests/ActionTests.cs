@@ -82,6 +82,16 @@ namespace Ixrorio.Tests
 		}
 
 		[Fact]
+		public void AddNote_AnnotatesTheBox_AndLeavesTheMapInPlace()
+		{
+			System.Drawing.Point at = view.GetPresentation(root).Location;
+			view.SetSelection(reason);
+			Run(actions.AddNote);
+			Assert.True(app.CurrentAbstraction.IsAnnotation);
+			Assert.Equal(at, view.GetPresentation(root).Location);
+		}
+
+		[Fact]
 		public void CutAndPaste_MovesTheBranchBelowTheSelection()
 		{
 			INode objection = app.CreateChild(root, NodeFlavor.Objection);
