@@ -92,6 +92,16 @@ namespace Ixrorio.Tests
 		}
 
 		[Fact]
+		public void CreateBasis_FromTheMenu_GoesUnderTheSelectedClaim()
+		{
+			Run(actions.CreateClaim);
+			INode claim = app.CurrentAbstraction;
+			actions.CreateBasis.Execute(new ToolStripMenuItem { Tag = "Statistic" });
+			Assert.Equal(NodeFlavor.Basis, claim[0].Flavor.AsEnum);
+			Assert.Equal(2, app.RootNodeCount);
+		}
+
+		[Fact]
 		public void CutAndPaste_MovesTheBranchBelowTheSelection()
 		{
 			INode objection = app.CreateChild(root, NodeFlavor.Objection);

@@ -54,8 +54,16 @@ namespace Ixrorio.Rationale.Gui
 			CreateBasis = Make("ContextMenu.Edit.CreateBasis", EditTransition.SaveTextReEdit,
 				delegate(object sender, EventArgs e)
 				{
+					// The new basis goes under the selected box where that box takes it.
+					INode source = CurrentAbstraction;
 					ITemplateGroup basis = Workspace.InstanceManager.TemplateManager.Item(TemplateManager.NAME_BASIS);
+					App.StartBlock();
 					App.RunTemplateScript(basis.FindByName(GetTag(sender).ToString()));
+					if(source != null)
+					{
+						App.AttachToNewParent(CurrentAbstraction, source);
+					}
+					App.EndBlock();
 				},
 				delegate { CreateBasis.Enabled = CanEditStructure; });
 
