@@ -469,6 +469,11 @@ namespace Ixrorio.Actions
 
 		private void GoIntoEditMode()
 		{
+			// A new compound is edited in its first premise.
+			if(App.View != null && CurrentAbstraction != null && CurrentAbstraction.IsCompound && CurrentAbstraction.ChildCount > 0)
+			{
+				App.View.SetSelection(CurrentAbstraction[0]);
+			}
 			if(App.View != null && App.View.CanEditSelection())
 			{
 				App.View.EditSelection();

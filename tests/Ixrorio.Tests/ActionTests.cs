@@ -62,6 +62,11 @@ namespace Ixrorio.Tests
 			Run(actions.CreateObjection);
 			Assert.Equal(NodeFlavor.Objection, root[2].Flavor.AsEnum);
 
+			view.SetSelection(root);
+			Run(actions.CreateCompoundReason);
+			Assert.Same(root[3][0], app.CurrentAbstraction);
+			Assert.True(view.InEditMode);
+
 			Run(actions.CreateClaim);
 			Assert.Equal(2, app.RootNodeCount);
 		}
