@@ -67,6 +67,14 @@ namespace Ixrorio.Tests
 		}
 
 		[Fact]
+		public void ClosingTheDocumentClearsTheView()
+		{
+			Point centre = view.GetPresentation(root).Center;
+			app.Abandon();
+			Assert.Null(view.Canvas.HitTest(centre));
+		}
+
+		[Fact]
 		public void TypingOnABoxEditsItInPlace()
 		{
 			view.SetSelection(objection);

@@ -425,6 +425,8 @@ namespace Ixrorio.App
 							view.Update(node);
 			foreach (INode root in model.GetRootNodes())
 				LayoutAllViews(root);
+			if (model.Count == 0)
+				LayoutAllViews(null);
 			RefreshAlliedViews();
 		}
 
