@@ -304,8 +304,17 @@ namespace Ixrorio.Views.Fern {
 			structureChanged = true;
 		}
 
+		/// <summary>
+		/// The maps of the file, all made at once, are laid out one after another to the right.
+		/// </summary>
 		public override void PostLoadAction () {
 			LayoutAll();
+			foreach (ControllerNode c in controllers.Values)
+				c.Presentation.Visible = false;
+			foreach (FernMap map in maps) {
+				map.Root.Presentation.Location = DefaultLocation();
+				LayoutMap(map);
+			}
 			ZoomToFitWorkspace(false);
 		}
 

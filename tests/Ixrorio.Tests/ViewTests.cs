@@ -75,6 +75,17 @@ namespace Ixrorio.Tests
 		}
 
 		[Fact]
+		public void MapsOpenedFromAFileLieSideBySide()
+		{
+			INode other = app.Create(NodeFlavor.Contention);
+			string path = Path.GetTempFileName();
+			File.WriteAllText(path, app.ToScript());
+			app.LoadFile(path);
+			INode[] roots = app.GetRoots();
+			Assert.True(Box(roots[1]).Left > Box(roots[0][1]).Right);
+		}
+
+		[Fact]
 		public void TypingOnABoxEditsItInPlace()
 		{
 			view.SetSelection(objection);
