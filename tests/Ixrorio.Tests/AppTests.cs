@@ -130,7 +130,9 @@ namespace Ixrorio.Tests
 			Assert.False(app.IsDirty);
 
 			MasterApp other = NewApp();
-			Assert.True(other.CloseAndOpen(path));
+			Dialogs(other).NextPath = path;
+			other.InteractiveOpen();  // the next Open starts in the file's folder
+			Assert.Equal(dir, other.InstanceManager.UserPreferences.DefaultFileDir);
 			INode loaded = other.GetRoots()[0];
 			Assert.Equal(4, other.Count);
 			Assert.Equal("We should walk", loaded.Text);

@@ -78,8 +78,10 @@ namespace Ixrorio.App
 		public void InteractiveOpen(IInstance sender, bool inNewWindow)
 		{
 			dialogs.ShowFileOpenDialog(userPreferences.DefaultFileDir, string.Empty, MasterApp.FILE_FILTER);
-			if (dialogs.LastDialogResult == Ixrorio.AppAndViews.IxrorioDialogResult.OK)
-				InteractiveOpen(sender, dialogs.LastPath, inNewWindow);
+			if (dialogs.LastDialogResult != Ixrorio.AppAndViews.IxrorioDialogResult.OK)
+				return;
+			userPreferences.DefaultFileDir = dialogs.LastDirectory;
+			InteractiveOpen(sender, dialogs.LastPath, inNewWindow);
 		}
 
 		public void InteractiveOpen(IInstance sender, string path, bool inNewWindow)
