@@ -237,6 +237,15 @@ namespace DevComponents.DotNetBar
 		{
 			dropDown.Close();
 		}
+
+		/// <summary>An item that opens no drop-down of its own closes this one before its work, which may open a dialog.</summary>
+		protected override void OnMouseUp(MouseEventArgs e)
+		{
+			ButtonItem button = PressedItem as ButtonItem;
+			if (PressedItem != null && PressedItem == ItemAt(e.Location) && (button == null || button.SubItems.Count == 0))
+				dropDown.Close();
+			base.OnMouseUp(e);
+		}
 	}
 
 	/// <summary>A ribbon group: its items side by side above its caption; it sizes its width to them.</summary>

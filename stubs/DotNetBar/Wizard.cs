@@ -175,6 +175,8 @@ namespace DevComponents.DotNetBar
 		{
 			page.Dock = DockStyle.Fill;
 			page.Visible = false;
+			// The page's text may be set after it is added and selected.
+			page.TextChanged += delegate { if (page == selected) caption.Text = page.Text; };
 			body.Controls.Add(page);
 			if (selected == null)
 				SelectedPage = page;
