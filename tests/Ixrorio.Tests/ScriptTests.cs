@@ -81,7 +81,7 @@ namespace Ixrorio.Tests
 
 			string file = Path.GetTempFileName();
 			File.WriteAllText(file, "n0 = Create(\"Reason\");\r\nif True:\r\nSetText(\"x\");\r\n");
-			Assert.Contains("line 3", app.LoadFile(file).ErrorMessage);
+			Assert.Contains("line 3", app.OnLoad(file).ErrorMessage);
 			Assert.Equal(0, app.RootNodeCount);
 		}
 	}

@@ -94,21 +94,19 @@ namespace Ixrorio.App
 		}
 
 		/// <summary>
-		/// Clears the workspace and runs the file's script; a file missing or failing gives an
-		/// error message and leaves the workspace empty.
+		/// Runs the file's script, adding its maps to the workspace; a file missing or failing gives
+		/// an error message.
 		/// </summary>
 		public ILoadFileMessage LoadFile(string path)
 		{
 			if (!File.Exists(path))
 				return new LoadFileMessage(string.Format("The file {0} could not be found.", path));
-			ClearWorkspace();
 			try
 			{
 				RunScript(File.ReadAllText(path));
 			}
 			catch (Exception e)
 			{
-				ClearWorkspace();
 				return new LoadFileMessage(string.Format("The file {0} could not be opened: {1}", path, e.Message));
 			}
 			ResetCommandManager();
@@ -153,11 +151,17 @@ namespace Ixrorio.App
 				gui.ShowAndFocus();
 		}
 
+		/// <summary>
+		/// The file's maps replace the workspace; a file that fails to open leaves it empty.
+		/// </summary>
 		public ILoadFileMessage OnLoad(string path)
 		{
+			ClearWorkspace();
 			ILoadFileMessage message = LoadFile(path);
 			if (message.OnLoadMessage == OnLoadMessage.Success)
 				currentPath = path;
+			else
+				ClearWorkspace();
 			OnRefreshGui();
 			return message;
 		}
