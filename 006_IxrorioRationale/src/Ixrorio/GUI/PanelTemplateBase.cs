@@ -148,10 +148,10 @@ namespace Ixrorio.GUI
 			tile.Size = new Size(72, 72);
 			tile.Text = t.Caption;
 			tile.TextImageRelation = TextImageRelation.ImageAboveText;
-			if (ImageCache.ContainsImage(t.Name))
-			{
+			if (t.Image != null && t.Image.Image != null)
+				tile.Image = new Bitmap(t.Image.Image, new Size(40, 40));
+			else if (ImageCache.ContainsImage(t.Name))
 				tile.Image = new Bitmap(ImageCache.GetImage(t.Name), new Size(40, 40));
-			}
 			tile.Visible = visible;
 			tile.Tag = t;
 			tooltip.SetToolTip(tile, string.IsNullOrEmpty(t.TooltipHeader) ? t.Caption : t.TooltipHeader + Environment.NewLine + t.TooltipBody);
