@@ -217,8 +217,8 @@ namespace Ixrorio.Views.Fern {
 	public class PrintPage {
 		private readonly FernView view;
 		public bool IsVisible;
-		public bool ShowMultiPageGuides;
-		public PrintZoom Zoom = PrintZoom.FitToPage;
+		private bool showMultiPageGuides;
+		private PrintZoom zoom = PrintZoom.FitToPage;
 		public EmbeddableImage BackgroundImage;
 		/// <summary>
 		/// How opaque the background image is drawn, 0 to 1.
@@ -227,6 +227,16 @@ namespace Ixrorio.Views.Fern {
 
 		public PrintPage (FernView view) {
 			this.view = view;
+		}
+
+		public bool ShowMultiPageGuides {
+			get { return showMultiPageGuides; }
+			set { showMultiPageGuides = value; view.Canvas.Invalidate(); }
+		}
+
+		public PrintZoom Zoom {
+			get { return zoom; }
+			set { zoom = value; view.Canvas.Invalidate(); }
 		}
 
 		/// <summary>
@@ -306,13 +316,19 @@ namespace Ixrorio.Views.Fern {
 			set { settings.Margins = value; }
 		}
 
+		/// <summary>
+		/// The paper, turned for landscape (Mono's PageSettings.Bounds leaves out the margins).
+		/// </summary>
 		public Rectangle Bounds {
-			get { return settings.Bounds; }
+			get {
+				PaperSize paper = settings.PaperSize;
+				return settings.Landscape ? new Rectangle(0, 0, paper.Height, paper.Width) : new Rectangle(0, 0, paper.Width, paper.Height);
+			}
 		}
 
 		public Rectangle MarginBounds {
 			get {
-				Rectangle b = settings.Bounds;
+				Rectangle b = Bounds;
 				Margins m = settings.Margins;
 				return new Rectangle(b.X + m.Left, b.Y + m.Top, b.Width - m.Left - m.Right, b.Height - m.Top - m.Bottom);
 			}
@@ -347,7 +363,16 @@ namespace Ixrorio.Views.Fern {
 			this.view = view;
 			document.BeginPrint += delegate { page = 0; };
 			document.PrintPage += delegate(object sender, PrintPageEventArgs e) {
+				// Mono's printer graphics place text and arrow heads as if in points whatever the
+				// page unit, and serve every page: there a page is drawn in points, scaled from
+				// hundredths of an inch, and the graphics are left as they came.
+				System.Drawing.Drawing2D.GraphicsState state = e.Graphics.Save();
+				if (Type.GetType("Mono.Runtime") != null) {
+					e.Graphics.PageUnit = GraphicsUnit.Point;
+					e.Graphics.ScaleTransform(0.72f, 0.72f);
+				}
 				e.HasMorePages = view.PrintPageTo(e.Graphics, e.MarginBounds, page++);
+				e.Graphics.Restore(state);
 			};
 		}
 
@@ -425,7 +450,6 @@ namespace Ixrorio.Views.Fern {
 		public IxrorioDialogResult ShowPrint (PrintDocument printDocument) {
 			using (PrintDialog dialog = new PrintDialog()) {
 				dialog.Document = printDocument;
-				dialog.AllowSomePages = true;
 				return Result(dialog.ShowDialog());
 			}
 		}

@@ -118,6 +118,10 @@ namespace Ixrorio.GUI
 		protected ButtonItem BI_PageSetup;
 		protected ButtonItem BI_PrintMap;
 		protected ButtonItem BI_PrintPreview;
+		protected ButtonItem BI_PrintRangeWorkspace;
+		protected ButtonItem BI_PrintRangeMap;
+		protected ComboBoxItem CBI_PrintZoom;
+		protected CheckBoxItem CB_PrintMultiPageGuides;
 		protected ButtonItem BI_WebsiteHome;
 		protected ButtonItem BI_Support;
 		protected ButtonItem BI_Training;
@@ -355,6 +359,10 @@ namespace Ixrorio.GUI
 			SetAction(BI_PageSetup, Actions.PrintPageSetup);
 			SetAction(BI_PrintMap, Actions.Print);
 			SetAction(BI_PrintPreview, Actions.PrintPagePreviewToggle);
+			SetAction(BI_PrintRangeWorkspace, Actions.PrintRangeWorkspace);
+			SetAction(BI_PrintRangeMap, Actions.PrintRangeMap);
+			Actions.UIActionList.SetAction(CBI_PrintZoom, Actions.PrintSetZoom);
+			Actions.UIActionList.SetAction(CB_PrintMultiPageGuides, Actions.PrintMultiPageGuides);
 
 			SetAction(BI_WebsiteHome, Actions.ShowWebsiteHome);
 			SetAction(BI_Support, Actions.ShowSupportPage);
@@ -1041,6 +1049,21 @@ namespace Ixrorio.GUI
 			BI_PageSetup = NewButton("BI_PageSetup", "Page Setup");
 			BI_PrintMap = NewButton("BI_PrintMap", "Print");
 			BI_PrintPreview = NewButton("BI_PrintPreview", "Page Preview");
+			BI_PrintRangeWorkspace = NewButton("BI_PrintRangeWorkspace", "Workspace");
+			BI_PrintRangeMap = NewButton("BI_PrintRangeMap", "Map");
+			CBI_PrintZoom = new ComboBoxItem();
+			CBI_PrintZoom.Name = "CBI_PrintZoom";
+			foreach (PrintZoom zoom in PrintZoom.All)
+			{
+				DevComponents.Editors.ComboItem choice = new DevComponents.Editors.ComboItem();
+				choice.Text = zoom.Name;
+				choice.Tag = zoom;
+				CBI_PrintZoom.Items.Add(choice);
+			}
+			CBI_PrintZoom.SelectedIndex = 0;
+			CB_PrintMultiPageGuides = new CheckBoxItem();
+			CB_PrintMultiPageGuides.Name = "CB_PrintMultiPageGuides";
+			CB_PrintMultiPageGuides.Text = "Page Guides";
 			BI_WebsiteHome = NewButton("BI_WebsiteHome", "Website");
 			BI_Support = NewButton("BI_Support", "Support");
 			BI_Training = NewButton("BI_Training", "Training");
@@ -1061,7 +1084,8 @@ namespace Ixrorio.GUI
 			RB_Export = NewBar("RB_Export", "Export", BI_ExportImage, BI_ExportTextOutline, BI_ExportBundle);
 			RB_Background = NewBar("RB_Background", "Background", BI_ChooseBackground, BI_ClearBackground);
 			RB_OutputPageLayout = NewBar("RB_OutputPageLayout", "Page Layout", BI_PrintPortrait, BI_PrintLandscape, BI_PageSetup);
-			RB_OutputPrint = NewBar("RB_OutputPrint", "Print", BI_PrintMap, BI_PrintPreview);
+			RB_OutputPrint = NewBar("RB_OutputPrint", "Print", BI_PrintMap, BI_PrintPreview, BI_PrintRangeWorkspace, BI_PrintRangeMap,
+					CBI_PrintZoom, CB_PrintMultiPageGuides);
 			RB_HelpOnlineSupport = NewBar("RB_HelpOnlineSupport", "Online Support", BI_WebsiteHome, BI_Support, BI_Training, BI_Forum, BI_Feedback);
 			RB_HelpLicensing = NewBar("RB_HelpLicensing", "Licensing", BI_Activate, BI_Purchase, BI_CheckVersion);
 
