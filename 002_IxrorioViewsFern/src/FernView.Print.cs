@@ -367,7 +367,7 @@ namespace Ixrorio.Views.Fern {
 				// page unit, and serve every page: there a page is drawn in points, scaled from
 				// hundredths of an inch, and the graphics are left as they came.
 				System.Drawing.Drawing2D.GraphicsState state = e.Graphics.Save();
-				if (Type.GetType("Mono.Runtime") != null) {
+				if (OnMono) {
 					e.Graphics.PageUnit = GraphicsUnit.Point;
 					e.Graphics.ScaleTransform(0.72f, 0.72f);
 				}
@@ -428,13 +428,34 @@ namespace Ixrorio.Views.Fern {
 			if (!Report())
 				return;
 			if (Dialogs == null || Dialogs.ShowPrint(document) != IxrorioDialogResult.Cancel) {
+				PageSettings settings = document.DefaultPageSettings;
 				try {
+					document.DefaultPageSettings = PaperFor(settings);
 					document.Print();
 				} catch (Exception e) {
 					if (Dialogs != null)
 						Dialogs.ShowError(Constants.PRODUCTNAME, e);
+				} finally {
+					document.DefaultPageSettings = settings;
 				}
 			}
+		}
+
+		private static bool OnMono {
+			get { return Type.GetType("Mono.Runtime") != null; }
+		}
+
+		/// <summary>
+		/// Mono draws a landscape page on turned paper and then asks CUPS to turn it as well,
+		/// which turns every page after the first: there it is handed the turned paper upright.
+		/// </summary>
+		private static PageSettings PaperFor (PageSettings settings) {
+			if (!settings.Landscape || !OnMono)
+				return settings;
+			PageSettings turned = (PageSettings)settings.Clone();
+			turned.PaperSize = new PaperSize(settings.PaperSize.PaperName, settings.PaperSize.Height, settings.PaperSize.Width);
+			turned.Landscape = false;
+			return turned;
 		}
 	}
 
