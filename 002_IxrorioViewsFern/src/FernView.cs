@@ -620,6 +620,8 @@ namespace Ixrorio.Views.Fern {
 			defaultLayout.ShowMapReferences = u.ShowMapReferences;
 			foreach (FernMap m in maps)
 				m.LayoutInfo.ShowMapReferences = u.ShowMapReferences;
+			if (PrintManager.CanPrint)
+				PrintManager.PageSettingsWrapper.Landscape = u.PageOrientationLandscape;
 			canvas.Invalidate();
 		}
 
