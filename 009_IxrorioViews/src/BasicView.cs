@@ -54,7 +54,7 @@ namespace Ixrorio.AppAndViews
 	/// <summary>
 	/// The Windows Forms control hosting a view: passes paint, mouse, keyboard and drag events on.
 	/// </summary>
-	public class ViewControl : UserControl
+	public class ViewControl : Control
 	{
 		private readonly IView view;
 
