@@ -294,6 +294,9 @@ namespace Ixrorio.Views.Fern {
 
 		public override void DeleteItem (INode node) {
 			structureChanged = true;
+			// A deleted box is selected no more, even when no map is left to lay out.
+			if (selection != null && selection.Abstraction == node)
+				SetSelection(null);
 		}
 
 		public override void Attach (INode idea) {

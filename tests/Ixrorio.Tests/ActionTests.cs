@@ -84,6 +84,12 @@ namespace Ixrorio.Tests
 			Assert.True(actions.UIActionList.ProcessShortcut(Keys.Delete));
 			Assert.Equal(0, root.ChildCount);
 			Assert.Equal(1, app.Count);
+
+			// The last map gone, nothing stays selected for the next action.
+			view.SetSelection(root);
+			Assert.True(actions.UIActionList.ProcessShortcut(Keys.Delete));
+			Assert.Null(app.CurrentAbstraction);
+			Assert.False(Enabled(actions.ExtendDown));
 		}
 
 		[Fact]
