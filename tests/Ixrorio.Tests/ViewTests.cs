@@ -75,7 +75,7 @@ namespace Ixrorio.Tests
 		}
 
 		[Fact]
-		public void MapsOpenedFromAFileLieSideBySide()
+		public void MapsOpenedOrShownInAnAddedViewAreLaidOutSideBySide()
 		{
 			INode other = app.Create(NodeFlavor.Contention);
 			string path = Path.GetTempFileName();
@@ -83,6 +83,10 @@ namespace Ixrorio.Tests
 			app.LoadFile(path);
 			INode[] roots = app.GetRoots();
 			Assert.True(Box(roots[1]).Left > Box(roots[0][1]).Right);
+
+			FernView added = FactoryNoGUI.CreateAndAddFernView(app);  // Add View: laid out too
+			Assert.Equal(Box(roots[0][0]).Size, added.GetPresentation(roots[0][0]).Rectangle.Size);
+			Assert.True(added.GetPresentation(roots[1]).Rectangle.Left > added.GetPresentation(roots[0][1]).Rectangle.Right);
 		}
 
 		[Fact]

@@ -112,6 +112,8 @@ namespace Ixrorio.App
 				if (node.Parent != null)
 					view.Attach(node);
 			}
+			if (shown.Count > 0)
+				view.PostLoadAction();
 		}
 
 		public ICommand GetCommandAddView(IView view)
