@@ -87,6 +87,7 @@ namespace Ixrorio.Tests
 			FernView added = FactoryNoGUI.CreateAndAddFernView(app);  // Add View: laid out too
 			Assert.Equal(Box(roots[0][0]).Size, added.GetPresentation(roots[0][0]).Rectangle.Size);
 			Assert.True(added.GetPresentation(roots[1]).Rectangle.Left > added.GetPresentation(roots[0][1]).Rectangle.Right);
+			Assert.True(added.EvaluationMode.ShowEvaluations);  // as the user's preferences say
 		}
 
 		[Fact]

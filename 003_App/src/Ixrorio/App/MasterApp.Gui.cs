@@ -100,12 +100,14 @@ namespace Ixrorio.App
 		#region Views
 
 		/// <summary>
-		/// The new view shows the boxes already in the workspace and becomes the current one.
+		/// The new view takes on the user's preferences, shows the boxes already in the workspace
+		/// and becomes the current one.
 		/// </summary>
 		public void AddView(IView view)
 		{
 			views.Add(view);
 			currentView = view;
+			view.ApplyUserPreferences(instanceManager.UserPreferences);
 			foreach (INode node in shown.Keys)
 			{
 				view.Add(node, SelectAfterAdd.None, true);
