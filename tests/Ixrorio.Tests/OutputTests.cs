@@ -101,6 +101,11 @@ namespace Ixrorio.Tests
 			outline.ShowColor = false;
 			Assert.True(outline.MapShown);
 			Assert.Contains("1.2. Objection: It rains", outline.Text);
+
+			app.SetText(app.Create(NodeFlavor.Contention), "Walk");  // another map, selected
+			Assert.StartsWith("1. Contention: Walk", outline.Text);
+			view.SetSelection(root);  // the outline follows the selection to its map
+			Assert.Contains("1.2. Objection: It rains", outline.Text);
 		}
 	}
 }

@@ -29,13 +29,17 @@ namespace Ixrorio.GUI
 		}
 
 		/// <summary>
-		/// Ties the outline to the app, which refreshes it with the other allied views.
+		/// Ties the outline to the app, which refreshes it with the other allied views and when
+		/// the selection moves (perhaps to another map).
 		/// </summary>
 		public void Init(IMasterApp app)
 		{
 			this.app = app;
 			if (app is IAppGui)
+			{
 				((IAppGui)app).AddAlliedView(this);
+				((IAppGui)app).SelectionChanged += delegate { Refresh(); };
+			}
 		}
 
 		public IMasterApp App
