@@ -100,18 +100,22 @@ namespace Ixrorio.App
 		#region Views
 
 		/// <summary>
-		/// The new view shows the boxes already in the workspace and becomes the current one.
+		/// The new view takes on the user's preferences, shows the boxes already in the workspace
+		/// and becomes the current one.
 		/// </summary>
 		public void AddView(IView view)
 		{
 			views.Add(view);
 			currentView = view;
+			view.ApplyUserPreferences(instanceManager.UserPreferences);
 			foreach (INode node in shown.Keys)
 			{
 				view.Add(node, SelectAfterAdd.None, true);
 				if (node.Parent != null)
 					view.Attach(node);
 			}
+			if (shown.Count > 0)
+				view.PostLoadAction();
 		}
 
 		public ICommand GetCommandAddView(IView view)
