@@ -152,6 +152,9 @@ namespace DevComponents.DotNetBar
 			Invalidate();
 			if (pressed != null && pressed == ItemAt(e.Location) && pressed.IsEnabled && pressed.OnItemClick(this, e.Location))
 				ItemClicked();
+			// A dialog the click opened may have taken the mouse away, with no MouseLeave here.
+			if (!IsDisposed && !ClientRectangle.Contains(PointToClient(MousePosition)))
+				OnMouseLeave(EventArgs.Empty);
 		}
 
 		protected override void Dispose(bool disposing)
@@ -364,7 +367,7 @@ namespace DevComponents.DotNetBar
 				using (Pen p = new Pen(Scheme.Get(eColorSchemePart.PanelBorder)))
 					g.DrawLines(p, new Point[] { new Point(r.Left, r.Bottom), new Point(r.Left, r.Top), new Point(r.Right - 1, r.Top), new Point(r.Right - 1, r.Bottom) });
 			}
-			DrawText(g, Text, host.Font, r, IsEnabled && host.Enabled, Scheme.Get(eColorSchemePart.PanelText), TextFormatFlags.HorizontalCenter | TextFormatFlags.VerticalCenter);
+			DrawText(g, Text, host.Font, r, IsEnabled && host.Enabled, Scheme.Get(eColorSchemePart.PanelText), TextFormatFlags.HorizontalCenter | TextFormatFlags.VerticalCenter | TextFormatFlags.EndEllipsis);
 		}
 
 		internal override bool OnItemClick(ItemHost host, Point p)
@@ -455,14 +458,19 @@ namespace DevComponents.DotNetBar
 
 		internal override void LayoutItems()
 		{
-			int x = 4;
+			int x = 4, total = 4;
+			foreach (BaseItem item in Items)
+				if (item.Visible)
+					total += item.Measure(Font).Width + 2;
+			// Tabs wider together than the strip are narrowed alike, so each can still be clicked.
+			float fit = total > ClientSize.Width && ClientSize.Width > 8 ? (ClientSize.Width - 4f) / (total - 4) : 1f;
 			foreach (BaseItem item in Items)
 			{
 				if (!item.Visible)
 					continue;
-				Size s = item.Measure(Font);
-				item.Arrange(new Rectangle(x, 3, s.Width, StripHeight - 3));
-				x += s.Width + 2;
+				int w = (int)((item.MeasuredSize.Width + 2) * fit) - 2;
+				item.Arrange(new Rectangle(x, 3, w, StripHeight - 3));
+				x += w + 2;
 			}
 			UpdatePanels();
 		}
