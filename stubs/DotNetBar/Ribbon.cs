@@ -6,6 +6,7 @@ using System.Collections.Generic;
 using System.Collections.ObjectModel;
 using System.ComponentModel;
 using System.Drawing;
+using System.Reflection;
 using System.Windows.Forms;
 
 namespace DevComponents.DotNetBar
@@ -238,7 +239,16 @@ namespace DevComponents.DotNetBar
 
 		internal override void ItemClicked()
 		{
+			CloseDropDown();
+		}
+
+		/// <summary>Closes the drop-down; Mono keeps one closed from code as the keyboard's target, so the keys are handed back.</summary>
+		private void CloseDropDown()
+		{
 			dropDown.Close();
+			PropertyInfo keyboardActive = typeof(ToolStrip).GetProperty("KeyboardActive", BindingFlags.Instance | BindingFlags.NonPublic);
+			if (keyboardActive != null)
+				keyboardActive.SetValue(dropDown, false, null);
 		}
 
 		/// <summary>An item that opens no drop-down of its own closes this one before its work, which may open a dialog.</summary>
@@ -246,7 +256,7 @@ namespace DevComponents.DotNetBar
 		{
 			ButtonItem button = PressedItem as ButtonItem;
 			if (PressedItem != null && PressedItem == ItemAt(e.Location) && (button == null || button.SubItems.Count == 0))
-				dropDown.Close();
+				CloseDropDown();
 			base.OnMouseUp(e);
 		}
 	}
