@@ -6,6 +6,7 @@ using System.Collections.Generic;
 using System.Collections.ObjectModel;
 using System.ComponentModel;
 using System.Drawing;
+using System.Reflection;
 using System.Windows.Forms;
 
 namespace DevComponents.DotNetBar
@@ -152,6 +153,9 @@ namespace DevComponents.DotNetBar
 			Invalidate();
 			if (pressed != null && pressed == ItemAt(e.Location) && pressed.IsEnabled && pressed.OnItemClick(this, e.Location))
 				ItemClicked();
+			// A dialog the click opened may have taken the mouse away, with no MouseLeave here.
+			if (!IsDisposed && !ClientRectangle.Contains(PointToClient(MousePosition)))
+				OnMouseLeave(EventArgs.Empty);
 		}
 
 		protected override void Dispose(bool disposing)
@@ -235,7 +239,16 @@ namespace DevComponents.DotNetBar
 
 		internal override void ItemClicked()
 		{
+			CloseDropDown();
+		}
+
+		/// <summary>Closes the drop-down; Mono keeps one closed from code as the keyboard's target, so the keys are handed back.</summary>
+		private void CloseDropDown()
+		{
 			dropDown.Close();
+			PropertyInfo keyboardActive = typeof(ToolStrip).GetProperty("KeyboardActive", BindingFlags.Instance | BindingFlags.NonPublic);
+			if (keyboardActive != null)
+				keyboardActive.SetValue(dropDown, false, null);
 		}
 
 		/// <summary>An item that opens no drop-down of its own closes this one before its work, which may open a dialog.</summary>
@@ -243,7 +256,7 @@ namespace DevComponents.DotNetBar
 		{
 			ButtonItem button = PressedItem as ButtonItem;
 			if (PressedItem != null && PressedItem == ItemAt(e.Location) && (button == null || button.SubItems.Count == 0))
-				dropDown.Close();
+				CloseDropDown();
 			base.OnMouseUp(e);
 		}
 	}
@@ -364,7 +377,7 @@ namespace DevComponents.DotNetBar
 				using (Pen p = new Pen(Scheme.Get(eColorSchemePart.PanelBorder)))
 					g.DrawLines(p, new Point[] { new Point(r.Left, r.Bottom), new Point(r.Left, r.Top), new Point(r.Right - 1, r.Top), new Point(r.Right - 1, r.Bottom) });
 			}
-			DrawText(g, Text, host.Font, r, IsEnabled && host.Enabled, Scheme.Get(eColorSchemePart.PanelText), TextFormatFlags.HorizontalCenter | TextFormatFlags.VerticalCenter);
+			DrawText(g, Text, host.Font, r, IsEnabled && host.Enabled, Scheme.Get(eColorSchemePart.PanelText), TextFormatFlags.HorizontalCenter | TextFormatFlags.VerticalCenter | TextFormatFlags.EndEllipsis);
 		}
 
 		internal override bool OnItemClick(ItemHost host, Point p)
@@ -455,14 +468,19 @@ namespace DevComponents.DotNetBar
 
 		internal override void LayoutItems()
 		{
-			int x = 4;
+			int x = 4, total = 4;
+			foreach (BaseItem item in Items)
+				if (item.Visible)
+					total += item.Measure(Font).Width + 2;
+			// Tabs wider together than the strip are narrowed alike, so each can still be clicked.
+			float fit = total > ClientSize.Width && ClientSize.Width > 8 ? (ClientSize.Width - 4f) / (total - 4) : 1f;
 			foreach (BaseItem item in Items)
 			{
 				if (!item.Visible)
 					continue;
-				Size s = item.Measure(Font);
-				item.Arrange(new Rectangle(x, 3, s.Width, StripHeight - 3));
-				x += s.Width + 2;
+				int w = (int)((item.MeasuredSize.Width + 2) * fit) - 2;
+				item.Arrange(new Rectangle(x, 3, w, StripHeight - 3));
+				x += w + 2;
 			}
 			UpdatePanels();
 		}
