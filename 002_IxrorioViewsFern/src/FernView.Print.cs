@@ -122,8 +122,8 @@ namespace Ixrorio.Views.Fern {
 		public override void CopyAsBitmap (Specificity spec, bool forEssay) {
 			ExitEditMode();
 			ControllerNode branch = spec == Specificity.SpecificBranch ? selection : null;
-			using (Bitmap bitmap = RenderBitmap(GetBounds(spec), 0, 0, branch, true))
-				Clipboard.SetImage(bitmap);
+			// The clipboard keeps the bitmap (Mono hands it out when pasted), so it stays undisposed.
+			Clipboard.SetImage(RenderBitmap(GetBounds(spec), 0, 0, branch, true));
 		}
 
 		/// <summary>

@@ -96,6 +96,15 @@ namespace Ixrorio.Tests
 		}
 
 		[Fact]
+		public void CopyingTheMapAsAPictureLeavesAnImageThatCanBeTaken()
+		{
+			view.SetSelection(root);
+			view.CopyAsBitmap(Ixrorio.AppAndViews.Specificity.SpecificMap, false);
+			Assert.True(Clipboard.ContainsImage());
+			Clipboard.GetImage();
+		}
+
+		[Fact]
 		public void NavigationMovesTheSelectionBetweenBoxes()
 		{
 			view.SetSelection(root);
