@@ -20,6 +20,10 @@ namespace Ixrorio.Views.Fern {
 		private readonly Canvas canvas = new Canvas();
 		private readonly ViewControl control;
 		private readonly Dictionary<INode, ControllerNode> controllers = new Dictionary<INode, ControllerNode>();
+		/// <summary>
+		/// Roots of new maps not laid out yet: their whole map goes where the root was put.
+		/// </summary>
+		private readonly List<ControllerNode> unplaced = new List<ControllerNode>();
 		private readonly List<FernMap> maps = new List<FernMap>();
 		private readonly EvaluationMode evaluationMode = new EvaluationMode();
 		private readonly Presentation presentation;
@@ -139,9 +143,10 @@ namespace Ixrorio.Views.Fern {
 						ControllerNode c = new ControllerNode(this, n);
 						controllers[n] = c;
 						c.Connect();
-						if (n.Parent == null)
+						if (n.Parent == null) {
 							c.Presentation.Location = DefaultLocation();
-						else c.Presentation.Location = GetControllerNode(n.Parent).Presentation.Location;
+							unplaced.Add(c);
+						} else c.Presentation.Location = GetControllerNode(n.Parent).Presentation.Location;
 					}
 				}
 			}
@@ -176,6 +181,7 @@ namespace Ixrorio.Views.Fern {
 					CopySeparations(defaultLayout, map.LayoutInfo);
 				maps.Add(map);
 			}
+			unplaced.RemoveAll(delegate(ControllerNode c) { return c.Abstraction.Parent != null || !controllers.ContainsValue(c); });
 		}
 
 		private static void CopySeparations (FernLayoutInfo from, FernLayoutInfo to) {
@@ -220,6 +226,16 @@ namespace Ixrorio.Views.Fern {
 			}
 			map.LayoutInfo.Compact = layoutStyle == LayoutStyle.Compact;
 			map.LayoutInfo.Layout(map.Root);
+			if (unplaced.Remove(map.Root)) {
+				// Branches reaching left of or above the root would lie over other maps.
+				Rectangle r = map.Root.Presentation.Rectangle;
+				foreach (ControllerNode c in map.Root.DepthFirst)
+					if (c.Presentation.Visible)
+						r = Rectangle.Union(r, c.Presentation.Rectangle);
+				Point at = map.Root.Presentation.Location;
+				map.Root.Presentation.Location = new Point(2 * at.X - r.X, 2 * at.Y - r.Y);
+				map.LayoutInfo.Layout(map.Root);
+			}
 			map.UpdateZOrder();
 		}
 
@@ -425,6 +441,7 @@ namespace Ixrorio.Views.Fern {
 			ControllerNode c = GetControllerNode(node);
 			if (c == null || node.IsAnnotation)
 				return;
+			unplaced.Remove(GetControllerNode(c.MyRoot));
 			FernBox root = GetControllerNode(c.MyRoot).Presentation;
 			root.Location = new Point(root.Location.X + x - c.Presentation.Location.X,
 					root.Location.Y + y - c.Presentation.Location.Y);

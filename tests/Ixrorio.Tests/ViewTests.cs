@@ -52,6 +52,15 @@ namespace Ixrorio.Tests
 		}
 
 		[Fact]
+		public void ANewMapGoesWholeToTheRightOfTheOthers()
+		{
+			app.RunScript("n0 = Create(\"Contention\");\r\nn1 = CreateChild(n0,\"Reason\");\r\nn2 = CreateChild(n0,\"Objection\");\r\n");
+			INode added = app.GetRoots()[1];
+			Assert.True(Box(added[0]).Left > Box(objection).Right);
+			Assert.True(Box(added[0]).Left > 0 && Box(root).Left > 0);
+		}
+
+		[Fact]
 		public void ClickingABoxSelectsItAndDraggingAttachesIt()
 		{
 			Point centre = view.GetPresentation(objection).Center;
