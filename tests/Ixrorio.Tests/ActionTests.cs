@@ -193,7 +193,9 @@ namespace Ixrorio.Tests
 
 			Run(actions.MakeJumble);
 			Assert.Equal(SimpleModelConstants.MAP_ANALYSIS, app.GetRoots()[0].MyMapType);
-			Assert.False(Enabled(actions.MakeJumble));
+			// The Jumble button stays open to its Save jumble item.
+			Assert.True(Enabled(actions.MakeJumble) && actions.MakeJumble.Checked);
+			Assert.True(Enabled(actions.SaveAsJumble));
 			Run(actions.ExitJumble);
 			Assert.Equal(SimpleModelConstants.MAP_REASONING, app.GetRoots()[0].MyMapType);
 		}

@@ -83,7 +83,12 @@ namespace Ixrorio.Rationale.Gui
 			// A jumble is the analysis map; leaving it makes the map a reasoning map again.
 			MakeJumble = Make("Jumble.Make", EditTransition.SaveTextExitEdit,
 				delegate { App.MorphMap(CurrentAbstraction.MyRoot, SimpleModelConstants.MAP_ANALYSIS); },
-				delegate { MakeJumble.Enabled = CanEditStructure && CurrentAbstraction != null && !IsJumble; });
+				delegate
+				{
+					// In a jumble the button stays enabled, checked, so its Save jumble item opens.
+					MakeJumble.Enabled = CanEditStructure && CurrentAbstraction != null;
+					MakeJumble.Checked = IsJumble;
+				});
 			ExitJumble = Make("Jumble.Exit", EditTransition.SaveTextExitEdit,
 				delegate { App.MorphMap(CurrentAbstraction.MyRoot, SimpleModelConstants.MAP_REASONING); },
 				delegate
