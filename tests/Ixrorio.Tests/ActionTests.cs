@@ -146,6 +146,7 @@ namespace Ixrorio.Tests
 		[InlineData("EvaluatePremiseAsAccept", NodeFlavor.REASONING_PREMISE, Rating.Accept)]
 		[InlineData("EvaluateReasonAsStrong", NodeFlavor.Reason, Rating.Strong)]
 		[InlineData("EvaluateReasonAsWeak", NodeFlavor.Reason, Rating.Weak)]
+		[InlineData("EvaluateReasonAsWeak", NodeFlavor.Case, Rating.Weak)]
 		[InlineData("EvaluateObjectionAsMakesNoDifference", NodeFlavor.Objection, Rating.MakesNoDiff)]
 		[InlineData("EvaluateBasisAsShaky", NodeFlavor.Basis, Rating.Shaky)]
 		public void Evaluate_SetsTheRating_OnlyOnItsKindOfBox(string name, NodeFlavor flavor, Rating rating)

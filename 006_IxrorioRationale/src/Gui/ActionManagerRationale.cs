@@ -204,9 +204,12 @@ namespace Ixrorio.Rationale.Gui
 		Action MakeEvaluate(string name, NodeFlavor flavor, Rating rating)
 		{
 			Action action = null;
+			// A compound reason or objection (every one in a jumble) is rated as the plain one.
+			NodeFlavor compound = flavor == NodeFlavor.Reason ? NodeFlavor.Case
+				: flavor == NodeFlavor.Objection ? NodeFlavor.CompoundObjection : flavor;
 			action = Make(name, EditTransition.SaveTextReEdit,
 				delegate { SetEvaluationTo(rating); },
-				delegate { UpdateEvaluationAction(action, flavor, flavor, rating); });
+				delegate { UpdateEvaluationAction(action, flavor, compound, rating); });
 			return action;
 		}
 	}
