@@ -61,8 +61,10 @@ namespace Ixrorio.Views.Fern {
 
 		private static Type FlavorFor (NodeFlavor flavor) {
 			switch (flavor) {
-			case NodeFlavor.Reason: return typeof(FernReason);
-			case NodeFlavor.Objection: return typeof(FernObjection);
+			case NodeFlavor.Reason:
+			case NodeFlavor.Case: return typeof(FernReason);
+			case NodeFlavor.Objection:
+			case NodeFlavor.GroundsChecker: return typeof(FernObjection);
 			case NodeFlavor.Note: return typeof(FernNote);
 			case NodeFlavor.Inference: return typeof(FernInference);
 			default: return typeof(FernGeneral);
