@@ -61,6 +61,13 @@ namespace Ixrorio.Tests
 		}
 
 		[Fact]
+		public void CompoundReasonsAndObjectionsAreDrawnAsReasonsAndObjections()
+		{
+			Assert.IsType<FernReason>(view.GetControllerNode(app.CreateChild(root, NodeFlavor.Case)).FernFlavor);
+			Assert.IsType<FernObjection>(view.GetControllerNode(app.CreateChild(root, NodeFlavor.CompoundObjection)).FernFlavor);
+		}
+
+		[Fact]
 		public void ClickingABoxSelectsItAndDraggingAttachesIt()
 		{
 			Point centre = view.GetPresentation(objection).Center;
