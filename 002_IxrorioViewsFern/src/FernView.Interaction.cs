@@ -51,6 +51,8 @@ namespace Ixrorio.Views.Fern {
 			editBox.Font = new Font(node.FernFlavor.Font.FontFamily, node.FernFlavor.Font.Size * canvas.Zoom);
 			editBox.Bounds = Rectangle.Inflate(canvas.ToScreen(node.Presentation.Rectangle), -2, -2);
 			editBox.Text = text;
+			// Undo in the edit goes back to the box's text, not to the last edit's.
+			editBox.ClearUndo();
 			editBox.SelectionStart = caret < 0 || caret > text.Length ? text.Length : caret;
 			editBox.Visible = true;
 			editBox.Focus();
