@@ -60,8 +60,8 @@ namespace Ixrorio.Tests
 				Assert.True(Visible(form, "IC_ReasonEvals"));
 				Assert.False(Visible(form, "IC_MultipleReasonEvals"));
 
-				form.App.CurrentView.SetSelection(form.App.MorphMap(claim, 3));
-				form.RefreshGui("");
+				// The ribbon follows the map's new kind without a new selection.
+				form.App.MorphMap(claim, 3);
 				Assert.False(Visible(form, "IC_ReasonEvals"));
 				Assert.True(Visible(form, "IC_MultipleReasonEvals"));
 			}

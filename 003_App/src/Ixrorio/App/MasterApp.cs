@@ -817,6 +817,8 @@ namespace Ixrorio.App
 			INode result = model.MorphMap(root, mapType);
 			SyncViews(null);
 			PostCommand();
+			// The ribbon shows the evaluation bars of the map's new kind.
+			OnSelectionChanged();
 			return result;
 		}
 
