@@ -146,6 +146,7 @@ namespace Ixrorio.Tests
 		[InlineData("EvaluatePremiseAsAccept", NodeFlavor.REASONING_PREMISE, Rating.Accept)]
 		[InlineData("EvaluateReasonAsStrong", NodeFlavor.Reason, Rating.Strong)]
 		[InlineData("EvaluateReasonAsWeak", NodeFlavor.Reason, Rating.Weak)]
+		[InlineData("EvaluateReasonAsWeak", NodeFlavor.Case, Rating.Weak)]
 		[InlineData("EvaluateObjectionAsMakesNoDifference", NodeFlavor.Objection, Rating.MakesNoDiff)]
 		[InlineData("EvaluateBasisAsShaky", NodeFlavor.Basis, Rating.Shaky)]
 		public void Evaluate_SetsTheRating_OnlyOnItsKindOfBox(string name, NodeFlavor flavor, Rating rating)
@@ -193,7 +194,9 @@ namespace Ixrorio.Tests
 
 			Run(actions.MakeJumble);
 			Assert.Equal(SimpleModelConstants.MAP_ANALYSIS, app.GetRoots()[0].MyMapType);
-			Assert.False(Enabled(actions.MakeJumble));
+			// The Jumble button stays open to its Save jumble item.
+			Assert.True(Enabled(actions.MakeJumble) && actions.MakeJumble.Checked);
+			Assert.True(Enabled(actions.SaveAsJumble));
 			Run(actions.ExitJumble);
 			Assert.Equal(SimpleModelConstants.MAP_REASONING, app.GetRoots()[0].MyMapType);
 		}

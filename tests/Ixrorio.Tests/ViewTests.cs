@@ -52,6 +52,22 @@ namespace Ixrorio.Tests
 		}
 
 		[Fact]
+		public void ANewMapGoesWholeToTheRightOfTheOthers()
+		{
+			app.RunScript("n0 = Create(\"Contention\");\r\nn1 = CreateChild(n0,\"Reason\");\r\nn2 = CreateChild(n0,\"Objection\");\r\n");
+			INode added = app.GetRoots()[1];
+			Assert.True(Box(added[0]).Left > Box(objection).Right);
+			Assert.True(Box(added[0]).Left > 0 && Box(root).Left > 0);
+		}
+
+		[Fact]
+		public void CompoundReasonsAndObjectionsAreDrawnAsReasonsAndObjections()
+		{
+			Assert.IsType<FernReason>(view.GetControllerNode(app.CreateChild(root, NodeFlavor.Case)).FernFlavor);
+			Assert.IsType<FernObjection>(view.GetControllerNode(app.CreateChild(root, NodeFlavor.CompoundObjection)).FernFlavor);
+		}
+
+		[Fact]
 		public void ClickingABoxSelectsItAndDraggingAttachesIt()
 		{
 			Point centre = view.GetPresentation(objection).Center;
@@ -117,6 +133,15 @@ namespace Ixrorio.Tests
 			using (Image image = Image.FromFile(path))
 				Assert.Equal(new Size(map.Width + 20, map.Height + 20), image.Size);
 			File.Delete(path);
+		}
+
+		[Fact]
+		public void CopyingTheMapAsAPictureLeavesAnImageThatCanBeTaken()
+		{
+			view.SetSelection(root);
+			view.CopyAsBitmap(Ixrorio.AppAndViews.Specificity.SpecificMap, false);
+			Assert.True(Clipboard.ContainsImage());
+			Clipboard.GetImage();
 		}
 
 		[Fact]
