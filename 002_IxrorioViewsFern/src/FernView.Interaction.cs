@@ -396,6 +396,8 @@ namespace Ixrorio.Views.Fern {
 				return;
 			world.Inflate(EXPORT_MARGIN, EXPORT_MARGIN);
 			float scale = FitScale(world, new Size(client.Width / 5, client.Height / 5));
+			if (scale <= 0)
+				return;
 			Rectangle frame = new Rectangle(client.Width - (int)(world.Width * scale) - 10, client.Height - (int)(world.Height * scale) - 10,
 					(int)(world.Width * scale), (int)(world.Height * scale));
 			g.FillRectangle(Brushes.White, frame);
