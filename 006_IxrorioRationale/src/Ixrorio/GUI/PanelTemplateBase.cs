@@ -149,9 +149,9 @@ namespace Ixrorio.GUI
 			tile.Text = t.Caption;
 			tile.TextImageRelation = TextImageRelation.ImageAboveText;
 			if (t.Image != null && t.Image.Image != null)
-				tile.Image = new Bitmap(t.Image.Image, new Size(40, 40));
+				tile.Image = new Bitmap(t.Image.Image, new Size(32, 32));
 			else if (ImageCache.ContainsImage(t.Name))
-				tile.Image = new Bitmap(ImageCache.GetImage(t.Name), new Size(40, 40));
+				tile.Image = new Bitmap(ImageCache.GetImage(t.Name), new Size(32, 32));
 			tile.Visible = visible;
 			tile.Tag = t;
 			tooltip.SetToolTip(tile, string.IsNullOrEmpty(t.TooltipHeader) ? t.Caption : t.TooltipHeader + Environment.NewLine + t.TooltipBody);
