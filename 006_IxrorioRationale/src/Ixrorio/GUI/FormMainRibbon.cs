@@ -760,8 +760,7 @@ namespace Ixrorio.GUI
 		}
 
 		/// <summary>
-		/// Shows title and brings the menus, the evaluation buttons and the zoom slider in line
-		/// with the selection.
+		/// Shows title and brings the menus and the evaluation buttons in line with the selection.
 		/// </summary>
 		public virtual void RefreshGui(string title)
 		{
