@@ -7,6 +7,17 @@ namespace Ixrorio.GUI.Forms
 	/// </summary>
 	public class ScratchpadTextBox : RichTextBox
 	{
+		/// <summary>
+		/// A click gives the box the keyboard. Under Mono the click alone does not where the
+		/// output panel already counts the box as its active control, as when the window opens,
+		/// and the typing went nowhere.
+		/// </summary>
+		protected override void OnMouseDown(MouseEventArgs e)
+		{
+			Focus();
+			base.OnMouseDown(e);
+		}
+
 		public string RTF
 		{
 			get
