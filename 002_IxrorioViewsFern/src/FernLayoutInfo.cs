@@ -61,11 +61,11 @@ namespace Ixrorio.Views.Fern {
 			// layout gives the empty string.
 			string retVal = string.Empty;
 			if (LevelSpacing.Value != LevelSpacing.DefaultValue)
-				retVal += string.Format("{0}.TopSeparation={1}" + newLine, me, LevelSpacing.Value);
+				retVal += string.Format("SetVerticalSeparation({0},{1});" + newLine, me, LevelSpacing.Value);
 			if (BranchSpacing.Value != BranchSpacing.DefaultValue)
-				retVal += string.Format("{0}.MajorRowSeparation={1}" + newLine, me, BranchSpacing.Value);
+				retVal += string.Format("SetBranchHorizontalSeparation({0},{1});" + newLine, me, BranchSpacing.Value);
 			if (NodeSpacing.Value != NodeSpacing.DefaultValue)
-				retVal += string.Format("{0}.MinorRowSeparation={1}" + newLine, me, NodeSpacing.Value);
+				retVal += string.Format("SetNodeHorizontalSeparation({0},{1});" + newLine, me, NodeSpacing.Value);
 			return retVal;
 		}
 

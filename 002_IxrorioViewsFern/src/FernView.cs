@@ -324,16 +324,21 @@ namespace Ixrorio.Views.Fern {
 		}
 
 		/// <summary>
-		/// The maps of the file, all made at once, are laid out one after another to the right.
+		/// The maps of the file, all made at once, are laid out one after another to the right of
+		/// those the file put in place.
 		/// </summary>
 		public override void PostLoadAction () {
 			LayoutAll();
 			foreach (ControllerNode c in controllers.Values)
-				c.Presentation.Visible = false;
+				if (!located.Contains(c.MyRoot))
+					c.Presentation.Visible = false;
 			foreach (FernMap map in maps) {
+				if (located.Contains(map.Root.Abstraction))
+					continue;
 				map.Root.Presentation.Location = DefaultLocation();
 				LayoutMap(map);
 			}
+			located.Clear();
 			ZoomToFitWorkspace(false);
 		}
 

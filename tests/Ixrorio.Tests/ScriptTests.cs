@@ -4,6 +4,7 @@ using System.Linq;
 using Ixrorio.App;
 using Ixrorio.AppAndViews;
 using Ixrorio.SimpleModel.Interfaces;
+using Ixrorio.Views.Fern;
 using Xunit;
 
 namespace Ixrorio.Tests
@@ -41,6 +42,34 @@ namespace Ixrorio.Tests
 			Assert.Equal(script, opened.ToScript());
 			Assert.Equal(app.Nodes.Count(), opened.Nodes.Count());
 			Assert.Equal("*Claim* says \"so\",\r\nand C:\\dir", opened.GetRoots()[0].Text);
+		}
+
+		[Fact]
+		public void ASavedMapOpensWithItsViewAsItWas()
+		{
+			MasterApp app = FactoryNoGUI.CreateMasterApp();
+			FernView view = FactoryNoGUI.CreateAndAddFernView(app);
+			INode root = app.Create(NodeFlavor.Contention);
+			app.CreateChild(app.CreateChild(root, NodeFlavor.Reason), NodeFlavor.Reason);
+			view.ChangeMapOrientation(view.GetControllerNode(root), NodeOrientation.Right);
+			view.FoldChildren(view.GetControllerNode(root[0]));
+			view.SetLocation(root, 300, 200);
+			view.SetVerticalSeparation(root, 90);
+			view.SetBackgroundImage(new EmbeddableImage(new Bitmap(4, 3)), false);
+			view.SetOpacity(0.4f);
+			string path = Path.GetTempFileName();
+			app.OnSaveTo(path);
+
+			MasterApp opened = FactoryNoGUI.CreateMasterApp();
+			FernView shown = FactoryNoGUI.CreateAndAddFernView(opened);
+			opened.OnLoad(path);
+			ControllerNode map = shown.GetControllerNode(opened.GetRoots()[0]);
+			Assert.Equal(NodeOrientation.Right, map.Orientation);
+			Assert.False(shown.GetControllerNode(map.Abstraction[0]).VisibleChildren);
+			Assert.Equal(new Point(300, 200), map.Presentation.Location);
+			Assert.Equal(90, map.MyMap.LayoutInfo.LevelSpacing.Value);
+			Assert.NotNull(shown.PrintPage.BackgroundImage);
+			Assert.Equal(0.4f, shown.PrintPage.Opacity);
 		}
 
 		[Fact]

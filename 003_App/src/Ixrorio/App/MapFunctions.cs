@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using Ixrorio.AppAndViews;
 using Ixrorio.AppAndViews.Interfaces;
 using Ixrorio.SimpleModel.Interfaces;
@@ -15,10 +16,28 @@ namespace Ixrorio.App
 	{
 		private readonly MasterApp _app;
 		private INode _node;
+		private readonly List<Action> _viewCalls = new List<Action>();
 
 		public MapFunctions(MasterApp app)
 		{
 			_app = app;
+		}
+
+		/// <summary>
+		/// The views are shown a script's boxes when it has run (MasterApp.RunScript), so the
+		/// calls on them wait till then.
+		/// </summary>
+		private void Later(Action call)
+		{
+			_viewCalls.Add(call);
+		}
+
+		internal void RunViewCalls()
+		{
+			List<Action> calls = new List<Action>(_viewCalls);
+			_viewCalls.Clear();
+			foreach (Action call in calls)
+				call();
 		}
 
 		private static NodeFlavor Flavor(string type)
@@ -149,22 +168,22 @@ namespace Ixrorio.App
 
 		public void SetLocation(INode node, int x, int y)
 		{
-			((FernView)_app.CurrentView).SetLocation(node, x, y);
+			Later(delegate { ((FernView)_app.CurrentView).SetLocationFromScript(node, x, y); });
 		}
 
 		public void SetSize(INode node, int width, int height)
 		{
-			((FernView)_app.CurrentView).SetSize(node, width, height);
+			Later(delegate { ((FernView)_app.CurrentView).SetSize(node, width, height); });
 		}
 
 		public void SetImageWidth(INode node, int width)
 		{
-			((FernView)_app.CurrentView).SetImageWidth(node, width);
+			Later(delegate { ((FernView)_app.CurrentView).SetImageWidth(node, width); });
 		}
 
 		public void SetSelection(INode node)
 		{
-			_app.CurrentView.SetSelection(node);
+			Later(delegate { _app.CurrentView.SetSelection(node); });
 		}
 
 		public void SetShowOutline(INode node, bool show)
@@ -179,12 +198,12 @@ namespace Ixrorio.App
 
 		public void SetOrientation(INode node, string orientation)
 		{
-			_app.CurrentView.SetOrientation(node, orientation);
+			Later(delegate { _app.CurrentView.SetOrientation(node, orientation); });
 		}
 
 		public void HideChildren(INode node)
 		{
-			_app.CurrentView.HideChildren(node);
+			Later(delegate { _app.CurrentView.HideChildren(node); });
 		}
 
 		public void Minimize(INode node)
@@ -194,32 +213,38 @@ namespace Ixrorio.App
 
 		public void SetNodeHorizontalSeparation(INode node, int value)
 		{
-			_app.CurrentView.SetNodeHorizontalSeparation(node, value);
+			Later(delegate { _app.CurrentView.SetNodeHorizontalSeparation(node, value); });
 		}
 
 		public void SetVerticalSeparation(INode node, int value)
 		{
-			_app.CurrentView.SetVerticalSeparation(node, value);
+			Later(delegate { _app.CurrentView.SetVerticalSeparation(node, value); });
 		}
 
 		public void SetBranchHorizontalSeparation(INode node, int value)
 		{
-			_app.CurrentView.SetBranchHorizontalSeparation(node, value);
+			Later(delegate { _app.CurrentView.SetBranchHorizontalSeparation(node, value); });
 		}
 
 		public void SetBackgroundImage(EmbeddableImage image)
 		{
-			_app.CurrentView.SetBackgroundImage(image, false);
+			Later(delegate { _app.CurrentView.SetBackgroundImage(image, false); });
 		}
 
 		public void SetOpacity(float opacity)
 		{
-			_app.CurrentView.SetOpacity(opacity);
+			Later(delegate { _app.CurrentView.SetOpacity(opacity); });
 		}
 
 		public void ShowPrintPagePreview(bool show)
 		{
-			_app.CurrentView.ShowPrintPagePreview(show, false);
+			Later(delegate { _app.CurrentView.ShowPrintPagePreview(show, false); });
+		}
+
+		public void SetScratchpadText(string text)
+		{
+			if (_app.Gui != null)
+				_app.Gui.SetScratchpadText(text);
 		}
 	}
 }

@@ -26,6 +26,15 @@ namespace Ixrorio.App
 		/// </summary>
 		public string ToScript()
 		{
+			return ToScript(false);
+		}
+
+		/// <summary>
+		/// The document's script also holds the scratchpad text and the current view's lines
+		/// (a template's holds the maps alone).
+		/// </summary>
+		public string ToScript(bool document)
+		{
 			List<IContentLine> lines = new List<IContentLine>();
 			lines.Add(ContentLine.Comment(NetworkScript.RELATION_CHAR + " " + Ixrorio.AppAndViews.Constants.PRODUCTNAME + " map"));
 			List<string> keys = new List<string>();
@@ -36,7 +45,9 @@ namespace Ixrorio.App
 					WriteImage(lines, node.ImageKey);
 				}
 			lines.AddRange(model.ToScript(true));
-			return Join(lines);
+			if (document && gui != null && gui.GetScratchpadText() != string.Empty)
+				lines.Add(ContentLine.Call("SetScratchpadText").Q(gui.GetScratchpadText()));
+			return Join(lines) + (document && CurrentView != null ? CurrentView.ToPersistance() : string.Empty);
 		}
 
 		/// <summary>
@@ -193,7 +204,7 @@ namespace Ixrorio.App
 		{
 			try
 			{
-				File.WriteAllText(path, ToScript());
+				File.WriteAllText(path, ToScript(true));
 				return true;
 			}
 			catch (Exception e)

@@ -357,6 +357,7 @@ namespace Ixrorio.App
 				scripting = false;
 				EndBlock();
 				SyncViews(null);
+				ScriptManager.Map.RunViewCalls();
 			}
 		}
 

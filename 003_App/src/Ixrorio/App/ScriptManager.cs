@@ -35,6 +35,11 @@ namespace Ixrorio.App
 			get { return _engine; }
 		}
 
+		internal MapFunctions Map
+		{
+			get { return _map; }
+		}
+
 		public void SetVariable(string name, object value)
 		{
 			_engine.SetVariable(name, value);
