@@ -6,6 +6,10 @@ namespace Ixrorio.AppAndViews.Interfaces
 	public interface IFormFutureFeatureUsed
 	{
 		OnLoadMessage LoadFile { get; set; }
+		/// <summary>
+		/// The features the file named, shown in the form.
+		/// </summary>
+		string Report { set; }
 		void ShowFutureFeatureForm();
 	}
 }

@@ -1,8 +1,12 @@
 using System.Drawing;
 using System.IO;
 using System.Linq;
+using System.Windows.Forms;
 using Ixrorio.App;
 using Ixrorio.AppAndViews;
+using Ixrorio.GUI;
+using Ixrorio.Rationale;
+using Ixrorio.Rationale.Gui;
 using Ixrorio.SimpleModel.Interfaces;
 using Ixrorio.Views.Fern;
 using Xunit;
@@ -70,6 +74,41 @@ namespace Ixrorio.Tests
 			Assert.Equal(90, map.MyMap.LayoutInfo.LevelSpacing.Value);
 			Assert.NotNull(shown.PrintPage.BackgroundImage);
 			Assert.Equal(0.4f, shown.PrintPage.Opacity);
+		}
+
+		[Fact]
+		public void AFileFromANewerVersionOpensItsMapsThenWarnsOfItsFeatures()
+		{
+			string path = Path.Combine(Path.GetTempPath(), Path.GetRandomFileName() + "." + Ixrorio.App.Constants.EXTENSION_RATIONALE);
+			File.WriteAllText(path, "n0 = Create(\"Claim\");\r\nSetText(\"Cats purr\");\r\n"
+				+ "AddMissingFeature(\"Timeline\");\r\nAddMissingFeature(\"Voice notes\");\r\n");
+			string warning = null;
+			Timer timer = new Timer();
+			timer.Interval = 100;
+			timer.Tick += delegate
+			{
+				Form dialog = Application.OpenForms.OfType<Form>().LastOrDefault(f => f.Modal);
+				if (dialog != null)
+				{
+					warning = dialog is FormFutureFeatureUsed ? dialog.Controls[0].Text : string.Empty;
+					dialog.DialogResult = DialogResult.OK;
+					timer.Stop();
+				}
+			};
+			timer.Start();
+			RationaleApplication.Instance.OpenNewWindow(path);
+			FormRationale form = (FormRationale)Application.OpenForms[Application.OpenForms.Count - 1];
+			try
+			{
+				Assert.Equal("Cats purr", form.App.GetRoots()[0].Text);
+				Assert.Contains("Timeline", warning);
+				Assert.Contains("Voice notes", warning);
+			}
+			finally
+			{
+				form.Dispose();
+				File.Delete(path);
+			}
 		}
 
 		[Fact]

@@ -13,18 +13,18 @@ namespace Ixrorio.GUI
 	public class FormFutureFeatureUsed : Form, IFormFutureFeatureUsed
 	{
 		private OnLoadMessage loadFile = OnLoadMessage.Success;
+		private readonly Label message = new Label();
+		private readonly Button open = new Button();
+		private readonly Button cancel = new Button();
 
 		public FormFutureFeatureUsed()
 		{
-			Label message = new Label();
 			message.Text = "This map uses features that this edition of " + Constants.PRODUCTNAME
 				+ " does not have. Those parts of the map are left out.\n\nOpen the map anyway?";
 			message.SetBounds(12, 12, 356, 70);
-			Button open = new Button();
 			open.Text = "Open";
 			open.DialogResult = DialogResult.OK;
 			open.SetBounds(212, 92, 75, 26);
-			Button cancel = new Button();
 			cancel.Text = "Cancel";
 			cancel.DialogResult = DialogResult.Cancel;
 			cancel.SetBounds(293, 92, 75, 26);
@@ -44,6 +44,20 @@ namespace Ixrorio.GUI
 		{
 			get { return loadFile; }
 			set { loadFile = value; }
+		}
+
+		/// <summary>
+		/// The report on the features the file named; the form grows to show it whole.
+		/// </summary>
+		public string Report
+		{
+			set
+			{
+				message.Text = value + "\n\nOpen the map anyway?";
+				message.Height = message.GetPreferredSize(new Size(message.Width, 0)).Height;
+				open.Top = cancel.Top = message.Bottom + 10;
+				ClientSize = new Size(ClientSize.Width, cancel.Bottom + 12);
+			}
 		}
 
 		public void ShowFutureFeatureForm()

@@ -17,6 +17,7 @@ namespace Ixrorio.App
 		private readonly MasterApp _app;
 		private INode _node;
 		private readonly List<Action> _viewCalls = new List<Action>();
+		private readonly List<string> _missingFeatures = new List<string>();
 
 		public MapFunctions(MasterApp app)
 		{
@@ -38,6 +39,17 @@ namespace Ixrorio.App
 			_viewCalls.Clear();
 			foreach (Action call in calls)
 				call();
+		}
+
+		/// <summary>
+		/// The report on the features a file from a newer version named (AddMissingFeature),
+		/// null where it named none; the names are forgotten.
+		/// </summary>
+		internal string TakeMissingFeaturesReport()
+		{
+			string report = _missingFeatures.Count == 0 ? null : GenerateMissingFeaturesReport();
+			_missingFeatures.Clear();
+			return report;
 		}
 
 		private static NodeFlavor Flavor(string type)
@@ -245,6 +257,39 @@ namespace Ixrorio.App
 		{
 			if (_app.Gui != null)
 				_app.Gui.SetScratchpadText(text);
+		}
+
+		public void AddMissingFeature(string feature)
+		{
+			_missingFeatures.Add(feature);
+		}
+
+		public string MissingFeaturesList()
+		{
+			string list = string.Empty;
+			foreach (string feature in _missingFeatures)
+				list += "  - " + feature + CR();
+			return list;
+		}
+
+		public string GenerateMissingFeaturesReport()
+		{
+			return MissingFeaturesHeader() + CR() + MissingFeaturesList() + MissingFeaturesFooter();
+		}
+
+		public string MissingFeaturesHeader()
+		{
+			return "This map was made by a newer version of " + Ixrorio.AppAndViews.Constants.PRODUCTNAME + " and uses features this one does not have:";
+		}
+
+		public string MissingFeaturesFooter()
+		{
+			return "Those parts of the map are left out.";
+		}
+
+		public string CR()
+		{
+			return "\r\n";
 		}
 	}
 }

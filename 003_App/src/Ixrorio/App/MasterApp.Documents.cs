@@ -106,12 +106,14 @@ namespace Ixrorio.App
 
 		/// <summary>
 		/// Runs the file's script, adding its maps to the workspace; a file missing or failing gives
-		/// an error message.
+		/// an error message. A file from a newer version naming features this one lacks is
+		/// shown, then the window warns of them and the user may still turn it down (Cancel).
 		/// </summary>
 		public ILoadFileMessage LoadFile(string path)
 		{
 			if (!File.Exists(path))
 				return new LoadFileMessage(string.Format("The file {0} could not be found.", path));
+			string missing;
 			try
 			{
 				RunScript(File.ReadAllText(path));
@@ -120,10 +122,20 @@ namespace Ixrorio.App
 			{
 				return new LoadFileMessage(string.Format("The file {0} could not be opened: {1}", path, e.Message));
 			}
+			finally
+			{
+				missing = ScriptManager.Map.TakeMissingFeaturesReport();
+			}
 			ResetCommandManager();
 			foreach (IView view in views)
 				view.PostLoadAction();
-			return new LoadFileMessage();
+			LoadFileMessage message = new LoadFileMessage();
+			if (missing != null && gui != null)
+			{
+				gui.FormFuture.Report = missing;
+				message.OnLoadMessage = gui.ShowFutureFeaturesWarning();
+			}
+			return message;
 		}
 
 		/// <summary>
@@ -362,7 +374,8 @@ namespace Ixrorio.App
 			if (message.OnLoadMessage != OnLoadMessage.Success)
 			{
 				recent.Remove(path);
-				instanceManager.Dialogs.ShowError(message.ErrorMessage);
+				if (message.OnLoadMessage == OnLoadMessage.Error)
+					instanceManager.Dialogs.ShowError(message.ErrorMessage);
 				return false;
 			}
 			if (addToMRUList)
