@@ -1,7 +1,12 @@
+using System;
 using System.IO;
+using System.Reflection;
 using System.Windows.Forms;
+using DevComponents.DotNetBar;
 using Ixrorio.Actions;
 using Ixrorio.App;
+using Ixrorio.GUI;
+using Ixrorio.Rationale;
 using Ixrorio.Rationale.Gui;
 using Ixrorio.SimpleModel.Interfaces;
 using Ixrorio.Views.Fern;
@@ -250,6 +255,52 @@ namespace Ixrorio.Tests
 			Run(actions.Save);
 			Assert.True(File.Exists(path));
 			Assert.False(app.IsDirty);
+		}
+	}
+
+	/// <summary>
+	/// The actions run from the controls of the main window that start them, on a map made there.
+	/// </summary>
+	public class WindowActionTests : IDisposable
+	{
+		private readonly FormRationale form;
+		private readonly INode root;
+
+		public WindowActionTests()
+		{
+			RationaleApplication.Instance.OpenNewWindow(null);
+			form = (FormRationale)Application.OpenForms[Application.OpenForms.Count - 1];
+			root = form.App.Create(NodeFlavor.Contention, true);
+			form.App.SetText(root, "We should walk");
+			form.App.CurrentView.SetSelection(root);
+		}
+
+		public void Dispose()
+		{
+			form.Dispose();
+		}
+
+		private T Field<T>(string name)
+		{
+			return (T)typeof(FormMainRibbon).GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(form);
+		}
+
+		// Runs the action bound to the control, as a click on it does.
+		private void Click(object control)
+		{
+			Action action = form.Actions.UIActionList.GetAction(control);
+			action.Update();
+			action.Execute(control);
+		}
+
+		[Fact]
+		public void CopyAs_CopyMapAsImage_PutsAPictureOnTheClipboard()
+		{
+			BaseItem item = Field<ButtonItem>("BI_CopyAs").SubItems[6];
+			Assert.Equal("Copy map as image", item.Text);
+			Clipboard.Clear();
+			Click(item);
+			Assert.True(Clipboard.ContainsImage());
 		}
 	}
 }

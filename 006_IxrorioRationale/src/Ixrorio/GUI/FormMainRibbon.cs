@@ -96,6 +96,7 @@ namespace Ixrorio.GUI
 		protected ButtonItem BI_Cut;
 		protected ButtonItem BI_Copy;
 		protected ButtonItem BI_Paste;
+		protected ButtonItem BI_CopyAs;
 		protected ButtonItem BI_ViewTemplatePanel;
 		protected ButtonItem BI_ViewPanelRight;
 		protected ButtonItem BI_ViewShowMapReferences;
@@ -335,6 +336,15 @@ namespace Ixrorio.GUI
 			SetAction(BI_Cut, Actions.Cut);
 			SetAction(BI_Copy, Actions.Copy);
 			SetAction(BI_Paste, Actions.Paste);
+			// The Copy As drop-down: one item for each way of copying a picture or HTML.
+			foreach (Action action in new Action[] { Actions.CopyAsImage, Actions.CopyAsHtml,
+					Actions.CopyBoxAsImage, Actions.CopyBoxAsBitmap, Actions.CopyBranchAsImage, Actions.CopyBranchAsBitmap,
+					Actions.CopyMapAsImage, Actions.CopyMapAsBitmap, Actions.CopyWorkspaceAsImage, Actions.CopyWorkspaceAsBitmap })
+			{
+				ButtonItem item = new ButtonItem();
+				BI_CopyAs.SubItems.Add(item);
+				SetAction(item, action, true);
+			}
 
 			SetAction(BI_ViewTemplatePanel, Actions.DisplayTemplatePanelToggle);
 			SetAction(BI_ViewPanelRight, Actions.DisplayPanelRightToggle);
@@ -1026,6 +1036,8 @@ namespace Ixrorio.GUI
 			BI_Cut = NewButton("BI_Cut", "Cut");
 			BI_Copy = NewButton("BI_Copy", "Copy");
 			BI_Paste = NewButton("BI_Paste", "Paste");
+			BI_CopyAs = NewButton("BI_CopyAs", "Copy As");
+			BI_CopyAs.AutoExpandOnClick = true;
 			BI_ViewTemplatePanel = NewButton("BI_ViewTemplatePanel", "Templates");
 			BI_ViewPanelRight = NewButton("BI_ViewPanelRight", "Output Panel");
 			BI_ViewShowMapReferences = NewButton("BI_ViewShowMapReferences", "References");
@@ -1074,7 +1086,7 @@ namespace Ixrorio.GUI
 
 			RB_Start = NewBar("RB_Start", "Start", BICube, BI_CreateClaim, BI_CreateReason, BI_CreateObjection, BI_AddNote);
 			RB_Oops = NewBar("RB_Oops", "Oops", BI_Undo, BI_Redo, BI_Delete, BI_SpellCheck);
-			RB_Clipboard = NewBar("RB_Clipboard", "Clipboard", BI_Cut, BI_Copy, BI_Paste);
+			RB_Clipboard = NewBar("RB_Clipboard", "Clipboard", BI_Cut, BI_Copy, BI_Paste, BI_CopyAs);
 			RB_Change = NewBar("RB_Change", "Change");
 			RB_ViewShowHide = NewBar("RB_ViewShowHide", "Show/Hide", BI_ViewTemplatePanel, BI_ViewPanelRight, BI_ViewShowMapReferences);
 			RB_ViewOverview = NewBar("RB_ViewOverview", "Overview", BI_OverviewOn, BI_OverviewOff, BI_OverviewAuto);
