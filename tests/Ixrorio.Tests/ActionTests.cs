@@ -302,5 +302,18 @@ namespace Ixrorio.Tests
 			Click(item);
 			Assert.True(Clipboard.ContainsImage());
 		}
+
+		[Fact]
+		public void ChangeTypeTo_FromTheBoxMenu_GivesTheBoxTheOtherCustomType()
+		{
+			CustomGroupManager.GetGroup("Debate").Register("Pro", new Template());
+			CustomGroupManager.GetGroup("Debate").Register("Con", new Template());
+			form.App.SetCustomType(root, "Debate", "Pro");
+			Field<ContextMenuStrip>("CMS_Node").Show(form, 0, 0);
+			ToolStripItem con = Field<ToolStripMenuItem>("CM_ChangeTypeTo").DropDownItems[0];
+			Assert.Equal("Con", con.Text);
+			con.PerformClick();
+			Assert.Equal("Con", root.CustomType);
+		}
 	}
 }

@@ -153,6 +153,12 @@ namespace Ixrorio.GUI
 		protected ToolStripMenuItem TSMI_CreateObjection;
 		protected ToolStripMenuItem TSMI_AddNote;
 		protected ToolStripMenuItem CM_ChangeTo;
+		protected ToolStripMenuItem TSMI_DeleteAll;
+		protected ToolStripMenuItem TSMI_CreateNote;
+		protected ToolStripMenuItem TSMI_CreateCompoundReason;
+		protected ToolStripMenuItem TSMI_CreateCompoundObjection;
+		protected ToolStripMenuItem CM_CreateCustom;
+		protected ToolStripMenuItem CM_ChangeTypeTo;
 		protected ToolStripMenuItem TSMI_CreateBasis;
 		protected ToolStripMenuItem TSMI_Evaluate;
 		protected ToolStripMenuItem TSMI_Strong;
@@ -396,6 +402,11 @@ namespace Ixrorio.GUI
 			SetAction(TSMI_CreateReason, Actions.CreateReason);
 			SetAction(TSMI_CreateObjection, Actions.CreateObjection);
 			SetAction(TSMI_AddNote, Actions.AddNote);
+			SetAction(TSMI_DeleteAll, Actions.DeleteAll);
+			SetAction(TSMI_CreateNote, Actions.CreateNote);
+			SetAction(TSMI_CreateCompoundReason, Actions.CreateCompoundReason);
+			SetAction(TSMI_CreateCompoundObjection, Actions.CreateCompoundObjection);
+			CMS_Node.Opening += delegate { RefreshCustomTypeMenus(); };
 		}
 
 		protected virtual void SetupEvaluationRibbon()
@@ -540,6 +551,41 @@ namespace Ixrorio.GUI
 			{
 				AddFlavorOptions(node);
 			}
+		}
+
+		/// <summary>
+		/// Rebuilds the custom type menus as the box menu opens: every custom type makes a box of
+		/// its template, and the selected box's custom group offers its other types to change to.
+		/// </summary>
+		private void RefreshCustomTypeMenus()
+		{
+			INode node = App.CurrentAbstraction;
+			CM_CreateCustom.DropDownItems.Clear();
+			CM_ChangeTypeTo.DropDownItems.Clear();
+			foreach (CustomGroup group in CustomGroupManager.Groups)
+			{
+				foreach (string type in group.CustomTypes)
+				{
+					AddCustomTypeItem(CM_CreateCustom, group.Name + "." + type, Actions.CreateCustom);
+					if (node != null && node.CustomGroup == group.Name && node.CustomType != type)
+					{
+						AddCustomTypeItem(CM_ChangeTypeTo, type, Actions.ChangeTypeTo);
+					}
+				}
+			}
+			CM_CreateCustom.Enabled = CM_CreateCustom.DropDownItems.Count > 0;
+			CM_ChangeTypeTo.Enabled = CM_ChangeTypeTo.DropDownItems.Count > 0;
+		}
+
+		/// <summary>
+		/// Adds to menu an item, captioned and tagged with tag, that runs action.
+		/// </summary>
+		private void AddCustomTypeItem(ToolStripMenuItem menu, string tag, Action action)
+		{
+			ToolStripMenuItem item = NewMenuItem(menu.Name + tag, tag);
+			item.Tag = tag;
+			menu.DropDownItems.Add(item);
+			SetAction(item, action);
 		}
 
 		/// <summary>
@@ -1179,6 +1225,12 @@ namespace Ixrorio.GUI
 			TSMI_CreateObjection = NewMenuItem("TSMI_CreateObjection", "Add Objection");
 			TSMI_AddNote = NewMenuItem("TSMI_AddNote", "Add Note");
 			CM_ChangeTo = NewMenuItem("CM_ChangeTo", "Change To");
+			TSMI_DeleteAll = NewMenuItem("TSMI_DeleteAll", "Delete All");
+			TSMI_CreateNote = NewMenuItem("TSMI_CreateNote", "Create Note");
+			TSMI_CreateCompoundReason = NewMenuItem("TSMI_CreateCompoundReason", "Add Compound Reason");
+			TSMI_CreateCompoundObjection = NewMenuItem("TSMI_CreateCompoundObjection", "Add Compound Objection");
+			CM_CreateCustom = NewMenuItem("CM_CreateCustom", "Add Custom");
+			CM_ChangeTypeTo = NewMenuItem("CM_ChangeTypeTo", "Change Type To");
 			TSMI_CreateBasis = NewMenuItem("TSMI_CreateBasis", "Add Basis");
 			TSMI_Strong = NewMenuItem("TSMI_Strong", "Strong");
 			TSMI_Weak = NewMenuItem("TSMI_Weak", "Weak");
@@ -1187,9 +1239,10 @@ namespace Ixrorio.GUI
 			TSMI_Evaluate.DropDownItems.AddRange(new ToolStripItem[] { TSMI_Strong, TSMI_Weak, TSMI_MakesNoDifference });
 			CMS_Node = new ContextMenuStrip(components);
 			CMS_Node.Items.AddRange(new ToolStripItem[] {
-				TSMI_Cut, TSMI_Copy, TSMI_Paste, TSMI_Delete, new ToolStripSeparator(),
-				TSMI_CreateReason, TSMI_CreateObjection, TSMI_AddNote, TSMI_CreateBasis, new ToolStripSeparator(),
-				CM_ChangeTo, TSMI_Evaluate });
+				TSMI_Cut, TSMI_Copy, TSMI_Paste, TSMI_Delete, TSMI_DeleteAll, new ToolStripSeparator(),
+				TSMI_CreateReason, TSMI_CreateObjection, TSMI_AddNote, TSMI_CreateBasis, TSMI_CreateNote,
+				TSMI_CreateCompoundReason, TSMI_CreateCompoundObjection, CM_CreateCustom, new ToolStripSeparator(),
+				CM_ChangeTo, CM_ChangeTypeTo, TSMI_Evaluate });
 
 			// Fill first, then the edges from the inside out.
 			Controls.Add(P_View);
