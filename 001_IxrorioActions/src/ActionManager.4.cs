@@ -1059,10 +1059,11 @@ namespace Ixrorio.Actions
 				CurrentAbstraction.ImageKey != String.Empty && CurrentShape.FernFlavor.CanToggleImageSize;
 		}
 
+		// The image fills the box between its paddings.
 		private void SetImageToBoxWidth_ExecuteAction(object sender, EventArgs e)
 		{
 			CurrentFernView.SetImageWidth(CurrentAbstraction,
-				CurrentFernView.GetPresentation(CurrentAbstraction).Width);
+				CurrentFernView.GetPresentation(CurrentAbstraction).Width - 2 * FernBox.PADDING);
 		}
 
 		private void SetImageToBoxWidth_UpdateAction(object sender, EventArgs e)

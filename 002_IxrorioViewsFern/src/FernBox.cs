@@ -113,12 +113,15 @@ namespace Ixrorio.Views.Fern {
 			get { Measure(); return editPromptHeight; }
 		}
 
+		/// <summary>
+		/// The image as a thumbnail: no wider than the narrowest box holds.
+		/// </summary>
 		public Size MinimumImageSize {
 			get {
 				Image image = FernFlavor.Image;
 				if (image == null)
 					return Size.Empty;
-				int w = Math.Min(image.Width, MAX_TEXT_WIDTH);
+				int w = Math.Min(image.Width, MIN_WIDTH - 2 * PADDING);
 				return new Size(w, image.Height * w / Math.Max(1, image.Width));
 			}
 		}
