@@ -315,5 +315,21 @@ namespace Ixrorio.Tests
 			con.PerformClick();
 			Assert.Equal("Con", root.CustomType);
 		}
+
+		[Fact]
+		public void BoxPicture_AsThumbnailThenToBoxWidth_FromTheBoxMenu()
+		{
+			Ixrorio.AppAndViews.ImageCache.RegisterImage("wide", new Ixrorio.AppAndViews.EmbeddableImage(new System.Drawing.Bitmap(200, 120)));
+			form.App.SetImageKey(root, "wide", false);
+			FernBox box = ((FernView)form.App.CurrentView).GetPresentation(root);
+			Field<ToolStripMenuItem>("TSMI_SetImageToThumbnail").PerformClick();
+			Assert.Equal(FernBox.MIN_WIDTH - 2 * FernBox.PADDING, box.ImageWidth);
+
+			// The picture fills the box, which keeps its width.
+			int width = box.Width;
+			Field<ToolStripMenuItem>("TSMI_SetImageToBoxWidth").PerformClick();
+			Assert.Equal(width - 2 * FernBox.PADDING, box.ImageWidth);
+			Assert.Equal(width, box.Width);
+		}
 	}
 }

@@ -159,6 +159,10 @@ namespace Ixrorio.GUI
 		protected ToolStripMenuItem TSMI_CreateCompoundObjection;
 		protected ToolStripMenuItem CM_CreateCustom;
 		protected ToolStripMenuItem CM_ChangeTypeTo;
+		protected ToolStripMenuItem TSMI_ClearNodeImage;
+		protected ToolStripMenuItem TSMI_SetImageToThumbnail;
+		protected ToolStripMenuItem TSMI_SetImageToBoxWidth;
+		protected ToolStripMenuItem TSMI_RemoveHyperlink;
 		protected ToolStripMenuItem TSMI_CreateBasis;
 		protected ToolStripMenuItem TSMI_Evaluate;
 		protected ToolStripMenuItem TSMI_Strong;
@@ -407,6 +411,10 @@ namespace Ixrorio.GUI
 			SetAction(TSMI_CreateCompoundReason, Actions.CreateCompoundReason);
 			SetAction(TSMI_CreateCompoundObjection, Actions.CreateCompoundObjection);
 			CMS_Node.Opening += delegate { RefreshCustomTypeMenus(); };
+			SetAction(TSMI_ClearNodeImage, Actions.ClearNodeImage);
+			SetAction(TSMI_SetImageToThumbnail, Actions.SetImageToThumbnail);
+			SetAction(TSMI_SetImageToBoxWidth, Actions.SetImageToBoxWidth);
+			SetAction(TSMI_RemoveHyperlink, Actions.RemoveHyperlink);
 		}
 
 		protected virtual void SetupEvaluationRibbon()
@@ -1231,6 +1239,10 @@ namespace Ixrorio.GUI
 			TSMI_CreateCompoundObjection = NewMenuItem("TSMI_CreateCompoundObjection", "Add Compound Objection");
 			CM_CreateCustom = NewMenuItem("CM_CreateCustom", "Add Custom");
 			CM_ChangeTypeTo = NewMenuItem("CM_ChangeTypeTo", "Change Type To");
+			TSMI_ClearNodeImage = NewMenuItem("TSMI_ClearNodeImage", "Clear Image");
+			TSMI_SetImageToThumbnail = NewMenuItem("TSMI_SetImageToThumbnail", "Image as Thumbnail");
+			TSMI_SetImageToBoxWidth = NewMenuItem("TSMI_SetImageToBoxWidth", "Image to Box Width");
+			TSMI_RemoveHyperlink = NewMenuItem("TSMI_RemoveHyperlink", "Remove Hyperlink");
 			TSMI_CreateBasis = NewMenuItem("TSMI_CreateBasis", "Add Basis");
 			TSMI_Strong = NewMenuItem("TSMI_Strong", "Strong");
 			TSMI_Weak = NewMenuItem("TSMI_Weak", "Weak");
@@ -1242,7 +1254,8 @@ namespace Ixrorio.GUI
 				TSMI_Cut, TSMI_Copy, TSMI_Paste, TSMI_Delete, TSMI_DeleteAll, new ToolStripSeparator(),
 				TSMI_CreateReason, TSMI_CreateObjection, TSMI_AddNote, TSMI_CreateBasis, TSMI_CreateNote,
 				TSMI_CreateCompoundReason, TSMI_CreateCompoundObjection, CM_CreateCustom, new ToolStripSeparator(),
-				CM_ChangeTo, CM_ChangeTypeTo, TSMI_Evaluate });
+				CM_ChangeTo, CM_ChangeTypeTo, TSMI_Evaluate, new ToolStripSeparator(),
+				TSMI_ClearNodeImage, TSMI_SetImageToThumbnail, TSMI_SetImageToBoxWidth, TSMI_RemoveHyperlink });
 
 			// Fill first, then the edges from the inside out.
 			Controls.Add(P_View);
