@@ -30,12 +30,14 @@ namespace Ixrorio.Views.Fern {
 
 		/// <summary>
 		/// Opens a text box over the selected box; caretPosition -1 puts the caret at the end.
+		/// A box whose heading is locked offers its body only.
 		/// </summary>
 		public override void EditSelection (int caretPosition) {
 			if (!CanEditSelection())
 				return;
 			ExitEditMode();
-			StartEdit(selection, selection.Abstraction.Text ?? string.Empty, caretPosition);
+			StartEdit(selection, selection.HeadingLocked ? selection.Abstraction.BodyText
+					: selection.Abstraction.Text ?? string.Empty, caretPosition);
 		}
 
 		private void StartEdit (ControllerNode node, string text, int caret) {
@@ -67,6 +69,9 @@ namespace Ixrorio.Views.Fern {
 				return 0;
 			ControllerNode node = editNode;
 			string text = editBox.Text;
+			// A locked heading stays in front of the edited body.
+			if (node.HeadingLocked && node.Abstraction.HeadingText.Length > 0)
+				text = "*" + node.Abstraction.HeadingText + "*" + text;
 			CloseEdit();
 			if (Contains(node.Abstraction) && text != (node.Abstraction.Text ?? string.Empty))
 				App.SetText(node.Abstraction, text);
