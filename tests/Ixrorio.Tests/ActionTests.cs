@@ -331,5 +331,15 @@ namespace Ixrorio.Tests
 			Assert.Equal(width - 2 * FernBox.PADDING, box.ImageWidth);
 			Assert.Equal(width, box.Width);
 		}
+
+		[Fact]
+		public void LockHeading_FromTheBoxMenu_KeepsTheHeadingWhenTheTextIsTypedOver()
+		{
+			form.App.SetText(root, "*Walk*We should walk");
+			Field<ToolStripMenuItem>("TSMI_LockHeading").PerformClick();
+			form.App.CurrentView.KeyPress(null, new KeyPressEventArgs('N'));
+			form.App.CurrentView.ExitEditMode();
+			Assert.Equal("*Walk*N", root.Text);
+		}
 	}
 }

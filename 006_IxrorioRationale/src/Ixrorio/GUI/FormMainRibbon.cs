@@ -163,6 +163,10 @@ namespace Ixrorio.GUI
 		protected ToolStripMenuItem TSMI_SetImageToThumbnail;
 		protected ToolStripMenuItem TSMI_SetImageToBoxWidth;
 		protected ToolStripMenuItem TSMI_RemoveHyperlink;
+		protected ToolStripMenuItem CM_Headings;
+		protected ToolStripMenuItem TSMI_LockHeading;
+		protected ToolStripMenuItem TSMI_ToggleWorkspaceLock;
+		protected ToolStripMenuItem TSMI_ShowHideLockedHeadings;
 		protected ToolStripMenuItem TSMI_CreateBasis;
 		protected ToolStripMenuItem TSMI_Evaluate;
 		protected ToolStripMenuItem TSMI_Strong;
@@ -415,6 +419,9 @@ namespace Ixrorio.GUI
 			SetAction(TSMI_SetImageToThumbnail, Actions.SetImageToThumbnail);
 			SetAction(TSMI_SetImageToBoxWidth, Actions.SetImageToBoxWidth);
 			SetAction(TSMI_RemoveHyperlink, Actions.RemoveHyperlink);
+			SetAction(TSMI_LockHeading, Actions.LockHeading);
+			SetAction(TSMI_ToggleWorkspaceLock, Actions.ToggleWorkspaceLock);
+			SetAction(TSMI_ShowHideLockedHeadings, Actions.ShowHideLockedHeadings);
 		}
 
 		protected virtual void SetupEvaluationRibbon()
@@ -1243,6 +1250,11 @@ namespace Ixrorio.GUI
 			TSMI_SetImageToThumbnail = NewMenuItem("TSMI_SetImageToThumbnail", "Image as Thumbnail");
 			TSMI_SetImageToBoxWidth = NewMenuItem("TSMI_SetImageToBoxWidth", "Image to Box Width");
 			TSMI_RemoveHyperlink = NewMenuItem("TSMI_RemoveHyperlink", "Remove Hyperlink");
+			TSMI_LockHeading = NewMenuItem("TSMI_LockHeading", "Lock Heading");
+			TSMI_ToggleWorkspaceLock = NewMenuItem("TSMI_ToggleWorkspaceLock", "Lock All Headings");
+			TSMI_ShowHideLockedHeadings = NewMenuItem("TSMI_ShowHideLockedHeadings", "Mark Locked Headings");
+			CM_Headings = NewMenuItem("CM_Headings", "Headings");
+			CM_Headings.DropDownItems.AddRange(new ToolStripItem[] { TSMI_LockHeading, TSMI_ToggleWorkspaceLock, TSMI_ShowHideLockedHeadings });
 			TSMI_CreateBasis = NewMenuItem("TSMI_CreateBasis", "Add Basis");
 			TSMI_Strong = NewMenuItem("TSMI_Strong", "Strong");
 			TSMI_Weak = NewMenuItem("TSMI_Weak", "Weak");
@@ -1255,7 +1267,7 @@ namespace Ixrorio.GUI
 				TSMI_CreateReason, TSMI_CreateObjection, TSMI_AddNote, TSMI_CreateBasis, TSMI_CreateNote,
 				TSMI_CreateCompoundReason, TSMI_CreateCompoundObjection, CM_CreateCustom, new ToolStripSeparator(),
 				CM_ChangeTo, CM_ChangeTypeTo, TSMI_Evaluate, new ToolStripSeparator(),
-				TSMI_ClearNodeImage, TSMI_SetImageToThumbnail, TSMI_SetImageToBoxWidth, TSMI_RemoveHyperlink });
+				TSMI_ClearNodeImage, TSMI_SetImageToThumbnail, TSMI_SetImageToBoxWidth, TSMI_RemoveHyperlink, CM_Headings });
 
 			// Fill first, then the edges from the inside out.
 			Controls.Add(P_View);
