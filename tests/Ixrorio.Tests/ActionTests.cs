@@ -1,7 +1,12 @@
+using System;
 using System.IO;
+using System.Reflection;
 using System.Windows.Forms;
+using DevComponents.DotNetBar;
 using Ixrorio.Actions;
 using Ixrorio.App;
+using Ixrorio.GUI;
+using Ixrorio.Rationale;
 using Ixrorio.Rationale.Gui;
 using Ixrorio.SimpleModel.Interfaces;
 using Ixrorio.Views.Fern;
@@ -250,6 +255,91 @@ namespace Ixrorio.Tests
 			Run(actions.Save);
 			Assert.True(File.Exists(path));
 			Assert.False(app.IsDirty);
+		}
+	}
+
+	/// <summary>
+	/// The actions run from the controls of the main window that start them, on a map made there.
+	/// </summary>
+	public class WindowActionTests : IDisposable
+	{
+		private readonly FormRationale form;
+		private readonly INode root;
+
+		public WindowActionTests()
+		{
+			RationaleApplication.Instance.OpenNewWindow(null);
+			form = (FormRationale)Application.OpenForms[Application.OpenForms.Count - 1];
+			root = form.App.Create(NodeFlavor.Contention, true);
+			form.App.SetText(root, "We should walk");
+			form.App.CurrentView.SetSelection(root);
+		}
+
+		public void Dispose()
+		{
+			form.Dispose();
+		}
+
+		private T Field<T>(string name)
+		{
+			return (T)typeof(FormMainRibbon).GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(form);
+		}
+
+		// Runs the action bound to the control, as a click on it does.
+		private void Click(object control)
+		{
+			Action action = form.Actions.UIActionList.GetAction(control);
+			action.Update();
+			action.Execute(control);
+		}
+
+		[Fact]
+		public void CopyAs_CopyMapAsImage_PutsAPictureOnTheClipboard()
+		{
+			BaseItem item = Field<ButtonItem>("BI_CopyAs").SubItems[6];
+			Assert.Equal("Copy map as image", item.Text);
+			Clipboard.Clear();
+			Click(item);
+			Assert.True(Clipboard.ContainsImage());
+		}
+
+		[Fact]
+		public void ChangeTypeTo_FromTheBoxMenu_GivesTheBoxTheOtherCustomType()
+		{
+			CustomGroupManager.GetGroup("Debate").Register("Pro", new Template());
+			CustomGroupManager.GetGroup("Debate").Register("Con", new Template());
+			form.App.SetCustomType(root, "Debate", "Pro");
+			Field<ContextMenuStrip>("CMS_Node").Show(form, 0, 0);
+			ToolStripItem con = Field<ToolStripMenuItem>("CM_ChangeTypeTo").DropDownItems[0];
+			Assert.Equal("Con", con.Text);
+			con.PerformClick();
+			Assert.Equal("Con", root.CustomType);
+		}
+
+		[Fact]
+		public void BoxPicture_AsThumbnailThenToBoxWidth_FromTheBoxMenu()
+		{
+			Ixrorio.AppAndViews.ImageCache.RegisterImage("wide", new Ixrorio.AppAndViews.EmbeddableImage(new System.Drawing.Bitmap(200, 120)));
+			form.App.SetImageKey(root, "wide", false);
+			FernBox box = ((FernView)form.App.CurrentView).GetPresentation(root);
+			Field<ToolStripMenuItem>("TSMI_SetImageToThumbnail").PerformClick();
+			Assert.Equal(FernBox.MIN_WIDTH - 2 * FernBox.PADDING, box.ImageWidth);
+
+			// The picture fills the box, which keeps its width.
+			int width = box.Width;
+			Field<ToolStripMenuItem>("TSMI_SetImageToBoxWidth").PerformClick();
+			Assert.Equal(width - 2 * FernBox.PADDING, box.ImageWidth);
+			Assert.Equal(width, box.Width);
+		}
+
+		[Fact]
+		public void LockHeading_FromTheBoxMenu_KeepsTheHeadingWhenTheTextIsTypedOver()
+		{
+			form.App.SetText(root, "*Walk*We should walk");
+			Field<ToolStripMenuItem>("TSMI_LockHeading").PerformClick();
+			form.App.CurrentView.KeyPress(null, new KeyPressEventArgs('N'));
+			form.App.CurrentView.ExitEditMode();
+			Assert.Equal("*Walk*N", root.Text);
 		}
 	}
 }

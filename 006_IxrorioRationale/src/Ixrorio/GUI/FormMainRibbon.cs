@@ -96,6 +96,7 @@ namespace Ixrorio.GUI
 		protected ButtonItem BI_Cut;
 		protected ButtonItem BI_Copy;
 		protected ButtonItem BI_Paste;
+		protected ButtonItem BI_CopyAs;
 		protected ButtonItem BI_ViewTemplatePanel;
 		protected ButtonItem BI_ViewPanelRight;
 		protected ButtonItem BI_ViewShowMapReferences;
@@ -152,6 +153,20 @@ namespace Ixrorio.GUI
 		protected ToolStripMenuItem TSMI_CreateObjection;
 		protected ToolStripMenuItem TSMI_AddNote;
 		protected ToolStripMenuItem CM_ChangeTo;
+		protected ToolStripMenuItem TSMI_DeleteAll;
+		protected ToolStripMenuItem TSMI_CreateNote;
+		protected ToolStripMenuItem TSMI_CreateCompoundReason;
+		protected ToolStripMenuItem TSMI_CreateCompoundObjection;
+		protected ToolStripMenuItem CM_CreateCustom;
+		protected ToolStripMenuItem CM_ChangeTypeTo;
+		protected ToolStripMenuItem TSMI_ClearNodeImage;
+		protected ToolStripMenuItem TSMI_SetImageToThumbnail;
+		protected ToolStripMenuItem TSMI_SetImageToBoxWidth;
+		protected ToolStripMenuItem TSMI_RemoveHyperlink;
+		protected ToolStripMenuItem CM_Headings;
+		protected ToolStripMenuItem TSMI_LockHeading;
+		protected ToolStripMenuItem TSMI_ToggleWorkspaceLock;
+		protected ToolStripMenuItem TSMI_ShowHideLockedHeadings;
 		protected ToolStripMenuItem TSMI_CreateBasis;
 		protected ToolStripMenuItem TSMI_Evaluate;
 		protected ToolStripMenuItem TSMI_Strong;
@@ -335,6 +350,15 @@ namespace Ixrorio.GUI
 			SetAction(BI_Cut, Actions.Cut);
 			SetAction(BI_Copy, Actions.Copy);
 			SetAction(BI_Paste, Actions.Paste);
+			// The Copy As drop-down: one item for each way of copying a picture or HTML.
+			foreach (Action action in new Action[] { Actions.CopyAsImage, Actions.CopyAsHtml,
+					Actions.CopyBoxAsImage, Actions.CopyBoxAsBitmap, Actions.CopyBranchAsImage, Actions.CopyBranchAsBitmap,
+					Actions.CopyMapAsImage, Actions.CopyMapAsBitmap, Actions.CopyWorkspaceAsImage, Actions.CopyWorkspaceAsBitmap })
+			{
+				ButtonItem item = new ButtonItem();
+				BI_CopyAs.SubItems.Add(item);
+				SetAction(item, action, true);
+			}
 
 			SetAction(BI_ViewTemplatePanel, Actions.DisplayTemplatePanelToggle);
 			SetAction(BI_ViewPanelRight, Actions.DisplayPanelRightToggle);
@@ -386,6 +410,18 @@ namespace Ixrorio.GUI
 			SetAction(TSMI_CreateReason, Actions.CreateReason);
 			SetAction(TSMI_CreateObjection, Actions.CreateObjection);
 			SetAction(TSMI_AddNote, Actions.AddNote);
+			SetAction(TSMI_DeleteAll, Actions.DeleteAll);
+			SetAction(TSMI_CreateNote, Actions.CreateNote);
+			SetAction(TSMI_CreateCompoundReason, Actions.CreateCompoundReason);
+			SetAction(TSMI_CreateCompoundObjection, Actions.CreateCompoundObjection);
+			CMS_Node.Opening += delegate { RefreshCustomTypeMenus(); };
+			SetAction(TSMI_ClearNodeImage, Actions.ClearNodeImage);
+			SetAction(TSMI_SetImageToThumbnail, Actions.SetImageToThumbnail);
+			SetAction(TSMI_SetImageToBoxWidth, Actions.SetImageToBoxWidth);
+			SetAction(TSMI_RemoveHyperlink, Actions.RemoveHyperlink);
+			SetAction(TSMI_LockHeading, Actions.LockHeading);
+			SetAction(TSMI_ToggleWorkspaceLock, Actions.ToggleWorkspaceLock);
+			SetAction(TSMI_ShowHideLockedHeadings, Actions.ShowHideLockedHeadings);
 		}
 
 		protected virtual void SetupEvaluationRibbon()
@@ -530,6 +566,41 @@ namespace Ixrorio.GUI
 			{
 				AddFlavorOptions(node);
 			}
+		}
+
+		/// <summary>
+		/// Rebuilds the custom type menus as the box menu opens: every custom type makes a box of
+		/// its template, and the selected box's custom group offers its other types to change to.
+		/// </summary>
+		private void RefreshCustomTypeMenus()
+		{
+			INode node = App.CurrentAbstraction;
+			CM_CreateCustom.DropDownItems.Clear();
+			CM_ChangeTypeTo.DropDownItems.Clear();
+			foreach (CustomGroup group in CustomGroupManager.Groups)
+			{
+				foreach (string type in group.CustomTypes)
+				{
+					AddCustomTypeItem(CM_CreateCustom, group.Name + "." + type, Actions.CreateCustom);
+					if (node != null && node.CustomGroup == group.Name && node.CustomType != type)
+					{
+						AddCustomTypeItem(CM_ChangeTypeTo, type, Actions.ChangeTypeTo);
+					}
+				}
+			}
+			CM_CreateCustom.Enabled = CM_CreateCustom.DropDownItems.Count > 0;
+			CM_ChangeTypeTo.Enabled = CM_ChangeTypeTo.DropDownItems.Count > 0;
+		}
+
+		/// <summary>
+		/// Adds to menu an item, captioned and tagged with tag, that runs action.
+		/// </summary>
+		private void AddCustomTypeItem(ToolStripMenuItem menu, string tag, Action action)
+		{
+			ToolStripMenuItem item = NewMenuItem(menu.Name + tag, tag);
+			item.Tag = tag;
+			menu.DropDownItems.Add(item);
+			SetAction(item, action);
 		}
 
 		/// <summary>
@@ -1026,6 +1097,8 @@ namespace Ixrorio.GUI
 			BI_Cut = NewButton("BI_Cut", "Cut");
 			BI_Copy = NewButton("BI_Copy", "Copy");
 			BI_Paste = NewButton("BI_Paste", "Paste");
+			BI_CopyAs = NewButton("BI_CopyAs", "Copy As");
+			BI_CopyAs.AutoExpandOnClick = true;
 			BI_ViewTemplatePanel = NewButton("BI_ViewTemplatePanel", "Templates");
 			BI_ViewPanelRight = NewButton("BI_ViewPanelRight", "Output Panel");
 			BI_ViewShowMapReferences = NewButton("BI_ViewShowMapReferences", "References");
@@ -1074,7 +1147,7 @@ namespace Ixrorio.GUI
 
 			RB_Start = NewBar("RB_Start", "Start", BICube, BI_CreateClaim, BI_CreateReason, BI_CreateObjection, BI_AddNote);
 			RB_Oops = NewBar("RB_Oops", "Oops", BI_Undo, BI_Redo, BI_Delete, BI_SpellCheck);
-			RB_Clipboard = NewBar("RB_Clipboard", "Clipboard", BI_Cut, BI_Copy, BI_Paste);
+			RB_Clipboard = NewBar("RB_Clipboard", "Clipboard", BI_Cut, BI_Copy, BI_Paste, BI_CopyAs);
 			RB_Change = NewBar("RB_Change", "Change");
 			RB_ViewShowHide = NewBar("RB_ViewShowHide", "Show/Hide", BI_ViewTemplatePanel, BI_ViewPanelRight, BI_ViewShowMapReferences);
 			RB_ViewOverview = NewBar("RB_ViewOverview", "Overview", BI_OverviewOn, BI_OverviewOff, BI_OverviewAuto);
@@ -1167,6 +1240,21 @@ namespace Ixrorio.GUI
 			TSMI_CreateObjection = NewMenuItem("TSMI_CreateObjection", "Add Objection");
 			TSMI_AddNote = NewMenuItem("TSMI_AddNote", "Add Note");
 			CM_ChangeTo = NewMenuItem("CM_ChangeTo", "Change To");
+			TSMI_DeleteAll = NewMenuItem("TSMI_DeleteAll", "Delete All");
+			TSMI_CreateNote = NewMenuItem("TSMI_CreateNote", "Create Note");
+			TSMI_CreateCompoundReason = NewMenuItem("TSMI_CreateCompoundReason", "Add Compound Reason");
+			TSMI_CreateCompoundObjection = NewMenuItem("TSMI_CreateCompoundObjection", "Add Compound Objection");
+			CM_CreateCustom = NewMenuItem("CM_CreateCustom", "Add Custom");
+			CM_ChangeTypeTo = NewMenuItem("CM_ChangeTypeTo", "Change Type To");
+			TSMI_ClearNodeImage = NewMenuItem("TSMI_ClearNodeImage", "Clear Image");
+			TSMI_SetImageToThumbnail = NewMenuItem("TSMI_SetImageToThumbnail", "Image as Thumbnail");
+			TSMI_SetImageToBoxWidth = NewMenuItem("TSMI_SetImageToBoxWidth", "Image to Box Width");
+			TSMI_RemoveHyperlink = NewMenuItem("TSMI_RemoveHyperlink", "Remove Hyperlink");
+			TSMI_LockHeading = NewMenuItem("TSMI_LockHeading", "Lock Heading");
+			TSMI_ToggleWorkspaceLock = NewMenuItem("TSMI_ToggleWorkspaceLock", "Lock All Headings");
+			TSMI_ShowHideLockedHeadings = NewMenuItem("TSMI_ShowHideLockedHeadings", "Mark Locked Headings");
+			CM_Headings = NewMenuItem("CM_Headings", "Headings");
+			CM_Headings.DropDownItems.AddRange(new ToolStripItem[] { TSMI_LockHeading, TSMI_ToggleWorkspaceLock, TSMI_ShowHideLockedHeadings });
 			TSMI_CreateBasis = NewMenuItem("TSMI_CreateBasis", "Add Basis");
 			TSMI_Strong = NewMenuItem("TSMI_Strong", "Strong");
 			TSMI_Weak = NewMenuItem("TSMI_Weak", "Weak");
@@ -1175,9 +1263,11 @@ namespace Ixrorio.GUI
 			TSMI_Evaluate.DropDownItems.AddRange(new ToolStripItem[] { TSMI_Strong, TSMI_Weak, TSMI_MakesNoDifference });
 			CMS_Node = new ContextMenuStrip(components);
 			CMS_Node.Items.AddRange(new ToolStripItem[] {
-				TSMI_Cut, TSMI_Copy, TSMI_Paste, TSMI_Delete, new ToolStripSeparator(),
-				TSMI_CreateReason, TSMI_CreateObjection, TSMI_AddNote, TSMI_CreateBasis, new ToolStripSeparator(),
-				CM_ChangeTo, TSMI_Evaluate });
+				TSMI_Cut, TSMI_Copy, TSMI_Paste, TSMI_Delete, TSMI_DeleteAll, new ToolStripSeparator(),
+				TSMI_CreateReason, TSMI_CreateObjection, TSMI_AddNote, TSMI_CreateBasis, TSMI_CreateNote,
+				TSMI_CreateCompoundReason, TSMI_CreateCompoundObjection, CM_CreateCustom, new ToolStripSeparator(),
+				CM_ChangeTo, CM_ChangeTypeTo, TSMI_Evaluate, new ToolStripSeparator(),
+				TSMI_ClearNodeImage, TSMI_SetImageToThumbnail, TSMI_SetImageToBoxWidth, TSMI_RemoveHyperlink, CM_Headings });
 
 			// Fill first, then the edges from the inside out.
 			Controls.Add(P_View);
