@@ -7,6 +7,7 @@ using Ixrorio.App;
 using Ixrorio.Rationale;
 using Ixrorio.Rationale.Gui;
 using Ixrorio.SimpleModel.Interfaces;
+using Ixrorio.Views.Fern;
 using Xunit;
 
 // Windows, their message loop and Application.Idle are shared by the whole process, so the tests
@@ -45,6 +46,36 @@ namespace Ixrorio.Tests
 			{
 				form.Dispose();
 				File.Delete(path);
+			}
+		}
+
+		// Clicks a ribbon item of the window as the user does: the action bound to it runs.
+		static void ClickItem(FormRationale form, string field)
+		{
+			BaseItem item = (BaseItem)typeof(FormRationale).GetField(field, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(form);
+			form.Actions.UIActionList.UpdateAll();
+			typeof(BaseItem).GetMethod("OnClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(item, null);
+		}
+
+		[Fact]
+		public void LayoutMenuDimsTheBoxesTheLayoutLeavesOut()
+		{
+			FormRationale form = OpenWindow(null);
+			try
+			{
+				INode claim = form.App.Create(NodeFlavor.Claim, true);
+				INode reason = form.App.CreateChild(claim, NodeFlavor.Reason);
+				INode child = form.App.CreateChild(reason, NodeFlavor.Reason);
+				FernView view = (FernView)form.App.CurrentView;
+				view.SetSelection(reason);
+
+				ClickItem(form, "BI_LayoutShowChildren");
+				Assert.True(view.GetControllerNode(claim).IsDimmed);
+				Assert.False(view.GetControllerNode(child).IsDimmed);
+			}
+			finally
+			{
+				form.Dispose();
 			}
 		}
 

@@ -104,6 +104,16 @@ namespace Ixrorio.GUI
 		protected ButtonItem BI_OverviewAuto;
 		protected ButtonItem BI_FullScreen;
 		protected ButtonItem BI_ResetPreferences;
+		protected ItemContainer IC_ViewLayout;
+		protected ButtonItem BI_FlowLayout;
+		protected ButtonItem BI_LayoutNormal;
+		protected ButtonItem BI_LayoutCompact;
+		protected ButtonItem BI_LayoutShowAncestors;
+		protected ButtonItem BI_LayoutShowDescendants;
+		protected ButtonItem BI_LayoutShowFamily;
+		protected ButtonItem BI_LayoutShowParent;
+		protected ButtonItem BI_LayoutShowChildren;
+		protected ButtonItem BI_LayoutShowParentAndChildren;
 		protected ButtonItem BI_ZoomToFitMap;
 		protected ButtonItem BI_ZoomToFitWorkspace;
 		protected ButtonItem BI_ZoomIn;
@@ -344,6 +354,14 @@ namespace Ixrorio.GUI
 			SetAction(BI_OverviewAuto, Actions.SetMapOverviewAuto);
 			SetAction(BI_FullScreen, Actions.FullScreenToggle);
 			SetAction(BI_ResetPreferences, Actions.ResetUserPreferences);
+			SetAction(BI_LayoutNormal, Actions.LayoutNormal);
+			SetAction(BI_LayoutCompact, Actions.LayoutCompact);
+			SetAction(BI_LayoutShowAncestors, Actions.LayoutShowAncestors);
+			SetAction(BI_LayoutShowDescendants, Actions.LayoutShowDescendants);
+			SetAction(BI_LayoutShowFamily, Actions.LayoutShowFamily);
+			SetAction(BI_LayoutShowParent, Actions.LayoutShowParent);
+			SetAction(BI_LayoutShowChildren, Actions.LayoutShowChildren);
+			SetAction(BI_LayoutShowParentAndChildren, Actions.LayoutShowParentAndChildren);
 			SetAction(BI_ZoomToFitMap, Actions.ZoomToFitMap);
 			SetAction(BI_ZoomToFitWorkspace, Actions.ZoomToFitWorkspace);
 			SetAction(BI_ZoomIn, Actions.ZoomStepIn);
@@ -1034,6 +1052,26 @@ namespace Ixrorio.GUI
 			BI_OverviewAuto = NewButton("BI_OverviewAuto", "Overview Auto");
 			BI_FullScreen = NewButton("BI_FullScreen", "Full Screen");
 			BI_ResetPreferences = NewButton("BI_ResetPreferences", "Reset Preferences");
+			BI_LayoutNormal = NewButton("BI_LayoutNormal", "Normal");
+			BI_LayoutCompact = NewButton("BI_LayoutCompact", "Compact");
+			BI_LayoutShowAncestors = NewButton("BI_LayoutShowAncestors", "Show Ancestors");
+			BI_LayoutShowAncestors.BeginGroup = true;
+			BI_LayoutShowDescendants = NewButton("BI_LayoutShowDescendants", "Show Descendants");
+			BI_LayoutShowFamily = NewButton("BI_LayoutShowFamily", "Show Family");
+			BI_LayoutShowParent = NewButton("BI_LayoutShowParent", "Show Parent");
+			BI_LayoutShowChildren = NewButton("BI_LayoutShowChildren", "Show Children");
+			BI_LayoutShowParentAndChildren = NewButton("BI_LayoutShowParentAndChildren", "Show Parent and Children");
+			BI_FlowLayout = NewButton("BI_FlowLayout", "Layout");
+			BI_FlowLayout.AutoExpandOnClick = true;
+			BI_FlowLayout.SubItems.AddRange(new BaseItem[] { BI_LayoutNormal, BI_LayoutCompact, BI_LayoutShowAncestors,
+					BI_LayoutShowDescendants, BI_LayoutShowFamily, BI_LayoutShowParent, BI_LayoutShowChildren, BI_LayoutShowParentAndChildren });
+			// The layout and view option drop-downs stand one above the other, so the View tab
+			// stays narrow.
+			IC_ViewLayout = new ItemContainer();
+			IC_ViewLayout.Name = "IC_ViewLayout";
+			IC_ViewLayout.LayoutOrientation = eOrientation.Vertical;
+			IC_ViewLayout.VerticalItemAlignment = eVerticalItemsAlignment.Middle;
+			IC_ViewLayout.SubItems.Add(BI_FlowLayout);
 			BI_ZoomToFitMap = NewButton("BI_ZoomToFitMap", "Fit Map");
 			BI_ZoomToFitWorkspace = NewButton("BI_ZoomToFitWorkspace", "Fit Workspace");
 			BI_ZoomIn = NewButton("BI_ZoomIn", "Zoom In");
@@ -1078,7 +1116,7 @@ namespace Ixrorio.GUI
 			RB_Change = NewBar("RB_Change", "Change");
 			RB_ViewShowHide = NewBar("RB_ViewShowHide", "Show/Hide", BI_ViewTemplatePanel, BI_ViewPanelRight, BI_ViewShowMapReferences);
 			RB_ViewOverview = NewBar("RB_ViewOverview", "Overview", BI_OverviewOn, BI_OverviewOff, BI_OverviewAuto);
-			RB_ViewPreferences = NewBar("RB_ViewPreferences", "Preferences", BI_FullScreen, BI_ResetPreferences);
+			RB_ViewPreferences = NewBar("RB_ViewPreferences", "Preferences", BI_FullScreen, BI_ResetPreferences, IC_ViewLayout);
 			RB_ViewZoomToFit = NewBar("RB_ViewZoomToFit", "Zoom", BI_ZoomToFitMap, BI_ZoomToFitWorkspace, BI_ZoomIn, BI_ZoomOut);
 			RB_Export = NewBar("RB_Export", "Export", BI_ExportImage, BI_ExportTextOutline, BI_ExportBundle);
 			RB_Background = NewBar("RB_Background", "Background", BI_ChooseBackground, BI_ClearBackground);
