@@ -126,6 +126,11 @@ namespace Ixrorio.Actions
 			Action action;
 			if(bindings.TryGetValue(sender, out action))
 			{
+				// A slider hands its position to the action, which reads it as SliderValue.
+				if(sender is SliderItem)
+				{
+					action.SliderValue = ((SliderItem)sender).Value;
+				}
 				action.Execute(sender);
 			}
 		}

@@ -2921,7 +2921,7 @@ namespace Ixrorio.Actions
 			resources.ApplyResources(this.ToggleEnforceLevels, "View.ToggleEnforceLevels");
 			ToggleEnforceLevels.Visible = true;
 			ToggleEnforceLevels.ExecuteAction += new EventHandler(delegate(object sender, EventArgs e)
-                { CurrentFernView.LayoutManager.ToggleEnforceLevels();});
+                { CurrentFernView.LayoutManager.ToggleEnforceLevels(); App.View.Refresh(); });
 			ToggleEnforceLevels.UpdateAction += new EventHandler(ToggleEnforceLevels_UpdateAction);
 			//
 			// SetImageToThumbnail
@@ -3375,7 +3375,7 @@ namespace Ixrorio.Actions
 			resources.ApplyResources(this.AutoTrim, "Edit.AutoTrim");
 			AutoTrim.Visible = true;
 			AutoTrim.ExecuteAction += new EventHandler(delegate(object sender, EventArgs e)
-                               { CurrentFernView.AutoTrim = !CurrentFernView.AutoTrim; });
+                               { CurrentFernView.AutoTrim = !CurrentFernView.AutoTrim; App.View.Refresh(); });
 			AutoTrim.UpdateAction += new EventHandler(AutoTrim_UpdateAction);
 			//
 			// IncreaseFontSize

@@ -294,7 +294,7 @@ namespace Ixrorio.Views.Fern {
 				g.DrawLine(Pens.Black, mark.X + 5, mark.Y + 2, mark.X + 5, mark.Bottom - 2);
 			}
 			if (controller.IsDimmed || IsGhost)
-				using (Brush veil = new SolidBrush(Color.FromArgb(150, Color.White)))
+				using (Brush veil = new SolidBrush(Color.FromArgb(IsGhost ? 150 : (int)(255 * (1 - controller.FernView.DimmedVisibility)), Color.White)))
 					g.FillRectangle(veil, Rectangle.Inflate(r, 1, 1));
 		}
 	}

@@ -43,6 +43,10 @@ namespace Ixrorio.Views.Fern {
 		private bool dragging, panning;
 
 		public bool AutoTrim;
+		/// <summary>
+		/// How much shows of the boxes the layout style dims, 0 to 1.
+		/// </summary>
+		public double DimmedVisibility = 0.4;
 		public bool Debug;
 		public bool ShowLockedHeading;
 		public DisplayOption MapOverview = DisplayOption.Auto;
@@ -588,6 +592,11 @@ namespace Ixrorio.Views.Fern {
 			case LayoutStyle.ShowParent: return !parent;
 			default: return !child;
 			}
+		}
+
+		public override void SetVisibility (double visibility) {
+			DimmedVisibility = Math.Max(0, Math.Min(1, visibility));
+			canvas.Invalidate();
 		}
 
 		public void ToggleMapReferences () {

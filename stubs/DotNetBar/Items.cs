@@ -533,4 +533,62 @@ namespace DevComponents.DotNetBar
 			return false;
 		}
 	}
+
+	/// <summary>A slider with its text on the left; a click on the track sets Value there, then raises ValueChanged and Click.</summary>
+	public class SliderItem : BaseItem
+	{
+		private int minimum, maximum = 100, value;
+
+		public SliderItem()
+		{
+			Width = 100;
+		}
+
+		public int Minimum { get { return minimum; } set { minimum = value; Refresh(); } }
+		public int Maximum { get { return maximum; } set { maximum = value; Refresh(); } }
+		public int Value { get { return value; } set { this.value = Math.Max(minimum, Math.Min(maximum, value)); Refresh(); } }
+		public int Width { get; set; }
+
+		public event EventHandler ValueChanged;
+
+		private int TextWidth(Font font)
+		{
+			return Text.Length == 0 ? 0 : TextRenderer.MeasureText(Text, font).Width + 4;
+		}
+
+		private Rectangle Track(ItemHost host)
+		{
+			Rectangle r = Bounds;
+			int left = r.X + TextWidth(host.Font) + 6;
+			return new Rectangle(left, r.Y + r.Height / 2 - 2, Math.Max(1, r.Right - 6 - left), 4);
+		}
+
+		internal override Size MeasureCore(Font font)
+		{
+			return new Size(TextWidth(font) + Width, 22);
+		}
+
+		internal override void Paint(Graphics g, ItemHost host)
+		{
+			Rectangle r = Bounds, track = Track(host);
+			bool on = IsEnabled && host.Enabled;
+			if (Text.Length > 0)
+				DrawText(g, Text, host.Font, new Rectangle(r.X, r.Y, TextWidth(host.Font), r.Height), on, host.ForeColor, TextFormatFlags.Left | TextFormatFlags.VerticalCenter);
+			ControlPaint.DrawBorder3D(g, track, Border3DStyle.SunkenOuter);
+			int x = track.X + (maximum > minimum ? (value - minimum) * track.Width / (maximum - minimum) : 0);
+			Rectangle thumb = new Rectangle(x - 4, r.Y + r.Height / 2 - 7, 9, 14);
+			g.FillRectangle(on ? SystemBrushes.ControlLight : SystemBrushes.Control, thumb);
+			g.DrawRectangle(on ? SystemPens.ControlDarkDark : SystemPens.ControlDark, thumb);
+		}
+
+		internal override bool OnItemClick(ItemHost host, Point p)
+		{
+			Rectangle track = Track(host);
+			Value = minimum + (int)Math.Round((double)(p.X - track.X) * (maximum - minimum) / track.Width);
+			if (ValueChanged != null)
+				ValueChanged(this, EventArgs.Empty);
+			OnClick();
+			return true;
+		}
+	}
 }

@@ -80,6 +80,30 @@ namespace Ixrorio.Tests
 		}
 
 		[Fact]
+		public void EnforceLevelsFromTheOptionsMenuLinesUpTheLevelsAtOnce()
+		{
+			FormRationale form = OpenWindow(null);
+			try
+			{
+				INode claim = form.App.Create(NodeFlavor.Claim, true);
+				INode reason = form.App.CreateChild(claim, NodeFlavor.Reason);
+				form.App.SetText(form.App.CreateChild(claim, NodeFlavor.Objection), "An objection long enough to wrap over several lines, so its box is taller than the reason's");
+				INode child = form.App.CreateChild(reason, NodeFlavor.Reason);
+				FernView view = (FernView)form.App.CurrentView;
+				view.SetSelection(claim);
+				int top = view.GetPresentation(child).Rectangle.Top;
+
+				// The child's level starts below the tall objection, not below its own parent.
+				ClickItem(form, "BI_EnforceLevels");
+				Assert.True(view.GetPresentation(child).Rectangle.Top > top);
+			}
+			finally
+			{
+				form.Dispose();
+			}
+		}
+
+		[Fact]
 		public void BalanceBarsShowOnlyOnAJumbleMap()
 		{
 			FormRationale form = OpenWindow(null);

@@ -114,8 +114,15 @@ namespace Ixrorio.GUI
 		protected ButtonItem BI_LayoutShowParent;
 		protected ButtonItem BI_LayoutShowChildren;
 		protected ButtonItem BI_LayoutShowParentAndChildren;
+		protected SliderItem SI_DimmedVisibility;
+		protected ButtonItem BI_ViewOptions;
+		protected ButtonItem BI_EnforceLevels;
+		protected ButtonItem BI_AutoTrim;
+		protected ButtonItem BI_TrimMap;
+		protected ButtonItem BI_NextMap;
 		protected ButtonItem BI_ZoomToFitMap;
 		protected ButtonItem BI_ZoomToFitWorkspace;
+		protected ButtonItem BI_ZoomToFitPage;
 		protected ButtonItem BI_ZoomIn;
 		protected ButtonItem BI_ZoomOut;
 		protected ButtonItem BI_ExportImage;
@@ -362,8 +369,14 @@ namespace Ixrorio.GUI
 			SetAction(BI_LayoutShowParent, Actions.LayoutShowParent);
 			SetAction(BI_LayoutShowChildren, Actions.LayoutShowChildren);
 			SetAction(BI_LayoutShowParentAndChildren, Actions.LayoutShowParentAndChildren);
+			Actions.UIActionList.SetAction(SI_DimmedVisibility, Actions.SetVisibility);
+			SetAction(BI_EnforceLevels, Actions.ToggleEnforceLevels);
+			SetAction(BI_AutoTrim, Actions.AutoTrim);
+			SetAction(BI_TrimMap, Actions.TrimCurrentMap);
+			SetAction(BI_NextMap, Actions.NextMap);
 			SetAction(BI_ZoomToFitMap, Actions.ZoomToFitMap);
 			SetAction(BI_ZoomToFitWorkspace, Actions.ZoomToFitWorkspace);
+			SetAction(BI_ZoomToFitPage, Actions.ZoomToFitPage);
 			SetAction(BI_ZoomIn, Actions.ZoomStepIn);
 			SetAction(BI_ZoomOut, Actions.ZoomStepOut);
 
@@ -1061,19 +1074,35 @@ namespace Ixrorio.GUI
 			BI_LayoutShowParent = NewButton("BI_LayoutShowParent", "Show Parent");
 			BI_LayoutShowChildren = NewButton("BI_LayoutShowChildren", "Show Children");
 			BI_LayoutShowParentAndChildren = NewButton("BI_LayoutShowParentAndChildren", "Show Parent and Children");
+			// How much shows of the boxes a layout dims, in percent.
+			SI_DimmedVisibility = new SliderItem();
+			SI_DimmedVisibility.Name = "SI_DimmedVisibility";
+			SI_DimmedVisibility.Text = "Dimmed Boxes";
+			SI_DimmedVisibility.Value = 40;
+			SI_DimmedVisibility.BeginGroup = true;
 			BI_FlowLayout = NewButton("BI_FlowLayout", "Layout");
 			BI_FlowLayout.AutoExpandOnClick = true;
 			BI_FlowLayout.SubItems.AddRange(new BaseItem[] { BI_LayoutNormal, BI_LayoutCompact, BI_LayoutShowAncestors,
-					BI_LayoutShowDescendants, BI_LayoutShowFamily, BI_LayoutShowParent, BI_LayoutShowChildren, BI_LayoutShowParentAndChildren });
+					BI_LayoutShowDescendants, BI_LayoutShowFamily, BI_LayoutShowParent, BI_LayoutShowChildren, BI_LayoutShowParentAndChildren,
+					SI_DimmedVisibility });
+			BI_EnforceLevels = NewButton("BI_EnforceLevels", "Enforce Levels");
+			BI_AutoTrim = NewButton("BI_AutoTrim", "Auto Trim");
+			BI_TrimMap = NewButton("BI_TrimMap", "Trim Map");
+			BI_NextMap = NewButton("BI_NextMap", "Next Map");
+			BI_NextMap.BeginGroup = true;
+			BI_ViewOptions = NewButton("BI_ViewOptions", "Options");
+			BI_ViewOptions.AutoExpandOnClick = true;
+			BI_ViewOptions.SubItems.AddRange(new BaseItem[] { BI_EnforceLevels, BI_AutoTrim, BI_TrimMap, BI_NextMap });
 			// The layout and view option drop-downs stand one above the other, so the View tab
 			// stays narrow.
 			IC_ViewLayout = new ItemContainer();
 			IC_ViewLayout.Name = "IC_ViewLayout";
 			IC_ViewLayout.LayoutOrientation = eOrientation.Vertical;
 			IC_ViewLayout.VerticalItemAlignment = eVerticalItemsAlignment.Middle;
-			IC_ViewLayout.SubItems.Add(BI_FlowLayout);
+			IC_ViewLayout.SubItems.AddRange(new BaseItem[] { BI_FlowLayout, BI_ViewOptions });
 			BI_ZoomToFitMap = NewButton("BI_ZoomToFitMap", "Fit Map");
 			BI_ZoomToFitWorkspace = NewButton("BI_ZoomToFitWorkspace", "Fit Workspace");
+			BI_ZoomToFitPage = NewButton("BI_ZoomToFitPage", "Fit Page");
 			BI_ZoomIn = NewButton("BI_ZoomIn", "Zoom In");
 			BI_ZoomOut = NewButton("BI_ZoomOut", "Zoom Out");
 			BI_ExportImage = NewButton("BI_ExportImage", "Image");
@@ -1117,7 +1146,7 @@ namespace Ixrorio.GUI
 			RB_ViewShowHide = NewBar("RB_ViewShowHide", "Show/Hide", BI_ViewTemplatePanel, BI_ViewPanelRight, BI_ViewShowMapReferences);
 			RB_ViewOverview = NewBar("RB_ViewOverview", "Overview", BI_OverviewOn, BI_OverviewOff, BI_OverviewAuto);
 			RB_ViewPreferences = NewBar("RB_ViewPreferences", "Preferences", BI_FullScreen, BI_ResetPreferences, IC_ViewLayout);
-			RB_ViewZoomToFit = NewBar("RB_ViewZoomToFit", "Zoom", BI_ZoomToFitMap, BI_ZoomToFitWorkspace, BI_ZoomIn, BI_ZoomOut);
+			RB_ViewZoomToFit = NewBar("RB_ViewZoomToFit", "Zoom", BI_ZoomToFitMap, BI_ZoomToFitWorkspace, BI_ZoomToFitPage, BI_ZoomIn, BI_ZoomOut);
 			RB_Export = NewBar("RB_Export", "Export", BI_ExportImage, BI_ExportTextOutline, BI_ExportBundle);
 			RB_Background = NewBar("RB_Background", "Background", BI_ChooseBackground, BI_ClearBackground);
 			RB_OutputPageLayout = NewBar("RB_OutputPageLayout", "Page Layout", BI_PrintPortrait, BI_PrintLandscape, BI_PageSetup);
