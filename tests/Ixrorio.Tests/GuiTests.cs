@@ -1,3 +1,4 @@
+using System.Drawing;
 using System.IO;
 using System.Reflection;
 using System.Windows.Forms;
@@ -49,10 +50,15 @@ namespace Ixrorio.Tests
 			}
 		}
 
+		static T Item<T>(FormRationale form, string field)
+		{
+			return (T)typeof(FormRationale).GetField(field, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(form);
+		}
+
 		// Clicks a ribbon item of the window as the user does: the action bound to it runs.
 		static void ClickItem(FormRationale form, string field)
 		{
-			BaseItem item = (BaseItem)typeof(FormRationale).GetField(field, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(form);
+			BaseItem item = Item<BaseItem>(form, field);
 			form.Actions.UIActionList.UpdateAll();
 			typeof(BaseItem).GetMethod("OnClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(item, null);
 		}
@@ -96,6 +102,30 @@ namespace Ixrorio.Tests
 				// The child's level starts below the tall objection, not below its own parent.
 				ClickItem(form, "BI_EnforceLevels");
 				Assert.True(view.GetPresentation(child).Rectangle.Top > top);
+			}
+			finally
+			{
+				form.Dispose();
+			}
+		}
+
+		[Fact]
+		public void BoxImageBecomesTheBackgroundAndTheSliderFadesIt()
+		{
+			FormRationale form = OpenWindow(null);
+			try
+			{
+				INode claim = form.App.Create(NodeFlavor.Claim, true);
+				Ixrorio.AppAndViews.ImageCache.RegisterImage("background-test", new Ixrorio.AppAndViews.EmbeddableImage(new Bitmap(4, 3)));
+				form.App.SetImageKey(claim, "background-test", false);
+				FernView view = (FernView)form.App.CurrentView;
+				view.SetSelection(claim);
+
+				ClickItem(form, "BI_SetBackgroundImage");
+				Assert.NotNull(view.PrintPage.BackgroundImage);
+				Item<SliderItem>(form, "SI_BackgroundOpacity").Value = 30;
+				ClickItem(form, "SI_BackgroundOpacity");
+				Assert.Equal(0.3f, view.PrintPage.Opacity, 3);
 			}
 			finally
 			{

@@ -130,6 +130,8 @@ namespace Ixrorio.GUI
 		protected ButtonItem BI_ExportBundle;
 		protected ButtonItem BI_ChooseBackground;
 		protected ButtonItem BI_ClearBackground;
+		protected ButtonItem BI_SetBackgroundImage;
+		protected SliderItem SI_BackgroundOpacity;
 		protected ButtonItem BI_PrintPortrait;
 		protected ButtonItem BI_PrintLandscape;
 		protected ButtonItem BI_PageSetup;
@@ -385,6 +387,8 @@ namespace Ixrorio.GUI
 			SetAction(BI_ExportBundle, Actions.ExportAsBundle);
 			SetAction(BI_ChooseBackground, Actions.ChooseBackgroundImage);
 			SetAction(BI_ClearBackground, Actions.ClearBackgroundImage);
+			SetAction(BI_SetBackgroundImage, Actions.SetBackgroundImage);
+			Actions.UIActionList.SetAction(SI_BackgroundOpacity, Actions.SetBackgroundImageVisibility);
 			SetAction(BI_PrintPortrait, Actions.PrintPortrait);
 			SetAction(BI_PrintLandscape, Actions.PrintLandscape);
 			SetAction(BI_PageSetup, Actions.PrintPageSetup);
@@ -1110,6 +1114,12 @@ namespace Ixrorio.GUI
 			BI_ExportBundle = NewButton("BI_ExportBundle", "Web Bundle");
 			BI_ChooseBackground = NewButton("BI_ChooseBackground", "Background Image");
 			BI_ClearBackground = NewButton("BI_ClearBackground", "Clear Background");
+			BI_SetBackgroundImage = NewButton("BI_SetBackgroundImage", "Box Image");
+			// How opaque the background image is, in percent.
+			SI_BackgroundOpacity = new SliderItem();
+			SI_BackgroundOpacity.Name = "SI_BackgroundOpacity";
+			SI_BackgroundOpacity.Text = "Opacity";
+			SI_BackgroundOpacity.Value = 100;
 			BI_PrintPortrait = NewButton("BI_PrintPortrait", "Portrait");
 			BI_PrintLandscape = NewButton("BI_PrintLandscape", "Landscape");
 			BI_PageSetup = NewButton("BI_PageSetup", "Page Setup");
@@ -1148,7 +1158,7 @@ namespace Ixrorio.GUI
 			RB_ViewPreferences = NewBar("RB_ViewPreferences", "Preferences", BI_FullScreen, BI_ResetPreferences, IC_ViewLayout);
 			RB_ViewZoomToFit = NewBar("RB_ViewZoomToFit", "Zoom", BI_ZoomToFitMap, BI_ZoomToFitWorkspace, BI_ZoomToFitPage, BI_ZoomIn, BI_ZoomOut);
 			RB_Export = NewBar("RB_Export", "Export", BI_ExportImage, BI_ExportTextOutline, BI_ExportBundle);
-			RB_Background = NewBar("RB_Background", "Background", BI_ChooseBackground, BI_ClearBackground);
+			RB_Background = NewBar("RB_Background", "Background", BI_ChooseBackground, BI_SetBackgroundImage, BI_ClearBackground, SI_BackgroundOpacity);
 			RB_OutputPageLayout = NewBar("RB_OutputPageLayout", "Page Layout", BI_PrintPortrait, BI_PrintLandscape, BI_PageSetup);
 			RB_OutputPrint = NewBar("RB_OutputPrint", "Print", BI_PrintMap, BI_PrintPreview, BI_PrintRangeWorkspace, BI_PrintRangeMap,
 					CBI_PrintZoom, CB_PrintMultiPageGuides);
