@@ -1,3 +1,4 @@
+using System;
 using System.Drawing;
 using System.IO;
 using System.Reflection;
@@ -5,6 +6,7 @@ using System.Windows.Forms;
 
 using DevComponents.DotNetBar;
 using Ixrorio.App;
+using Ixrorio.GUI.Forms;
 using Ixrorio.Rationale;
 using Ixrorio.Rationale.Gui;
 using Ixrorio.SimpleModel.Interfaces;
@@ -126,6 +128,29 @@ namespace Ixrorio.Tests
 				Item<SliderItem>(form, "SI_BackgroundOpacity").Value = 30;
 				ClickItem(form, "SI_BackgroundOpacity");
 				Assert.Equal(0.3f, view.PrintPage.Opacity, 3);
+			}
+			finally
+			{
+				form.Dispose();
+			}
+		}
+
+		[Fact]
+		public void CopyAllUnderTheTextOutlineCopiesTheOutline()
+		{
+			FormRationale form = OpenWindow(null);
+			try
+			{
+				INode claim = form.App.Create(NodeFlavor.Claim, true);
+				form.App.SetText(claim, "Cats make good pets");
+				form.App.CurrentView.SetSelection(claim);
+				Clipboard.Clear();
+
+				OutputPanelBase panel = Item<OutputPanelBase>(form, "outputPanelRationale");
+				ButtonX copyAll = (ButtonX)typeof(OutputPanelBase).GetField("BX_CopyAll", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(panel);
+				form.Actions.UIActionList.UpdateAll();
+				typeof(Control).GetMethod("OnClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(copyAll, new object[] { EventArgs.Empty });
+				Assert.Contains("Cats make good pets", Clipboard.GetText());
 			}
 			finally
 			{

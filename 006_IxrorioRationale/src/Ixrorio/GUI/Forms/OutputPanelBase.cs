@@ -29,6 +29,8 @@ namespace Ixrorio.GUI.Forms
 		protected RibbonPanel RP_Scratchpad;
 		protected Browser Browser;
 		protected Control TextViewControl;
+		protected PanelEx PX_Outline;
+		protected ButtonX BX_CopyAll;
 		protected Panel P_Scratchpad;
 		protected PanelEx PX_Scratchpad;
 		protected internal ScratchpadTextBox RTB_Scratchpad;
@@ -76,6 +78,7 @@ namespace Ixrorio.GUI.Forms
 			((TextView)TextViewControl).Init(app);
 			actions.UIActionList.SetAction(BX_Clear, actions.ClearScratchpadText);
 			actions.UIActionList.SetAction(BX_Reset, actions.ResetScratchpadText);
+			actions.UIActionList.SetAction(BX_CopyAll, actions.TextOutlineCopyAll);
 			Browser.PreviewKeyDown += new PreviewKeyDownEventHandler(WebBrowser_PreviewKeyDown);
 			Browser.Navigating += new WebBrowserNavigatingEventHandler(WebBrowser_Navigating);
 		}
@@ -181,6 +184,17 @@ namespace Ixrorio.GUI.Forms
 			RP_Outline = NewTab(RC_OutputMain, "Outline", TextViewControl, out RTI_TextOutline);
 			RP_Scratchpad = NewTab(RC_OutputMain, "Scratchpad", P_Scratchpad, out RTI_Scratchpad);
 			RTI_TextOutline.Text = "Text Outline";
+			// Below the outline, as the scratchpad's buttons are below it.
+			BX_CopyAll = new ButtonX();
+			BX_CopyAll.Name = "BX_CopyAll";
+			BX_CopyAll.Text = "Copy All";
+			BX_CopyAll.Dock = DockStyle.Right;
+			PX_Outline = new PanelEx();
+			PX_Outline.Name = "PX_Outline";
+			PX_Outline.Dock = DockStyle.Bottom;
+			PX_Outline.Height = 28;
+			PX_Outline.Controls.Add(BX_CopyAll);
+			RP_Outline.Controls.Add(PX_Outline);
 			Controls.Add(RC_OutputMain);
 		}
 	}
