@@ -65,7 +65,8 @@ namespace Ixrorio.AppAndViews
 			SetStyle(ControlStyles.ResizeRedraw | ControlStyles.Selectable | ControlStyles.AllPaintingInWmPaint, true);
 			BackColor = System.Drawing.Color.White;
 			AllowDrop = true;
-			MouseDown += delegate(object s, MouseEventArgs e) { Focus(); view.MouseDown(s, e); };
+			// A click makes the view the current one, so the commands act on its selection.
+			MouseDown += delegate(object s, MouseEventArgs e) { Focus(); view.MakeCurrent(); view.MouseDown(s, e); };
 			MouseMove += view.MouseMove;
 			MouseUp += view.MouseUp;
 			MouseWheel += view.MouseWheel;

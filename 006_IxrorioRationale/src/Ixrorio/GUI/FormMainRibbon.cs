@@ -665,14 +665,26 @@ namespace Ixrorio.GUI
 		}
 
 		/// <summary>
-		/// Puts the control of view into the view panel, in front of the other views.
+		/// Puts the control of view into the view panel, right of the other views; the views
+		/// share the panel's width.
 		/// </summary>
 		public void AddView(IView view, Control control)
 		{
-			control.Dock = DockStyle.Fill;
+			control.Dock = P_View.Controls.Count == 0 ? DockStyle.Fill : DockStyle.Right;
 			control.ContextMenuStrip = CMS_Node;
 			P_View.Controls.Add(control);
-			control.BringToFront();
+			ShareViewPanel();
+		}
+
+		private void ShareViewPanel()
+		{
+			foreach (Control control in P_View.Controls)
+			{
+				if (control.Dock == DockStyle.Right)
+				{
+					control.Width = P_View.ClientSize.Width / P_View.Controls.Count;
+				}
+			}
 		}
 
 		public void ShowAndFocus()
@@ -1217,6 +1229,7 @@ namespace Ixrorio.GUI
 			P_Find.Controls.Add(FindPanel);
 
 			P_View = NewPanel("P_View", DockStyle.Fill);
+			P_View.Resize += delegate { ShareViewPanel(); };
 
 			// Status bar with the zoom slider.
 			SB_Bottom = new Bar();
