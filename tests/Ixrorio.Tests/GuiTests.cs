@@ -1,12 +1,16 @@
+using System;
+using System.Drawing;
 using System.IO;
 using System.Reflection;
 using System.Windows.Forms;
 
 using DevComponents.DotNetBar;
 using Ixrorio.App;
+using Ixrorio.GUI.Forms;
 using Ixrorio.Rationale;
 using Ixrorio.Rationale.Gui;
 using Ixrorio.SimpleModel.Interfaces;
+using Ixrorio.Views.Fern;
 using Xunit;
 
 // Windows, their message loop and Application.Idle are shared by the whole process, so the tests
@@ -45,6 +49,112 @@ namespace Ixrorio.Tests
 			{
 				form.Dispose();
 				File.Delete(path);
+			}
+		}
+
+		static T Item<T>(FormRationale form, string field)
+		{
+			return (T)typeof(FormRationale).GetField(field, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(form);
+		}
+
+		// Clicks a ribbon item of the window as the user does: the action bound to it runs.
+		static void ClickItem(FormRationale form, string field)
+		{
+			BaseItem item = Item<BaseItem>(form, field);
+			form.Actions.UIActionList.UpdateAll();
+			typeof(BaseItem).GetMethod("OnClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(item, null);
+		}
+
+		[Fact]
+		public void LayoutMenuDimsTheBoxesTheLayoutLeavesOut()
+		{
+			FormRationale form = OpenWindow(null);
+			try
+			{
+				INode claim = form.App.Create(NodeFlavor.Claim, true);
+				INode reason = form.App.CreateChild(claim, NodeFlavor.Reason);
+				INode child = form.App.CreateChild(reason, NodeFlavor.Reason);
+				FernView view = (FernView)form.App.CurrentView;
+				view.SetSelection(reason);
+
+				ClickItem(form, "BI_LayoutShowChildren");
+				Assert.True(view.GetControllerNode(claim).IsDimmed);
+				Assert.False(view.GetControllerNode(child).IsDimmed);
+			}
+			finally
+			{
+				form.Dispose();
+			}
+		}
+
+		[Fact]
+		public void EnforceLevelsFromTheOptionsMenuLinesUpTheLevelsAtOnce()
+		{
+			FormRationale form = OpenWindow(null);
+			try
+			{
+				INode claim = form.App.Create(NodeFlavor.Claim, true);
+				INode reason = form.App.CreateChild(claim, NodeFlavor.Reason);
+				form.App.SetText(form.App.CreateChild(claim, NodeFlavor.Objection), "An objection long enough to wrap over several lines, so its box is taller than the reason's");
+				INode child = form.App.CreateChild(reason, NodeFlavor.Reason);
+				FernView view = (FernView)form.App.CurrentView;
+				view.SetSelection(claim);
+				int top = view.GetPresentation(child).Rectangle.Top;
+
+				// The child's level starts below the tall objection, not below its own parent.
+				ClickItem(form, "BI_EnforceLevels");
+				Assert.True(view.GetPresentation(child).Rectangle.Top > top);
+			}
+			finally
+			{
+				form.Dispose();
+			}
+		}
+
+		[Fact]
+		public void BoxImageBecomesTheBackgroundAndTheSliderFadesIt()
+		{
+			FormRationale form = OpenWindow(null);
+			try
+			{
+				INode claim = form.App.Create(NodeFlavor.Claim, true);
+				Ixrorio.AppAndViews.ImageCache.RegisterImage("background-test", new Ixrorio.AppAndViews.EmbeddableImage(new Bitmap(4, 3)));
+				form.App.SetImageKey(claim, "background-test", false);
+				FernView view = (FernView)form.App.CurrentView;
+				view.SetSelection(claim);
+
+				ClickItem(form, "BI_SetBackgroundImage");
+				Assert.NotNull(view.PrintPage.BackgroundImage);
+				Item<SliderItem>(form, "SI_BackgroundOpacity").Value = 30;
+				ClickItem(form, "SI_BackgroundOpacity");
+				Assert.Equal(0.3f, view.PrintPage.Opacity, 3);
+			}
+			finally
+			{
+				form.Dispose();
+			}
+		}
+
+		[Fact]
+		public void CopyAllUnderTheTextOutlineCopiesTheOutline()
+		{
+			FormRationale form = OpenWindow(null);
+			try
+			{
+				INode claim = form.App.Create(NodeFlavor.Claim, true);
+				form.App.SetText(claim, "Cats make good pets");
+				form.App.CurrentView.SetSelection(claim);
+				Clipboard.Clear();
+
+				OutputPanelBase panel = Item<OutputPanelBase>(form, "outputPanelRationale");
+				ButtonX copyAll = (ButtonX)typeof(OutputPanelBase).GetField("BX_CopyAll", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(panel);
+				form.Actions.UIActionList.UpdateAll();
+				typeof(Control).GetMethod("OnClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(copyAll, new object[] { EventArgs.Empty });
+				Assert.Contains("Cats make good pets", Clipboard.GetText());
+			}
+			finally
+			{
+				form.Dispose();
 			}
 		}
 

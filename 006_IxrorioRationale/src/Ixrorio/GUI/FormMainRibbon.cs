@@ -105,8 +105,25 @@ namespace Ixrorio.GUI
 		protected ButtonItem BI_OverviewAuto;
 		protected ButtonItem BI_FullScreen;
 		protected ButtonItem BI_ResetPreferences;
+		protected ItemContainer IC_ViewLayout;
+		protected ButtonItem BI_FlowLayout;
+		protected ButtonItem BI_LayoutNormal;
+		protected ButtonItem BI_LayoutCompact;
+		protected ButtonItem BI_LayoutShowAncestors;
+		protected ButtonItem BI_LayoutShowDescendants;
+		protected ButtonItem BI_LayoutShowFamily;
+		protected ButtonItem BI_LayoutShowParent;
+		protected ButtonItem BI_LayoutShowChildren;
+		protected ButtonItem BI_LayoutShowParentAndChildren;
+		protected SliderItem SI_DimmedVisibility;
+		protected ButtonItem BI_ViewOptions;
+		protected ButtonItem BI_EnforceLevels;
+		protected ButtonItem BI_AutoTrim;
+		protected ButtonItem BI_TrimMap;
+		protected ButtonItem BI_NextMap;
 		protected ButtonItem BI_ZoomToFitMap;
 		protected ButtonItem BI_ZoomToFitWorkspace;
+		protected ButtonItem BI_ZoomToFitPage;
 		protected ButtonItem BI_ZoomIn;
 		protected ButtonItem BI_ZoomOut;
 		protected ButtonItem BI_ExportImage;
@@ -114,6 +131,8 @@ namespace Ixrorio.GUI
 		protected ButtonItem BI_ExportBundle;
 		protected ButtonItem BI_ChooseBackground;
 		protected ButtonItem BI_ClearBackground;
+		protected ButtonItem BI_SetBackgroundImage;
+		protected SliderItem SI_BackgroundOpacity;
 		protected ButtonItem BI_PrintPortrait;
 		protected ButtonItem BI_PrintLandscape;
 		protected ButtonItem BI_PageSetup;
@@ -368,8 +387,22 @@ namespace Ixrorio.GUI
 			SetAction(BI_OverviewAuto, Actions.SetMapOverviewAuto);
 			SetAction(BI_FullScreen, Actions.FullScreenToggle);
 			SetAction(BI_ResetPreferences, Actions.ResetUserPreferences);
+			SetAction(BI_LayoutNormal, Actions.LayoutNormal);
+			SetAction(BI_LayoutCompact, Actions.LayoutCompact);
+			SetAction(BI_LayoutShowAncestors, Actions.LayoutShowAncestors);
+			SetAction(BI_LayoutShowDescendants, Actions.LayoutShowDescendants);
+			SetAction(BI_LayoutShowFamily, Actions.LayoutShowFamily);
+			SetAction(BI_LayoutShowParent, Actions.LayoutShowParent);
+			SetAction(BI_LayoutShowChildren, Actions.LayoutShowChildren);
+			SetAction(BI_LayoutShowParentAndChildren, Actions.LayoutShowParentAndChildren);
+			Actions.UIActionList.SetAction(SI_DimmedVisibility, Actions.SetVisibility);
+			SetAction(BI_EnforceLevels, Actions.ToggleEnforceLevels);
+			SetAction(BI_AutoTrim, Actions.AutoTrim);
+			SetAction(BI_TrimMap, Actions.TrimCurrentMap);
+			SetAction(BI_NextMap, Actions.NextMap);
 			SetAction(BI_ZoomToFitMap, Actions.ZoomToFitMap);
 			SetAction(BI_ZoomToFitWorkspace, Actions.ZoomToFitWorkspace);
+			SetAction(BI_ZoomToFitPage, Actions.ZoomToFitPage);
 			SetAction(BI_ZoomIn, Actions.ZoomStepIn);
 			SetAction(BI_ZoomOut, Actions.ZoomStepOut);
 
@@ -378,6 +411,8 @@ namespace Ixrorio.GUI
 			SetAction(BI_ExportBundle, Actions.ExportAsBundle);
 			SetAction(BI_ChooseBackground, Actions.ChooseBackgroundImage);
 			SetAction(BI_ClearBackground, Actions.ClearBackgroundImage);
+			SetAction(BI_SetBackgroundImage, Actions.SetBackgroundImage);
+			Actions.UIActionList.SetAction(SI_BackgroundOpacity, Actions.SetBackgroundImageVisibility);
 			SetAction(BI_PrintPortrait, Actions.PrintPortrait);
 			SetAction(BI_PrintLandscape, Actions.PrintLandscape);
 			SetAction(BI_PageSetup, Actions.PrintPageSetup);
@@ -701,14 +736,26 @@ namespace Ixrorio.GUI
 		}
 
 		/// <summary>
-		/// Puts the control of view into the view panel, in front of the other views.
+		/// Puts the control of view into the view panel, right of the other views; the views
+		/// share the panel's width.
 		/// </summary>
 		public void AddView(IView view, Control control)
 		{
-			control.Dock = DockStyle.Fill;
+			control.Dock = P_View.Controls.Count == 0 ? DockStyle.Fill : DockStyle.Right;
 			control.ContextMenuStrip = CMS_Node;
 			P_View.Controls.Add(control);
-			control.BringToFront();
+			ShareViewPanel();
+		}
+
+		private void ShareViewPanel()
+		{
+			foreach (Control control in P_View.Controls)
+			{
+				if (control.Dock == DockStyle.Right)
+				{
+					control.Width = P_View.ClientSize.Width / P_View.Controls.Count;
+				}
+			}
 		}
 
 		public void ShowAndFocus()
@@ -1107,8 +1154,44 @@ namespace Ixrorio.GUI
 			BI_OverviewAuto = NewButton("BI_OverviewAuto", "Overview Auto");
 			BI_FullScreen = NewButton("BI_FullScreen", "Full Screen");
 			BI_ResetPreferences = NewButton("BI_ResetPreferences", "Reset Preferences");
+			BI_LayoutNormal = NewButton("BI_LayoutNormal", "Normal");
+			BI_LayoutCompact = NewButton("BI_LayoutCompact", "Compact");
+			BI_LayoutShowAncestors = NewButton("BI_LayoutShowAncestors", "Show Ancestors");
+			BI_LayoutShowAncestors.BeginGroup = true;
+			BI_LayoutShowDescendants = NewButton("BI_LayoutShowDescendants", "Show Descendants");
+			BI_LayoutShowFamily = NewButton("BI_LayoutShowFamily", "Show Family");
+			BI_LayoutShowParent = NewButton("BI_LayoutShowParent", "Show Parent");
+			BI_LayoutShowChildren = NewButton("BI_LayoutShowChildren", "Show Children");
+			BI_LayoutShowParentAndChildren = NewButton("BI_LayoutShowParentAndChildren", "Show Parent and Children");
+			// How much shows of the boxes a layout dims, in percent.
+			SI_DimmedVisibility = new SliderItem();
+			SI_DimmedVisibility.Name = "SI_DimmedVisibility";
+			SI_DimmedVisibility.Text = "Dimmed Boxes";
+			SI_DimmedVisibility.Value = 40;
+			SI_DimmedVisibility.BeginGroup = true;
+			BI_FlowLayout = NewButton("BI_FlowLayout", "Layout");
+			BI_FlowLayout.AutoExpandOnClick = true;
+			BI_FlowLayout.SubItems.AddRange(new BaseItem[] { BI_LayoutNormal, BI_LayoutCompact, BI_LayoutShowAncestors,
+					BI_LayoutShowDescendants, BI_LayoutShowFamily, BI_LayoutShowParent, BI_LayoutShowChildren, BI_LayoutShowParentAndChildren,
+					SI_DimmedVisibility });
+			BI_EnforceLevels = NewButton("BI_EnforceLevels", "Enforce Levels");
+			BI_AutoTrim = NewButton("BI_AutoTrim", "Auto Trim");
+			BI_TrimMap = NewButton("BI_TrimMap", "Trim Map");
+			BI_NextMap = NewButton("BI_NextMap", "Next Map");
+			BI_NextMap.BeginGroup = true;
+			BI_ViewOptions = NewButton("BI_ViewOptions", "Options");
+			BI_ViewOptions.AutoExpandOnClick = true;
+			BI_ViewOptions.SubItems.AddRange(new BaseItem[] { BI_EnforceLevels, BI_AutoTrim, BI_TrimMap, BI_NextMap });
+			// The layout and view option drop-downs stand one above the other, so the View tab
+			// stays narrow.
+			IC_ViewLayout = new ItemContainer();
+			IC_ViewLayout.Name = "IC_ViewLayout";
+			IC_ViewLayout.LayoutOrientation = eOrientation.Vertical;
+			IC_ViewLayout.VerticalItemAlignment = eVerticalItemsAlignment.Middle;
+			IC_ViewLayout.SubItems.AddRange(new BaseItem[] { BI_FlowLayout, BI_ViewOptions });
 			BI_ZoomToFitMap = NewButton("BI_ZoomToFitMap", "Fit Map");
 			BI_ZoomToFitWorkspace = NewButton("BI_ZoomToFitWorkspace", "Fit Workspace");
+			BI_ZoomToFitPage = NewButton("BI_ZoomToFitPage", "Fit Page");
 			BI_ZoomIn = NewButton("BI_ZoomIn", "Zoom In");
 			BI_ZoomOut = NewButton("BI_ZoomOut", "Zoom Out");
 			BI_ExportImage = NewButton("BI_ExportImage", "Image");
@@ -1116,6 +1199,12 @@ namespace Ixrorio.GUI
 			BI_ExportBundle = NewButton("BI_ExportBundle", "Web Bundle");
 			BI_ChooseBackground = NewButton("BI_ChooseBackground", "Background Image");
 			BI_ClearBackground = NewButton("BI_ClearBackground", "Clear Background");
+			BI_SetBackgroundImage = NewButton("BI_SetBackgroundImage", "Box Image");
+			// How opaque the background image is, in percent.
+			SI_BackgroundOpacity = new SliderItem();
+			SI_BackgroundOpacity.Name = "SI_BackgroundOpacity";
+			SI_BackgroundOpacity.Text = "Opacity";
+			SI_BackgroundOpacity.Value = 100;
 			BI_PrintPortrait = NewButton("BI_PrintPortrait", "Portrait");
 			BI_PrintLandscape = NewButton("BI_PrintLandscape", "Landscape");
 			BI_PageSetup = NewButton("BI_PageSetup", "Page Setup");
@@ -1151,10 +1240,10 @@ namespace Ixrorio.GUI
 			RB_Change = NewBar("RB_Change", "Change");
 			RB_ViewShowHide = NewBar("RB_ViewShowHide", "Show/Hide", BI_ViewTemplatePanel, BI_ViewPanelRight, BI_ViewShowMapReferences);
 			RB_ViewOverview = NewBar("RB_ViewOverview", "Overview", BI_OverviewOn, BI_OverviewOff, BI_OverviewAuto);
-			RB_ViewPreferences = NewBar("RB_ViewPreferences", "Preferences", BI_FullScreen, BI_ResetPreferences);
-			RB_ViewZoomToFit = NewBar("RB_ViewZoomToFit", "Zoom", BI_ZoomToFitMap, BI_ZoomToFitWorkspace, BI_ZoomIn, BI_ZoomOut);
+			RB_ViewPreferences = NewBar("RB_ViewPreferences", "Preferences", BI_FullScreen, BI_ResetPreferences, IC_ViewLayout);
+			RB_ViewZoomToFit = NewBar("RB_ViewZoomToFit", "Zoom", BI_ZoomToFitMap, BI_ZoomToFitWorkspace, BI_ZoomToFitPage, BI_ZoomIn, BI_ZoomOut);
 			RB_Export = NewBar("RB_Export", "Export", BI_ExportImage, BI_ExportTextOutline, BI_ExportBundle);
-			RB_Background = NewBar("RB_Background", "Background", BI_ChooseBackground, BI_ClearBackground);
+			RB_Background = NewBar("RB_Background", "Background", BI_ChooseBackground, BI_SetBackgroundImage, BI_ClearBackground, SI_BackgroundOpacity);
 			RB_OutputPageLayout = NewBar("RB_OutputPageLayout", "Page Layout", BI_PrintPortrait, BI_PrintLandscape, BI_PageSetup);
 			RB_OutputPrint = NewBar("RB_OutputPrint", "Print", BI_PrintMap, BI_PrintPreview, BI_PrintRangeWorkspace, BI_PrintRangeMap,
 					CBI_PrintZoom, CB_PrintMultiPageGuides);
@@ -1213,6 +1302,7 @@ namespace Ixrorio.GUI
 			P_Find.Controls.Add(FindPanel);
 
 			P_View = NewPanel("P_View", DockStyle.Fill);
+			P_View.Resize += delegate { ShareViewPanel(); };
 
 			// Status bar with the zoom slider.
 			SB_Bottom = new Bar();
