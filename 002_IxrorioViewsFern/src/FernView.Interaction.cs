@@ -13,6 +13,8 @@ namespace Ixrorio.Views.Fern {
 	/// </summary>
 	public partial class FernView {
 		private const int DRAG_THRESHOLD = 4;
+		// The text the edit box had when the edit began.
+		private string editText;
 
 		#region In-place editing
 
@@ -50,7 +52,7 @@ namespace Ixrorio.Views.Fern {
 			editNode = node;
 			editBox.Font = new Font(node.FernFlavor.Font.FontFamily, node.FernFlavor.Font.Size * canvas.Zoom);
 			editBox.Bounds = Rectangle.Inflate(canvas.ToScreen(node.Presentation.Rectangle), -2, -2);
-			editBox.Text = text;
+			editBox.Text = editText = text;
 			// Undo in the edit goes back to the box's text, not to the last edit's.
 			editBox.ClearUndo();
 			editBox.SelectionStart = caret < 0 || caret > text.Length ? text.Length : caret;
@@ -102,8 +104,11 @@ namespace Ixrorio.Views.Fern {
 		}
 
 		public override void UndoInEdit () {
-			if (InEditMode)
-				editBox.Undo();
+			// The box's own undo, under Mono, loses its place once the typing rewraps the text.
+			if (InEditMode) {
+				editBox.Text = editText;
+				editBox.ClearUndo();
+			}
 		}
 
 		public override bool CanUndoInEdit {
