@@ -130,10 +130,10 @@ namespace Ixrorio.Actions
 			get { return ViewNotNull && !EditionManager.IsReader; }
 		}
 
-		// A box with a parent, beside which a sibling can go.
+		// A box with a parent, beside which a sibling can go; a note has no siblings.
 		protected bool CanExtend
 		{
-			get { return CurrentAbstraction != null && CurrentAbstraction.Parent != null; }
+			get { return CurrentAbstraction != null && CurrentAbstraction.Parent != null && !CurrentAbstraction.IsAnnotation; }
 		}
 
 		protected string DefaultScratchpadText

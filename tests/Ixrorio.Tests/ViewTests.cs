@@ -3,6 +3,7 @@ using System.Drawing.Imaging;
 using System.IO;
 using System.Windows.Forms;
 using Ixrorio.App;
+using Ixrorio.Rationale.Gui;
 using Ixrorio.SimpleModel.Interfaces;
 using Ixrorio.Views.Fern;
 using Xunit;
@@ -154,6 +155,19 @@ namespace Ixrorio.Tests
 			Assert.Same(objection, view.SelectedAbstraction);
 			view.MoveSelectionUp();
 			Assert.Same(root, view.SelectedAbstraction);
+		}
+
+		[Fact]
+		public void EnterOnANoteAddsNoSibling()
+		{
+			ActionManagerRationale actions = new ActionManagerRationale(app, null);
+			view.SetSelection(root);
+			actions.CreateNote.Execute(null);
+			INode note = view.SelectedAbstraction;
+			view.KeyDown(new KeyEventArgs(Keys.Enter));  // ends the note's edit, the note staying selected
+			actions.UIActionList.ProcessShortcut(Keys.Enter);
+			Assert.Same(note, view.SelectedAbstraction);
+			Assert.Equal(2, root.ChildCount);
 		}
 
 		[Fact]
