@@ -26,6 +26,8 @@ namespace DevComponents.DotNetBar
 			tipTimer.Tick += ShowTip;
 			SetStyle(ControlStyles.UserPaint | ControlStyles.AllPaintingInWmPaint | ControlStyles.OptimizedDoubleBuffer
 				| ControlStyles.ResizeRedraw | ControlStyles.SupportsTransparentBackColor, true);
+			// Clicking an item leaves the keyboard where it was, as a ribbon does.
+			SetStyle(ControlStyles.Selectable, false);
 		}
 
 		public SubItemsCollection Items { get { return items; } }
