@@ -134,8 +134,9 @@ namespace Ixrorio.Views.Fern {
 			switch (e.KeyCode) {
 			case Keys.Left: if (e.Control) PanLeft(); else MoveSelectionLeft(); break;
 			case Keys.Right: if (e.Control) PanRight(); else MoveSelectionRight(); break;
-			case Keys.Up: if (e.Control) PanUp(); else MoveSelectionUp(); break;
-			case Keys.Down: if (e.Control) PanDown(); else MoveSelectionDown(); break;
+			// Shift+Up and Shift+Down are Navigate Up and Down: where those are disabled, nothing.
+			case Keys.Up: if (e.Control) PanUp(); else if (!e.Shift) MoveSelectionUp(); break;
+			case Keys.Down: if (e.Control) PanDown(); else if (!e.Shift) MoveSelectionDown(); break;
 			case Keys.F2: EditSelection(); break;
 			default: e.Handled = false; break;
 			}

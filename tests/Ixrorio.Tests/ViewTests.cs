@@ -171,6 +171,16 @@ namespace Ixrorio.Tests
 		}
 
 		[Fact]
+		public void ShiftArrowWhereNavigationIsDisabledLeavesTheSelection()
+		{
+			ActionManagerRationale actions = new ActionManagerRationale(app, null);
+			view.SetSelection(objection);  // a leaf: Navigate Down is disabled
+			Assert.False(actions.UIActionList.ProcessShortcut(Keys.Shift | Keys.Down));
+			view.KeyDown(new KeyEventArgs(Keys.Shift | Keys.Down));
+			Assert.Same(objection, view.SelectedAbstraction);
+		}
+
+		[Fact]
 		public void PrintingFitsOnePageOrSpreadsOverPagesByZoom()
 		{
 			Rectangle margins = new Rectangle(100, 100, 626, 969);
