@@ -400,7 +400,7 @@ namespace Ixrorio.Views.Fern {
 				if (along <= 0)
 					continue;
 				// Boxes straight ahead win over nearer ones off to the side.
-				double score = along + 2.0 * across;
+				double score = along + 4.0 * across * across / along;
 				if (score < bestScore) {
 					bestScore = score;
 					best = c;

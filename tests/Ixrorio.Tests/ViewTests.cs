@@ -171,6 +171,16 @@ namespace Ixrorio.Tests
 		}
 
 		[Fact]
+		public void ArrowsPickTheBoxStraightAheadOverANearerOneOffToTheSide()
+		{
+			for (int i = 0; i < 3; i++)
+				app.CreateChild(reason, NodeFlavor.Reason);  // spread below the reason, some nearer than the objection
+			view.SetSelection(reason);
+			view.KeyDown(new KeyEventArgs(Keys.Right));
+			Assert.Same(objection, view.SelectedAbstraction);
+		}
+
+		[Fact]
 		public void ShiftArrowWhereNavigationIsDisabledLeavesTheSelection()
 		{
 			ActionManagerRationale actions = new ActionManagerRationale(app, null);
