@@ -211,7 +211,22 @@ namespace Ixrorio.Views.Fern {
 			structureChanged = false;
 			foreach (FernMap map in maps)
 				LayoutMap(map);
+			KeepMapsApart();
 			canvas.Invalidate();
+		}
+
+		/// <summary>
+		/// A map lying over one before it goes to that one's right, the map separation apart.
+		/// </summary>
+		private void KeepMapsApart () {
+			for (int i = 1; i < maps.Count; i++)
+				for (int j = 0; j < i; j++)
+					if (maps[i].Bounds.IntersectsWith(maps[j].Bounds)) {
+						FernBox root = maps[i].Root.Presentation;
+						root.Location = new Point(root.Location.X + maps[j].Bounds.Right + MAP_SEPARATION - maps[i].Bounds.Left, root.Location.Y);
+						LayoutMap(maps[i]);
+						j = -1;
+					}
 		}
 
 		private void LayoutMap (FernMap map) {
@@ -261,6 +276,7 @@ namespace Ixrorio.Views.Fern {
 				LayoutAll();
 			else {
 				LayoutMap(c.MyMap);
+				KeepMapsApart();
 				canvas.Invalidate();
 			}
 		}

@@ -62,6 +62,17 @@ namespace Ixrorio.Tests
 		}
 
 		[Fact]
+		public void MapsAreKeptClearOfEachOtherAsTheyChange()
+		{
+			view.SetSelection(reason);
+			app.DetachFromParent(reason);  // as Ctrl+Shift+D does
+			Assert.False(view.GetControllerNode(reason).MyMap.Bounds.IntersectsWith(view.GetControllerNode(root).MyMap.Bounds));
+			for (int i = 0; i < 4; i++)
+				app.CreateChild(root, NodeFlavor.Objection);  // the map grows towards the detached one
+			Assert.False(view.GetControllerNode(reason).MyMap.Bounds.IntersectsWith(view.GetControllerNode(root).MyMap.Bounds));
+		}
+
+		[Fact]
 		public void CompoundReasonsAndObjectionsAreDrawnAsReasonsAndObjections()
 		{
 			Assert.IsType<FernReason>(view.GetControllerNode(app.CreateChild(root, NodeFlavor.Case)).FernFlavor);
