@@ -224,7 +224,11 @@ namespace Ixrorio.Views.Fern {
 			if (rating == Rating.Unset)
 				return;
 			if (EvaluationMode.ShowIndicators) {
-				Color color = FernFlavor is FernObjection ? FernObjection.RatingColor(rating) : FernReason.RatingColor(rating);
+				// A claim, premise or basis is accepted, rejected or left open; a reason or objection weighed.
+				Color color = rating == Rating.Accept ? Constants.COLOR_REASON_OUTLINE :
+						rating == Rating.Reject ? Constants.COLOR_OBJECTION_OUTLINE :
+						rating == Rating.TakeNoStand ? Constants.COLOR_REASON_OUTLINE_MAKESNODIFF :
+						FernFlavor is FernObjection ? FernObjection.RatingColor(rating) : FernReason.RatingColor(rating);
 				using (Brush brush = new SolidBrush(color))
 					g.FillEllipse(brush, r.X + 3, r.Y + 3, 7, 7);
 			}
