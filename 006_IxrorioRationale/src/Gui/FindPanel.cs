@@ -54,6 +54,8 @@ namespace Ixrorio.GUI
 			BX_ReplaceAll.Click += delegate { L_Result.Text = ReplaceAll() + " replaced"; };
 			BX_Close.Click += delegate
 			{
+				// Closing the panel clears the highlight.
+				CB_HighlightAll.Checked = false;
 				if (CloseClick != null)
 				{
 					CloseClick(this, EventArgs.Empty);
