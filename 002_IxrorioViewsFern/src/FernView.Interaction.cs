@@ -13,6 +13,8 @@ namespace Ixrorio.Views.Fern {
 	/// </summary>
 	public partial class FernView {
 		private const int DRAG_THRESHOLD = 4;
+		// The text the edit box had when the edit began.
+		private string editText;
 
 		#region In-place editing
 
@@ -52,7 +54,7 @@ namespace Ixrorio.Views.Fern {
 			editNode = node;
 			editBox.Font = new Font(node.FernFlavor.Font.FontFamily, node.FernFlavor.Font.Size * canvas.Zoom);
 			editBox.Bounds = Rectangle.Inflate(canvas.ToScreen(node.Presentation.Rectangle), -2, -2);
-			editBox.Text = text;
+			editBox.Text = editText = text;
 			// Undo in the edit goes back to the box's text, not to the last edit's.
 			editBox.ClearUndo();
 			editBox.SelectionStart = caret < 0 || caret > text.Length ? text.Length : caret;
@@ -107,8 +109,11 @@ namespace Ixrorio.Views.Fern {
 		}
 
 		public override void UndoInEdit () {
-			if (InEditMode)
-				editBox.Undo();
+			// The box's own undo, under Mono, loses its place once the typing rewraps the text.
+			if (InEditMode) {
+				editBox.Text = editText;
+				editBox.ClearUndo();
+			}
 		}
 
 		public override bool CanUndoInEdit {
@@ -134,8 +139,9 @@ namespace Ixrorio.Views.Fern {
 			switch (e.KeyCode) {
 			case Keys.Left: if (e.Control) PanLeft(); else MoveSelectionLeft(); break;
 			case Keys.Right: if (e.Control) PanRight(); else MoveSelectionRight(); break;
-			case Keys.Up: if (e.Control) PanUp(); else MoveSelectionUp(); break;
-			case Keys.Down: if (e.Control) PanDown(); else MoveSelectionDown(); break;
+			// Shift+Up and Shift+Down are Navigate Up and Down: where those are disabled, nothing.
+			case Keys.Up: if (e.Control) PanUp(); else if (!e.Shift) MoveSelectionUp(); break;
+			case Keys.Down: if (e.Control) PanDown(); else if (!e.Shift) MoveSelectionDown(); break;
 			case Keys.F2: EditSelection(); break;
 			default: e.Handled = false; break;
 			}

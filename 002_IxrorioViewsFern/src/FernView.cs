@@ -215,7 +215,22 @@ namespace Ixrorio.Views.Fern {
 			structureChanged = false;
 			foreach (FernMap map in maps)
 				LayoutMap(map);
+			KeepMapsApart();
 			canvas.Invalidate();
+		}
+
+		/// <summary>
+		/// A map lying over one before it goes to that one's right, the map separation apart.
+		/// </summary>
+		private void KeepMapsApart () {
+			for (int i = 1; i < maps.Count; i++)
+				for (int j = 0; j < i; j++)
+					if (maps[i].Bounds.IntersectsWith(maps[j].Bounds)) {
+						FernBox root = maps[i].Root.Presentation;
+						root.Location = new Point(root.Location.X + maps[j].Bounds.Right + MAP_SEPARATION - maps[i].Bounds.Left, root.Location.Y);
+						LayoutMap(maps[i]);
+						j = -1;
+					}
 		}
 
 		private void LayoutMap (FernMap map) {
@@ -265,6 +280,7 @@ namespace Ixrorio.Views.Fern {
 				LayoutAll();
 			else {
 				LayoutMap(c.MyMap);
+				KeepMapsApart();
 				canvas.Invalidate();
 			}
 		}
@@ -409,7 +425,7 @@ namespace Ixrorio.Views.Fern {
 				if (along <= 0)
 					continue;
 				// Boxes straight ahead win over nearer ones off to the side.
-				double score = along + 2.0 * across;
+				double score = along + 4.0 * across * across / along;
 				if (score < bestScore) {
 					bestScore = score;
 					best = c;

@@ -3,6 +3,7 @@ using System.Drawing.Imaging;
 using System.IO;
 using System.Windows.Forms;
 using Ixrorio.App;
+using Ixrorio.Rationale.Gui;
 using Ixrorio.SimpleModel.Interfaces;
 using Ixrorio.Views.Fern;
 using Xunit;
@@ -58,6 +59,17 @@ namespace Ixrorio.Tests
 			INode added = app.GetRoots()[1];
 			Assert.True(Box(added[0]).Left > Box(objection).Right);
 			Assert.True(Box(added[0]).Left > 0 && Box(root).Left > 0);
+		}
+
+		[Fact]
+		public void MapsAreKeptClearOfEachOtherAsTheyChange()
+		{
+			view.SetSelection(reason);
+			app.DetachFromParent(reason);  // as Ctrl+Shift+D does
+			Assert.False(view.GetControllerNode(reason).MyMap.Bounds.IntersectsWith(view.GetControllerNode(root).MyMap.Bounds));
+			for (int i = 0; i < 4; i++)
+				app.CreateChild(root, NodeFlavor.Objection);  // the map grows towards the detached one
+			Assert.False(view.GetControllerNode(reason).MyMap.Bounds.IntersectsWith(view.GetControllerNode(root).MyMap.Bounds));
 		}
 
 		[Fact]
@@ -154,6 +166,39 @@ namespace Ixrorio.Tests
 			Assert.Same(objection, view.SelectedAbstraction);
 			view.MoveSelectionUp();
 			Assert.Same(root, view.SelectedAbstraction);
+		}
+
+		[Fact]
+		public void EnterOnANoteAddsNoSibling()
+		{
+			ActionManagerRationale actions = new ActionManagerRationale(app, null);
+			view.SetSelection(root);
+			actions.CreateNote.Execute(null);
+			INode note = view.SelectedAbstraction;
+			view.KeyDown(new KeyEventArgs(Keys.Enter));  // ends the note's edit, the note staying selected
+			actions.UIActionList.ProcessShortcut(Keys.Enter);
+			Assert.Same(note, view.SelectedAbstraction);
+			Assert.Equal(2, root.ChildCount);
+		}
+
+		[Fact]
+		public void ArrowsPickTheBoxStraightAheadOverANearerOneOffToTheSide()
+		{
+			for (int i = 0; i < 3; i++)
+				app.CreateChild(reason, NodeFlavor.Reason);  // spread below the reason, some nearer than the objection
+			view.SetSelection(reason);
+			view.KeyDown(new KeyEventArgs(Keys.Right));
+			Assert.Same(objection, view.SelectedAbstraction);
+		}
+
+		[Fact]
+		public void ShiftArrowWhereNavigationIsDisabledLeavesTheSelection()
+		{
+			ActionManagerRationale actions = new ActionManagerRationale(app, null);
+			view.SetSelection(objection);  // a leaf: Navigate Down is disabled
+			Assert.False(actions.UIActionList.ProcessShortcut(Keys.Shift | Keys.Down));
+			view.KeyDown(new KeyEventArgs(Keys.Shift | Keys.Down));
+			Assert.Same(objection, view.SelectedAbstraction);
 		}
 
 		[Fact]
