@@ -3,6 +3,7 @@
 // tab strips, status bars and drop-downs lay out, draw and click.
 using System;
 using System.Collections;
+using System.Collections.Generic;
 using System.Collections.ObjectModel;
 using System.ComponentModel;
 using System.Drawing;
@@ -233,11 +234,14 @@ namespace DevComponents.DotNetBar
 			Refresh();
 		}
 
+		/// <summary>The items its drop-down shows: its sub-items.</summary>
+		internal virtual IList<BaseItem> DropDownItems { get { return SubItems; } }
+
 		private bool HasDropDown
 		{
 			get
 			{
-				foreach (BaseItem item in SubItems)
+				foreach (BaseItem item in DropDownItems)
 					if (item.Visible)
 						return true;
 				return false;

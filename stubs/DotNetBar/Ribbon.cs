@@ -124,7 +124,8 @@ namespace DevComponents.DotNetBar
 		private void ShowTip(object sender, EventArgs e)
 		{
 			tipTimer.Stop();
-			if (HotItem != null && !IsDisposed)
+			// Mono shows a tooltip only over a form, so the items of a drop-down show none.
+			if (HotItem != null && !IsDisposed && TopLevelControl is Form)
 				tip.Show(HotItem.TooltipText, this, HotItem.Bounds.Left, HotItem.Bounds.Bottom + 2, 5000);
 		}
 
@@ -178,6 +179,7 @@ namespace DevComponents.DotNetBar
 	internal class ItemPopup : ItemHost
 	{
 		private readonly ButtonItem owner;
+		private ItemHost host;
 		private readonly ToolStripDropDown dropDown = new ToolStripDropDown();
 		private ToolStripControlHost holder;
 
@@ -205,12 +207,13 @@ namespace DevComponents.DotNetBar
 				popup.dropDown.Padding = Padding.Empty;
 				popup.dropDown.Items.Add(popup.holder);
 			}
+			popup.host = host;
 			popup.LayoutItems();
 			popup.holder.Size = popup.Size;
 			popup.dropDown.Show(host, new Point(item.Bounds.Left, item.Bounds.Bottom));
 		}
 
-		internal override IList<BaseItem> ShownItems { get { return owner.SubItems; } }
+		internal override IList<BaseItem> ShownItems { get { return owner.DropDownItems; } }
 
 		internal override bool VerticalItems { get { return true; } }
 
@@ -237,9 +240,11 @@ namespace DevComponents.DotNetBar
 			Invalidate();
 		}
 
+		/// <summary>Closes this drop-down and the one it was opened from, if any.</summary>
 		internal override void ItemClicked()
 		{
 			CloseDropDown();
+			host.ItemClicked();
 		}
 
 		/// <summary>Closes the drop-down; Mono keeps one closed from code as the keyboard's target, so the keys are handed back.</summary>
@@ -251,26 +256,64 @@ namespace DevComponents.DotNetBar
 				keyboardActive.SetValue(dropDown, false, null);
 		}
 
-		/// <summary>An item that opens no drop-down of its own closes this one before its work, which may open a dialog.</summary>
+		/// <summary>An item that opens no drop-down of its own closes this one (and the one it was opened from) before its work, which may open a dialog.</summary>
 		protected override void OnMouseUp(MouseEventArgs e)
 		{
 			ButtonItem button = PressedItem as ButtonItem;
 			if (PressedItem != null && PressedItem == ItemAt(e.Location) && (button == null || button.SubItems.Count == 0))
-				CloseDropDown();
+				ItemClicked();
 			base.OnMouseUp(e);
 		}
 	}
 
-	/// <summary>A ribbon group: its items side by side above its caption; it sizes its width to them.</summary>
+	/// <summary>
+	/// A ribbon group: its items side by side above its caption; it sizes its width to them. Collapsed,
+	/// it shows instead one button with its caption, which drops its items down.
+	/// </summary>
 	public class RibbonBar : ItemHost
 	{
 		private const int CaptionHeight = 17;
+		private readonly BaseItem[] collapsedItems;
+		private bool collapsed;
+
+		/// <summary>The width the bar takes with its items shown.</summary>
+		internal int FullWidth;
 
 		public RibbonBar()
 		{
 			Dock = DockStyle.Left;
 			Size = new Size(60, 90);
+			collapsedItems = new BaseItem[] { new CollapsedButton(this) };
 		}
+
+		/// <summary>The button of a collapsed bar; its drop-down shows the bar's items.</summary>
+		private class CollapsedButton : ButtonItem
+		{
+			private readonly RibbonBar bar;
+
+			internal CollapsedButton(RibbonBar bar)
+			{
+				this.bar = bar;
+				AutoExpandOnClick = true;
+				ImagePosition = eImagePosition.Top;
+			}
+
+			internal override IList<BaseItem> DropDownItems { get { return bar.Items; } }
+		}
+
+		internal bool Collapsed
+		{
+			get { return collapsed; }
+			set
+			{
+				if (collapsed == value)
+					return;
+				collapsed = value;
+				RecalcLayout();
+			}
+		}
+
+		internal override IList<BaseItem> ShownItems { get { return collapsed ? collapsedItems : (IList<BaseItem>)Items; } }
 
 		public bool AutoOverflowEnabled { get; set; }
 		public string LicenseKey { get; set; }
@@ -287,13 +330,26 @@ namespace DevComponents.DotNetBar
 					x += 6;
 				Size s = item.Measure(Font);
 				ButtonItem button = item as ButtonItem;
-				if (item is ItemContainer || button != null && button.ImagePosition == eImagePosition.Top)
+				// The items of a collapsed bar keep the places its drop-down gives them.
+				if (!collapsed && (item is ItemContainer || button != null && button.ImagePosition == eImagePosition.Top))
 					item.Arrange(new Rectangle(x, 3, s.Width, h));
-				else
+				else if (!collapsed)
 					item.Arrange(new Rectangle(x, 3 + Math.Max(0, (h - s.Height) / 2), s.Width, Math.Min(h, s.Height)));
 				x += s.Width + 2;
 			}
 			int width = Math.Max(x + 1, TextRenderer.MeasureText(Text, Font).Width + 12);
+			if (FullWidth != width)
+			{
+				FullWidth = width;
+				if (Parent != null)
+					Parent.PerformLayout();
+			}
+			if (collapsed)
+			{
+				collapsedItems[0].Text = Text;
+				width = collapsedItems[0].Measure(Font).Width + 6;
+				collapsedItems[0].Arrange(new Rectangle(3, 3, width - 6, Math.Max(0, ClientSize.Height - 6)));
+			}
 			if ((Dock == DockStyle.Left || Dock == DockStyle.Right || Dock == DockStyle.None) && Width != width)
 				Width = width;
 		}
@@ -310,6 +366,9 @@ namespace DevComponents.DotNetBar
 			Rectangle r = ClientRectangle;
 			Rectangle caption = new Rectangle(r.X, r.Bottom - CaptionHeight, r.Width, CaptionHeight);
 			Scheme.Fill(e.Graphics, r, Scheme.Get(eColorSchemePart.PanelBackground), Scheme.Get(eColorSchemePart.PanelBackground2), 90);
+			// A collapsed bar's button shows its caption, so its own falls below the bar, out of sight.
+			if (collapsed)
+				caption.Offset(0, CaptionHeight);
 			Scheme.Fill(e.Graphics, caption, Scheme.Get(eColorSchemePart.BarBackground2), Scheme.Get(eColorSchemePart.PanelBackground2), 90);
 			using (Pen p = new Pen(Scheme.Get(eColorSchemePart.PanelBorder)))
 				e.Graphics.DrawRectangle(p, r.X, r.Y, r.Width - 1, r.Height - 1);
@@ -328,6 +387,25 @@ namespace DevComponents.DotNetBar
 		}
 
 		public eDotNetBarStyle ColorSchemeStyle { get; set; }
+
+		/// <summary>Bars wider together than the page collapse from the right (the first control docks rightmost) until the rest fit.</summary>
+		protected override void OnLayout(LayoutEventArgs levent)
+		{
+			int room = ClientSize.Width - Padding.Horizontal;
+			foreach (Control c in Controls)
+				if (c is RibbonBar)
+					room -= ((RibbonBar)c).FullWidth;
+			foreach (Control c in Controls)
+			{
+				RibbonBar bar = c as RibbonBar;
+				if (bar == null)
+					continue;
+				bar.Collapsed = room < 0;
+				if (bar.Collapsed)
+					room += bar.FullWidth - bar.Width;
+			}
+			base.OnLayout(levent);
+		}
 
 		protected override void OnPaintBackground(PaintEventArgs e)
 		{

@@ -180,5 +180,44 @@ namespace Ixrorio.Tests
 				form.Dispose();
 			}
 		}
+
+		// Presses and lets go the left mouse button at a point of a ribbon control.
+		static void ClickAt(Control host, Point p)
+		{
+			MouseEventArgs e = new MouseEventArgs(MouseButtons.Left, 1, p.X, p.Y, 0);
+			foreach (string name in new[] { "OnMouseDown", "OnMouseUp" })
+				typeof(Control).GetMethod(name, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(host, new object[] { e });
+		}
+
+		static Rectangle Bounds(BaseItem item)
+		{
+			return (Rectangle)typeof(BaseItem).GetProperty("Bounds", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(item);
+		}
+
+		[Fact]
+		public void ABarPastTheEdgeOfANarrowWindowRunsItsItemsFromItsDropDown()
+		{
+			FormRationale form = OpenWindow(null);
+			try
+			{
+				form.App.Create(NodeFlavor.Claim, true);
+				form.Width = 640;
+				form.Actions.UIActionList.UpdateAll();
+
+				// The Overview bar shows one button, which drops its items down.
+				RibbonBar bar = Item<RibbonBar>(form, "RB_ViewOverview");
+				Point middle = new Point(bar.Width / 2, bar.Height / 2);
+				ClickAt(bar, middle);
+				object button = typeof(ItemHost).GetMethod("ItemAt", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(bar, new object[] { middle });
+				Control dropDown = (Control)typeof(ButtonItem).GetField("Popup", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(button);
+				Rectangle on = Bounds(Item<BaseItem>(form, "BI_OverviewOn"));
+				ClickAt(dropDown, new Point(on.X + on.Width / 2, on.Y + on.Height / 2));
+				Assert.Equal(DisplayOption.On, ((FernView)form.App.CurrentView).MapOverview);
+			}
+			finally
+			{
+				form.Dispose();
+			}
+		}
 	}
 }
