@@ -1038,7 +1038,7 @@ namespace Ixrorio.Actions
 		}
 
 		/// <summary>
-		/// Asks for an image file; null when none is chosen.
+		/// Asks for an image file; null when none is chosen or the file is not a picture.
 		/// </summary>
 		private EmbeddableImage ChooseImage(Action action)
 		{
@@ -1050,7 +1050,14 @@ namespace Ixrorio.Actions
 				return null;
 			}
 			preferences.DefaultImageDir = dialogs.LastDirectory;
-			return new EmbeddableImage(dialogs.LastPath);
+			try
+			{
+				return new EmbeddableImage(dialogs.LastPath);
+			}
+			catch(ArgumentException)
+			{
+				return null;
+			}
 		}
 
 		private void SetImageTo_UpdateAction(object sender, EventArgs e)

@@ -92,6 +92,20 @@ namespace Ixrorio.Tests
 		}
 
 		[Fact]
+		public void InsertImage_OfAFileThatIsNoPicture_LeavesTheBoxWithoutOne()
+		{
+			string path = Path.Combine(Path.GetTempPath(), Path.GetRandomFileName() + ".png");
+			File.WriteAllText(path, "not a picture");
+			((MockFileDialogMgmt)app.InstanceManager.Dialogs).NextPath = path;
+			app.CurrentView.SetSelection(reason);
+
+			new ActionManagerRationale(app, null).InsertImage.Execute(null);
+
+			Assert.Equal(string.Empty, reason.ImageKey);
+			File.Delete(path);
+		}
+
+		[Fact]
 		public void FindAndReplace_OneBoxThenAll_MatchingCaseWhenAsked()
 		{
 			FindPanel panel = new FindPanel();

@@ -57,7 +57,14 @@ namespace Ixrorio.Rationale.Gui
 				dialog.Filter = "Images|*.png;*.jpg;*.jpeg;*.bmp;*.gif";
 				if (dialog.ShowDialog(this) == DialogResult.OK)
 				{
-					PB_Image.Image = Image.FromFile(dialog.FileName);
+					try
+					{
+						PB_Image.Image = Image.FromFile(dialog.FileName);
+					}
+					catch (OutOfMemoryException)
+					{
+						// Image.FromFile's answer to a file that is not a picture: the picture stays.
+					}
 				}
 			}
 		}
