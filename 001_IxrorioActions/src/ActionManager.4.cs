@@ -155,6 +155,7 @@ namespace Ixrorio.Actions
 			}
 			else
 			{
+				App.View.Copy(true, false);
 				App.Cut(true);
 			}
 		}

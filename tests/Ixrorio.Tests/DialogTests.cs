@@ -106,6 +106,20 @@ namespace Ixrorio.Tests
 		}
 
 		[Fact]
+		public void Cut_PutsTheBoxsTextOnTheSystemClipboardAsCopyDoes()
+		{
+			ActionManagerRationale actions = new ActionManagerRationale(app, null);
+			app.CurrentView.SetSelection(reason);
+			actions.Copy.Execute(null);
+			app.CurrentView.SetSelection(objection);
+
+			actions.Cut.Execute(null);
+
+			Assert.StartsWith("It rains", Clipboard.GetText());
+			Assert.Equal(1, root.ChildCount);
+		}
+
+		[Fact]
 		public void FindAndReplace_OneBoxThenAll_MatchingCaseWhenAsked()
 		{
 			FindPanel panel = new FindPanel();
