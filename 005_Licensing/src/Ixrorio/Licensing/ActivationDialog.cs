@@ -1,8 +1,8 @@
 using System;
-using System.Diagnostics;
 using System.Drawing;
 using System.IO;
 using System.Windows.Forms;
+using Ixrorio.AppAndViews;
 using Ixrorio.AppAndViews.Interfaces;
 using Ixrorio.Licensing.localhost;
 
@@ -96,14 +96,7 @@ namespace Ixrorio.Licensing
 
 		private void Purchase_LinkClicked(object sender, LinkLabelLinkClickedEventArgs e)
 		{
-			try
-			{
-				Process.Start(purchaseLinkAddress);
-			}
-			catch (Exception exception)
-			{
-				dialogs.ShowException(exception);
-			}
+			ProcessStarter.OpenURL(purchaseLinkAddress);
 		}
 	}
 
