@@ -140,12 +140,15 @@ namespace Ixrorio.GUI
 			forwardButton = new ToolStripButton(">", null, delegate { webBrowser.GoForward(); });
 			addressBox = new ToolStripTextBox();
 			addressBox.Size = new System.Drawing.Size(200, 23);
+			// Under Mono a text box on a tool strip is 1 px wide unless given a minimum width.
+			addressBox.TextBox.MinimumSize = addressBox.Size;
 			addressBox.KeyDown += delegate(object sender, KeyEventArgs e)
 			{
 				if (e.KeyCode == Keys.Enter)
 					NavigateTo(addressBox.Text);
 			};
 			searchBox = new ToolStripTextBox();
+			searchBox.TextBox.MinimumSize = new System.Drawing.Size(100, 0);
 			searchBox.KeyDown += delegate(object sender, KeyEventArgs e)
 			{
 				if (e.KeyCode == Keys.Enter)
@@ -153,8 +156,13 @@ namespace Ixrorio.GUI
 			};
 			moreButton = new ToolStripButton("Open outside", null, delegate { ProcessStarter.OpenURL(addressBox.Text); });
 
-			toolStrip = new ToolStrip(new ToolStripItem[] { backButton, forwardButton, titleLabel, addressBox, searchBox, moreButton });
+			// Items given to the ToolStrip constructor are not drawn under Mono; added ones are.
+			toolStrip = new ToolStrip();
+			toolStrip.Items.AddRange(new ToolStripItem[] { backButton, forwardButton, addressBox, titleLabel, searchBox, moreButton });
 			toolStrip.GripStyle = ToolStripGripStyle.Hidden;
+			// Mono shows no text box in the overflow menu: what does not fit is left out, the
+			// address before the title.
+			toolStrip.CanOverflow = false;
 			toolStrip.Dock = DockStyle.Top;
 			Controls.Add(webBrowser);
 			Controls.Add(toolStrip);
