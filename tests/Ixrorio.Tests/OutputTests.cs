@@ -87,6 +87,21 @@ namespace Ixrorio.Tests
 		}
 
 		[Fact]
+		public void Export_OfASimpleArgument_HeadsTheGuidanceWithTheBoxsKind()
+		{
+			string path = Path.Combine(Path.GetTempPath(), Path.GetRandomFileName() + ".html");
+			((MockFileDialogMgmt)app.InstanceManager.Dialogs).NextPath = path;
+			app.RunTemplateScript(app.TemplateMgr.Item(TemplateManager.NAME_ESSAY).FindByName("Simple argument"));
+			view.SetSelection(app.GetRoots()[0]);
+			app.EssayView = new EssayView(app, new WebBrowser());
+
+			app.Export(null, false);
+
+			Assert.Contains("<span id=\"guidanceHeading\"><b>Claim</b></span><br><span id=\"guidanceBody\">State the claim", File.ReadAllText(path));
+			File.Delete(path);
+		}
+
+		[Fact]
 		public void TextOutline_IndentsNumbersAndLabelsTheBoxesOfTheMap()
 		{
 			INode root = app.Create(NodeFlavor.Contention);
