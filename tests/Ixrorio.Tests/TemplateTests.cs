@@ -1,7 +1,11 @@
 using System.IO;
 using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
 using Ixrorio.App;
 using Ixrorio.AppAndViews.Interfaces;
+using Ixrorio.Rationale;
+using Ixrorio.Rationale.Gui;
 using Ixrorio.SimpleModel.Interfaces;
 using Ixrorio.TemplateConverter;
 using Ixrorio.Views.Fern;
@@ -68,6 +72,27 @@ namespace Ixrorio.Tests
 
 			app.RunTemplateScript(basis.FindByName("Statistic"));
 			Assert.Equal("Statistic", app.GetRoots()[1].Flavor.BasisType);
+		}
+
+		[Fact]
+		public void Palette_ShowsTheEssayGroupTheEssayPreviewLoads()
+		{
+			RationaleApplication.Instance.OpenNewWindow(null);
+			FormRationale form = (FormRationale)Application.OpenForms[Application.OpenForms.Count - 1];
+			try
+			{
+				form.App.InstanceManager.UserPreferences[StartupScreen.SHOW_ON_STARTUP] = false.ToString();
+				form.ShowEssayPlanner();
+				Application.DoEvents();
+
+				ITemplate essay = form.App.TemplateMgr.Item(TemplateManager.NAME_ESSAY).FindByName("Simple essay");
+				Control palette = (Control)typeof(FormRationale).GetField("templatePanelRationale", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(form);
+				Assert.Contains(palette.Controls.OfType<FlowLayoutPanel>().Single().Controls.Cast<Control>(), tile => tile.Tag == essay);
+			}
+			finally
+			{
+				form.Dispose();
+			}
 		}
 
 		[Fact]

@@ -158,6 +158,8 @@ namespace Ixrorio.App
 			TemplateGroup group = new TemplateGroup(App, GetGroupPath(name), manager.Dialogs);
 			groups[name] = group;
 			group.LoadTemplates();
+			if (GroupReloaded != null)
+				GroupReloaded();
 		}
 
 		/// <summary>
