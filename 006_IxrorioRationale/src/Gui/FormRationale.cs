@@ -774,8 +774,8 @@ namespace Ixrorio.Rationale.Gui
             // map names an essay template that the essay template group can find. Otherwise both
             // panel widths are left unchanged.
             if (outputPanelRationale.IsEssayPreviewSelected() && App.CurrentAbstraction != null
-                && App.CurrentAbstraction.EssayType != string.Empty
-                && App.InstanceManager.TemplateManager.Item(TemplateManager.NAME_ESSAY).FindByName(App.CurrentAbstraction.EssayType) != null)
+                && App.CurrentAbstraction.MyRoot.EssayType != string.Empty
+                && App.InstanceManager.TemplateManager.Item(TemplateManager.NAME_ESSAY).FindByName(App.CurrentAbstraction.MyRoot.EssayType) != null)
             {
                 SetPanelLeft_Width_ToFitColumns(2);
 
