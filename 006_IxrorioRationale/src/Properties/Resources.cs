@@ -45,7 +45,7 @@ namespace Ixrorio.Rationale.Gui.Properties
 		internal static Bitmap Collapse_Panel { get { return Blank(16, 16); } }
 		internal static Bitmap wizard_examples { get { return Blank(240, 160); } }
 		internal static Bitmap wizard_node_text { get { return Blank(240, 160); } }
-		internal static Bitmap wizard_other { get { return Blank(240, 160); } }
+		internal static Bitmap wizard_other { get { return Blank(16, 16); } }
 		internal static Bitmap wizard_step12 { get { return Blank(240, 160); } }
 		internal static Bitmap wizard_step14a { get { return Blank(240, 160); } }
 		internal static Bitmap wizard_step14b { get { return Blank(240, 160); } }
