@@ -155,6 +155,7 @@ namespace Ixrorio.Actions
 			}
 			else
 			{
+				App.View.Copy(true, false);
 				App.Cut(true);
 			}
 		}
@@ -1038,7 +1039,7 @@ namespace Ixrorio.Actions
 		}
 
 		/// <summary>
-		/// Asks for an image file; null when none is chosen.
+		/// Asks for an image file; null when none is chosen or the file is not a picture.
 		/// </summary>
 		private EmbeddableImage ChooseImage(Action action)
 		{
@@ -1050,7 +1051,14 @@ namespace Ixrorio.Actions
 				return null;
 			}
 			preferences.DefaultImageDir = dialogs.LastDirectory;
-			return new EmbeddableImage(dialogs.LastPath);
+			try
+			{
+				return new EmbeddableImage(dialogs.LastPath);
+			}
+			catch(ArgumentException)
+			{
+				return null;
+			}
 		}
 
 		private void SetImageTo_UpdateAction(object sender, EventArgs e)
