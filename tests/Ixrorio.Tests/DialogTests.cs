@@ -159,11 +159,14 @@ namespace Ixrorio.Tests
 		[Fact]
 		public void StartupScreenKeepsShowOnStartupInThePreferences()
 		{
-			ActionManagerRationale actions = new ActionManagerRationale(app, new SuperTooltip());
-			StartupScreen screen = new StartupScreen(actions, app.InstanceManager.UserPreferences);
-			Assert.True(screen.ShowOnStartup);
-			screen.CB_ShowOnStartup.Checked = false;
-			Assert.False(new StartupScreen(actions, app.InstanceManager.UserPreferences).ShowOnStartup);
+			// Disposed, its actions stop updating on idle, where this window-less app has no gui.
+			using (ActionManagerRationale actions = new ActionManagerRationale(app, new SuperTooltip()))
+			{
+				StartupScreen screen = new StartupScreen(actions, app.InstanceManager.UserPreferences);
+				Assert.True(screen.ShowOnStartup);
+				screen.CB_ShowOnStartup.Checked = false;
+				Assert.False(new StartupScreen(actions, app.InstanceManager.UserPreferences).ShowOnStartup);
+			}
 		}
 
 		private static Button FindButton(Control parent, string text)
