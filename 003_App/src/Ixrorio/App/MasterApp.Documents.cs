@@ -45,8 +45,9 @@ namespace Ixrorio.App
 					WriteImage(lines, node.ImageKey);
 				}
 			lines.AddRange(model.ToScript(true));
-			if (document && gui != null && gui.GetScratchpadText() != string.Empty)
-				lines.Add(ContentLine.Call("SetScratchpadText").Q(gui.GetScratchpadText()));
+			string scratchpad = document && gui != null ? gui.GetScratchpadText() : string.Empty;
+			if (scratchpad != string.Empty)
+				lines.Add(ContentLine.Call("SetScratchpadText").Q(scratchpad));
 			return Join(lines) + (document && CurrentView != null ? CurrentView.ToPersistance() : string.Empty);
 		}
 
