@@ -19,7 +19,7 @@ namespace Ixrorio.Tests
 	/// The actions run on a map held by MasterApp and shown in a map view, as the ribbon and
 	/// the shortcut keys run them.
 	/// </summary>
-	public class ActionTests
+	public class ActionTests : IDisposable
 	{
 		private readonly MasterApp app;
 		private readonly FernView view;
@@ -40,6 +40,12 @@ namespace Ixrorio.Tests
 			reason = app.CreateChild(root, NodeFlavor.Reason);
 			app.SetText(reason, "It is healthy");
 			view.SetSelection(root);
+		}
+
+		// Disposed, actions bound to a control stop updating on idle, where this window-less app has no gui.
+		public void Dispose()
+		{
+			actions.Dispose();
 		}
 
 		// Runs the action as a click does, after checking that its update handler enables it.
