@@ -128,6 +128,22 @@ namespace Ixrorio.GUI
 			addressBox.Text = e.Url.ToString();
 		}
 
+		private void FitAddressBox()
+		{
+			int width = toolStrip.DisplayRectangle.Width - addressBox.Margin.Horizontal;
+			foreach (ToolStripItem item in toolStrip.Items)
+				if (item != addressBox && item != titleLabel && item.Available)
+					width -= item.Width + item.Margin.Horizontal;
+			// The title is left out where the address box would be narrower than 100 px beside it.
+			width = width - titleLabel.Width >= 100 ? width - titleLabel.Width : Math.Max(40, width);
+			if (addressBox.Width != width)
+			{
+				// Under Mono a text box on a tool strip is 1 px wide unless given a minimum width.
+				addressBox.TextBox.MinimumSize = new System.Drawing.Size(width, 0);
+				addressBox.Size = new System.Drawing.Size(width, addressBox.Height);
+			}
+		}
+
 		private void InitializeComponent()
 		{
 			webBrowser = new WebBrowser();
@@ -139,16 +155,13 @@ namespace Ixrorio.GUI
 			backButton = new ToolStripButton("<", null, delegate { webBrowser.GoBack(); });
 			forwardButton = new ToolStripButton(">", null, delegate { webBrowser.GoForward(); });
 			addressBox = new ToolStripTextBox();
-			addressBox.Size = new System.Drawing.Size(200, 23);
-			// Under Mono a text box on a tool strip is 1 px wide unless given a minimum width.
-			addressBox.TextBox.MinimumSize = addressBox.Size;
 			addressBox.KeyDown += delegate(object sender, KeyEventArgs e)
 			{
 				if (e.KeyCode == Keys.Enter)
 					NavigateTo(addressBox.Text);
 			};
 			searchBox = new ToolStripTextBox();
-			searchBox.TextBox.MinimumSize = new System.Drawing.Size(100, 0);
+			searchBox.TextBox.MinimumSize = new System.Drawing.Size(60, 0);
 			searchBox.KeyDown += delegate(object sender, KeyEventArgs e)
 			{
 				if (e.KeyCode == Keys.Enter)
@@ -158,11 +171,12 @@ namespace Ixrorio.GUI
 
 			// Items given to the ToolStrip constructor are not drawn under Mono; added ones are.
 			toolStrip = new ToolStrip();
-			toolStrip.Items.AddRange(new ToolStripItem[] { backButton, forwardButton, addressBox, titleLabel, searchBox, moreButton });
+			toolStrip.Items.AddRange(new ToolStripItem[] { backButton, forwardButton, addressBox, searchBox, moreButton, titleLabel });
 			toolStrip.GripStyle = ToolStripGripStyle.Hidden;
-			// Mono shows no text box in the overflow menu: what does not fit is left out, the
-			// address before the title.
+			// Mono shows no text box in the overflow menu: the address box takes what the other items
+			// leave of the bar's width, so that they show; the title comes last.
 			toolStrip.CanOverflow = false;
+			toolStrip.Layout += delegate { FitAddressBox(); };
 			toolStrip.Dock = DockStyle.Top;
 			Controls.Add(webBrowser);
 			Controls.Add(toolStrip);
