@@ -819,7 +819,7 @@ namespace Ixrorio.Actions
 			ClearNodeText.ExecuteAction += new EventHandler(delegate(object sender, EventArgs e)
                 { string text = String.Empty;
                   if (CurrentShape.HeadingLocked)
-                        text = '"' + CurrentAbstraction.HeadingText + '"';
+                        text = '*' + CurrentAbstraction.HeadingText + '*';
                   else text = String.Empty;
                   if (text != CurrentAbstraction.Text)
                       Workspace.SetText(CurrentAbstraction, text); });

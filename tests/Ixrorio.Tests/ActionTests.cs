@@ -339,13 +339,15 @@ namespace Ixrorio.Tests
 		}
 
 		[Fact]
-		public void LockHeading_FromTheBoxMenu_KeepsTheHeadingWhenTheTextIsTypedOver()
+		public void LockHeading_FromTheBoxMenu_KeepsTheHeadingWhenTheTextIsTypedOverOrCleared()
 		{
 			form.App.SetText(root, "*Walk*We should walk");
 			Field<ToolStripMenuItem>("TSMI_LockHeading").PerformClick();
 			form.App.CurrentView.KeyPress(null, new KeyPressEventArgs('N'));
 			form.App.CurrentView.ExitEditMode();
 			Assert.Equal("*Walk*N", root.Text);
+			Assert.True(form.Actions.UIActionList.ProcessShortcut(Keys.Back));  // clears the body only
+			Assert.Equal("*Walk*", root.Text);
 		}
 	}
 }
