@@ -860,11 +860,10 @@ namespace Ixrorio.Actions
 		private void CopyBoxAsBitmap_ExecuteAction(object sender, EventArgs e)
 		{
 			Rectangle bounds = CurrentFernView.GetPresentation(CurrentAbstraction).Bounds;
-			using(Bitmap bitmap = new Bitmap(bounds.Width + 4, bounds.Height + 4))
-			{
-				CurrentFernView.DrawToBitmap(bitmap, CurrentShape, false);
-				Clipboard.SetImage(bitmap);
-			}
+			// The clipboard keeps the bitmap (Mono hands it out when pasted), so it stays undisposed.
+			Bitmap bitmap = new Bitmap(bounds.Width + 4, bounds.Height + 4);
+			CurrentFernView.DrawToBitmap(bitmap, CurrentShape, false);
+			Clipboard.SetImage(bitmap);
 		}
 
 		private void CopyBoxAsBitmap_UpdateAction(object sender, EventArgs e)

@@ -6,6 +6,7 @@ using DevComponents.DotNetBar;
 using Ixrorio.Actions;
 using Ixrorio.App;
 using Ixrorio.GUI;
+using Ixrorio.GUI.Forms;
 using Ixrorio.Rationale;
 using Ixrorio.Rationale.Gui;
 using Ixrorio.SimpleModel.Interfaces;
@@ -299,14 +300,47 @@ namespace Ixrorio.Tests
 			action.Execute(control);
 		}
 
-		[Fact]
-		public void CopyAs_CopyMapAsImage_PutsAPictureOnTheClipboard()
+		// Hands the window the key as typed in the control; returns whether a shortcut took it.
+		private bool Key(Control target, Keys key)
 		{
-			BaseItem item = Field<ButtonItem>("BI_CopyAs").SubItems[6];
-			Assert.Equal("Copy map as image", item.Text);
+			object[] args = { Message.Create(target.Handle, 0x100, (IntPtr)key, IntPtr.Zero), key };
+			return (bool)typeof(FormMainRibbon).GetMethod("ProcessCmdKey", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(form, args);
+		}
+
+		[Fact]
+		public void CopyAs_CopyMapAndBoxAsImage_PutPicturesOnTheClipboardThatCanBePasted()
+		{
+			BaseItem map = Field<ButtonItem>("BI_CopyAs").SubItems[6];
+			Assert.Equal("Copy map as image", map.Text);
 			Clipboard.Clear();
-			Click(item);
+			Click(map);
 			Assert.True(Clipboard.ContainsImage());
+
+			BaseItem box = Field<ButtonItem>("BI_CopyAs").SubItems[2];
+			Assert.Equal("Copy box as image", box.Text);
+			Click(box);
+			Assert.True(Clipboard.ContainsImage());
+			Clipboard.GetImage();  // fails where the bitmap was disposed
+		}
+
+		[Fact]
+		public void KeysTypedInThePanelsTextBoxesAreTheirs_AShortcutKeyStillRunsThere()
+		{
+			INode reason = form.App.CreateChild(root, NodeFlavor.Reason);
+			form.App.SetText(reason, "They like parks");
+			form.App.CurrentView.SetSelection(reason);
+			Control scratchpad = (Control)typeof(OutputPanelBase).GetField("RTB_Scratchpad", BindingFlags.NonPublic | BindingFlags.Instance)
+				.GetValue(typeof(FormMainRibbon).GetProperty("OutputPanel", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(form));
+			Assert.False(Key(scratchpad, Keys.Delete));
+			Assert.False(Key(scratchpad, Keys.Back));
+			Assert.Equal("They like parks", reason.Text);
+			Assert.Equal(1, root.ChildCount);
+
+			form.App.CurrentView.SetSelection(root);
+			Assert.True(Key(scratchpad, Keys.Control | Keys.H));
+			Assert.False(((FernView)form.App.CurrentView).GetControllerNode(root).VisibleChildren);
+			Assert.True(Key(((FernView)form.App.CurrentView).Control, Keys.Delete));
+			Assert.Empty(form.App.GetRoots());
 		}
 
 		[Fact]

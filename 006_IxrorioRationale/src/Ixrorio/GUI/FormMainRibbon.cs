@@ -655,15 +655,33 @@ namespace Ixrorio.GUI
 		}
 
 		/// <summary>
-		/// Shortcut keys run their actions wherever the focus is in the window.
+		/// Shortcut keys run their actions wherever the focus is in the window, but in the find
+		/// panel; a panel's text box keeps the keys that type and edit in it. The map's own edit
+		/// box lies in its view.
 		/// </summary>
 		protected override bool ProcessCmdKey(ref Message msg, Keys keyData)
 		{
-			if (Actions != null && !P_Find.ContainsFocus && Actions.UIActionList.ProcessShortcut(keyData))
+			TextBoxBase typedIn = FromHandle(msg.HWnd) as TextBoxBase;
+			if (Actions != null && !P_Find.ContainsFocus
+				&& (typedIn == null || typedIn.Parent is ViewControl || !EditsText(keyData))
+				&& Actions.UIActionList.ProcessShortcut(keyData))
 			{
 				return true;
 			}
 			return base.ProcessCmdKey(ref msg, keyData);
+		}
+
+		/// <summary>
+		/// Whether a text box takes the key: one without Ctrl or Alt but a function key, or Ctrl
+		/// with a clipboard, undo, select-all or caret key.
+		/// </summary>
+		private static bool EditsText(Keys keyData)
+		{
+			Keys key = keyData & Keys.KeyCode;
+			if ((keyData & Keys.Alt) != 0 || (key >= Keys.F1 && key <= Keys.F24))
+				return false;
+			return (keyData & Keys.Control) == 0 || Array.IndexOf(new Keys[] { Keys.A, Keys.C, Keys.V, Keys.X,
+				Keys.Z, Keys.Y, Keys.Insert, Keys.Back, Keys.Delete, Keys.Left, Keys.Right, Keys.Home, Keys.End }, key) >= 0;
 		}
 
 		private void TBar_Zoom_Scroll(object sender, EventArgs e)
