@@ -22,7 +22,7 @@ namespace Ixrorio.Views.Fern {
 
 		/// <summary>
 		/// The view as map-script lines, to follow the workspace's: each map's place, orientation
-		/// and separations, its folded, sized and image-sized boxes; then the background picture,
+		/// and separations, its folded, sized, heading-locked and image-sized boxes; then the background picture,
 		/// its opacity, the print preview and the selection. The boxes are n0, n1... as
 		/// WorkspaceModel.ToScript names them, map after map, depth first.
 		/// </summary>
@@ -47,6 +47,8 @@ namespace Ixrorio.Views.Fern {
 						Line(sb, ContentLine.Call("HideChildren").P(names[c.Abstraction]));
 					if (!c.Presentation.FixedSize.IsEmpty)
 						Line(sb, ContentLine.Call("SetSize").P(names[c.Abstraction]).P(c.Presentation.FixedSize.Width.ToString()).P(c.Presentation.FixedSize.Height.ToString()));
+					if (c.HeadingLocked)
+						Line(sb, ContentLine.Call("SetLockHeading").P(names[c.Abstraction]).P("True"));
 					if (c.Presentation.ImageWidth > 0)
 						Line(sb, ContentLine.Call("SetImageWidth").P(names[c.Abstraction]).P(c.Presentation.ImageWidth.ToString()));
 				}

@@ -52,6 +52,32 @@ namespace Ixrorio.Tests
 			}
 		}
 
+		[Fact]
+		public void AMapOpenedInTheWindowHasOnlyItsOwnPageAndScratchpad()
+		{
+			string path = Path.Combine(Path.GetTempPath(), Path.GetRandomFileName() + "." + Constants.EXTENSION_RATIONALE);
+			File.WriteAllText(path, "n0 = Create(\"Claim\");\r\nSetText(\"Cats purr\");\r\n");
+			FormRationale form = OpenWindow(null);
+			try
+			{
+				FernView view = (FernView)form.App.CurrentView;
+				view.SetBackgroundImage(new Ixrorio.AppAndViews.EmbeddableImage(new Bitmap(4, 3)), false);
+				view.SetOpacity(0.4f);
+				view.ShowPrintPagePreview(true, false);
+				form.SetScratchpadText("to do");
+				form.App.OnLoad(path);
+				Assert.Null(view.PrintPage.BackgroundImage);
+				Assert.Equal(1f, view.PrintPage.Opacity);
+				Assert.False(view.PrintPage.IsVisible);
+				Assert.Equal("", form.GetScratchpadText());
+			}
+			finally
+			{
+				form.Dispose();
+				File.Delete(path);
+			}
+		}
+
 		static T Item<T>(FormRationale form, string field)
 		{
 			return (T)typeof(FormRationale).GetField(field, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(form);

@@ -55,6 +55,8 @@ namespace Ixrorio.Tests
 			FernView view = FactoryNoGUI.CreateAndAddFernView(app);
 			INode root = app.Create(NodeFlavor.Contention);
 			app.CreateChild(app.CreateChild(root, NodeFlavor.Reason), NodeFlavor.Reason);
+			app.SetText(root[0], "*Claws*They scratch");
+			view.SetLockHeading(root[0], true);
 			view.ChangeMapOrientation(view.GetControllerNode(root), NodeOrientation.Right);
 			view.FoldChildren(view.GetControllerNode(root[0]));
 			view.SetLocation(root, 300, 200);
@@ -70,6 +72,7 @@ namespace Ixrorio.Tests
 			ControllerNode map = shown.GetControllerNode(opened.GetRoots()[0]);
 			Assert.Equal(NodeOrientation.Right, map.Orientation);
 			Assert.False(shown.GetControllerNode(map.Abstraction[0]).VisibleChildren);
+			Assert.True(shown.GetControllerNode(map.Abstraction[0]).HeadingLocked);
 			Assert.Equal(new Point(300, 200), map.Presentation.Location);
 			Assert.Equal(90, map.MyMap.LayoutInfo.LevelSpacing.Value);
 			Assert.NotNull(shown.PrintPage.BackgroundImage);

@@ -205,7 +205,7 @@ namespace Ixrorio.App
 
 		public void SetLockHeading(INode node, bool lockHeading)
 		{
-			_app.CurrentView.SetLockHeading(node, lockHeading);
+			Later(delegate { _app.CurrentView.SetLockHeading(node, lockHeading); });
 		}
 
 		public void SetOrientation(INode node, string orientation)

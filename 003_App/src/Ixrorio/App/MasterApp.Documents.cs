@@ -146,6 +146,15 @@ namespace Ixrorio.App
 		{
 			model.DeleteAll();
 			SyncViews(new INode[0]);
+			// The views' page and the scratchpad are the document's too, set by its file alone.
+			foreach (IView view in views)
+			{
+				view.SetBackgroundImage(null, false);
+				view.SetOpacity(1f);
+				view.ShowPrintPagePreview(false, false);
+			}
+			if (gui != null)
+				gui.SetScratchpadText(string.Empty);
 			current = null;
 			ResetCommandManager();
 		}
