@@ -72,13 +72,15 @@ namespace Ixrorio.Rationale.Gui
 		private void RC_OutputMain_SelectedRibbonTabChanged(object sender, EventArgs e)
 		{
 			// The essay view is visible only while its tab is selected. The essay template group
-			// is loaded before Refresh so the preview renders with it.
+			// is loaded before Refresh so the preview renders with it; the window then lays its
+			// panels out for the planner.
 			EssayViewControl.View.Visible = IsEssayPreviewSelected();
 			if (EssayViewControl.View.Visible) {
 				this.Cursor = Cursors.WaitCursor;
 				this.App.TemplateMgr.LoadGroup( TemplateManager.NAME_ESSAY );
 				EssayViewControl.View.Refresh();
 				this.Cursor = Cursors.Default;
+				this.App.ShowEssayPlanner();
 			}
 		}
 
