@@ -424,8 +424,9 @@ namespace Ixrorio.Views.Fern {
 				int across = Math.Abs((to.X - from.X) * dy + (to.Y - from.Y) * dx);
 				if (along <= 0)
 					continue;
-				// Boxes straight ahead win over nearer ones off to the side.
-				double score = along + 4.0 * across * across / along;
+				// Boxes straight ahead win over nearer ones off to the side: a box half as far ahead
+				// as a level one loses to it from 14 degrees off the key's direction.
+				double score = along + 4.0 * across;
 				if (score < bestScore) {
 					bestScore = score;
 					best = c;

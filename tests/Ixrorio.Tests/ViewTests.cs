@@ -189,6 +189,15 @@ namespace Ixrorio.Tests
 			view.SetSelection(reason);
 			view.KeyDown(new KeyEventArgs(Keys.Right));
 			Assert.Same(objection, view.SelectedAbstraction);
+
+			INode note = app.CreateAnnotation(root, NodeFlavor.Note);  // beside the top box
+			app.SetText(note, "Ask the vet");
+			app.SetText(objection, "Cats scratch furniture");
+			INode next = app.Create(NodeFlavor.Contention);  // a map to the right
+			app.SetText(next, "Dogs are loyal");
+			view.SetSelection(next);
+			view.KeyDown(new KeyEventArgs(Keys.Left));
+			Assert.Same(note, view.SelectedAbstraction);  // level with it, past the objection below
 		}
 
 		[Fact]
