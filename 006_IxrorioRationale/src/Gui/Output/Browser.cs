@@ -138,8 +138,9 @@ namespace Ixrorio.GUI
 			width = width - titleLabel.Width >= 100 ? width - titleLabel.Width : Math.Max(40, width);
 			if (addressBox.Width != width)
 			{
-				// Under Mono a text box on a tool strip is 1 px wide unless given a minimum width.
-				addressBox.TextBox.MinimumSize = new System.Drawing.Size(width, 0);
+				// Under Mono a text box on a tool strip is 1 px wide unless given a minimum width,
+				// and grows with its text, past the other items, unless given a maximum one.
+				addressBox.TextBox.MinimumSize = addressBox.TextBox.MaximumSize = new System.Drawing.Size(width, 0);
 				addressBox.Size = new System.Drawing.Size(width, addressBox.Height);
 			}
 		}
