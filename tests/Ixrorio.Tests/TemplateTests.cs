@@ -57,6 +57,27 @@ namespace Ixrorio.Tests
 		}
 
 		[Fact]
+		public void EditorSave_OwnPicture_IsInTheImageCacheUnderTheTemplatesName()
+		{
+			MasterApp app = FactoryNoGUI.CreateMasterApp();
+			FernView view = FactoryNoGUI.CreateAndAddFernView(app);
+			ITemplateGroup user = app.TemplateMgr.Item(TemplateManager.NAME_USER);
+
+			app.Create(NodeFlavor.Claim);
+			TemplateEditor editor = new TemplateEditor(app, view);
+			editor.SetType("Normal");
+			editor.Clear();
+			editor.TemplateProperties.Image = new System.Drawing.Bitmap(40, 40);
+			Directory.CreateDirectory(user.Path);
+			editor.Save(Path.Combine(user.Path, "Own picture" + Ixrorio.AppAndViews.Constants.TEMPLATE_FILE_EXT));
+
+			// The change menus read a template's picture from the cache under its name.
+			ITemplate t = user.GetTemplates(null).Single();
+			Assert.False(t.IsGeneratedImage);
+			Assert.Same(t.Image, Ixrorio.AppAndViews.ImageCache.GetEmbeddableImage(t.Name));
+		}
+
+		[Fact]
 		public void PaletteTemplate_CreatesItsBoxesInTheMap()
 		{
 			MasterApp app = FactoryNoGUI.CreateMasterApp();

@@ -42,9 +42,16 @@ namespace Ixrorio.App
 			{
 				try
 				{
+					int loaded = templates.Count;
 					app.ScriptManager.SetVariable("Group", this);
 					app.ScriptManager.SetVariable("View", app.CurrentView);
 					app.ScriptManager.RunScript(File.ReadAllText(file));
+					// A template with its own picture has it under its name (its file's name where
+					// its script gave it none), where the change menus read it; a basis template's
+					// script has registered its picture there already, and that one stays.
+					foreach (Template t in templates.GetRange(loaded, templates.Count - loaded))
+						if (t.Image != null && !t.IsGeneratedImage)
+							t.RegisterImage(string.IsNullOrEmpty(t.Name) ? System.IO.Path.GetFileNameWithoutExtension(file) : t.Name, t.Image);
 				}
 				catch (Exception ex)
 				{
