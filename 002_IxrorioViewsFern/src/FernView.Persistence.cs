@@ -22,9 +22,9 @@ namespace Ixrorio.Views.Fern {
 
 		/// <summary>
 		/// The view as map-script lines, to follow the workspace's: each map's place, orientation
-		/// and separations, its folded, sized, heading-locked and image-sized boxes; then the background picture,
-		/// its opacity, the print preview and the selection. The boxes are n0, n1... as
-		/// WorkspaceModel.ToScript names them, map after map, depth first.
+		/// and separations, its folded, sized, heading-locked and image-sized boxes; then the
+		/// background picture, its opacity, the print preview and the selection. The boxes are
+		/// n0, n1... as WorkspaceModel.ToScript names them, map after map, depth first.
 		/// </summary>
 		public override string ToPersistance () {
 			EnsureSynchronised();
