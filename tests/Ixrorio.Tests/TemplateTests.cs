@@ -28,24 +28,33 @@ namespace Ixrorio.Tests
 			Ixrorio.AppAndViews.Constants.DIR_USER_DATA = dir;
 		}
 
+		// Saves the workspace from the template editor as a Normal template of the user group, its
+		// properties set as given; returns the template the group loads from the file.
+		private static ITemplate SaveFromEditor(MasterApp app, FernView view, string name, System.Action<TemplateProperties> set)
+		{
+			ITemplateGroup user = app.TemplateMgr.Item(TemplateManager.NAME_USER);
+			TemplateEditor editor = new TemplateEditor(app, view);
+			editor.SetType("Normal");
+			editor.Clear();
+			set(editor.TemplateProperties);
+			Directory.CreateDirectory(user.Path);
+			editor.Save(Path.Combine(user.Path, name + Ixrorio.AppAndViews.Constants.TEMPLATE_FILE_EXT));
+			return user.GetTemplates(null).Single();
+		}
+
 		[Fact]
 		public void EditorSave_AppearsInThePaletteWithCaptionFlavourAndScript()
 		{
 			MasterApp app = FactoryNoGUI.CreateMasterApp();
 			FernView view = FactoryNoGUI.CreateAndAddFernView(app);
-			ITemplateGroup user = app.TemplateMgr.Item(TemplateManager.NAME_USER);
-			Assert.Empty(user.Templates);
+			Assert.Empty(app.TemplateMgr.Item(TemplateManager.NAME_USER).Templates);
 
 			app.SetText(app.Create(NodeFlavor.Claim), "*Cost* It is cheap");
-			TemplateEditor editor = new TemplateEditor(app, view);
-			editor.SetType("Normal");
-			editor.Clear();
-			editor.TemplateProperties.Caption = "Cost claim";
-			editor.TemplateProperties.IsGeneratedImage = true;
-			Directory.CreateDirectory(user.Path);
-			editor.Save(Path.Combine(user.Path, "Cost claim" + Ixrorio.AppAndViews.Constants.TEMPLATE_FILE_EXT));
-
-			ITemplate t = user.GetTemplates(null).Single();
+			ITemplate t = SaveFromEditor(app, view, "Cost claim", delegate(TemplateProperties p)
+			{
+				p.Caption = "Cost claim";
+				p.IsGeneratedImage = true;
+			});
 			Assert.Equal("Cost claim", t.Caption);
 			Assert.Equal(NodeFlavor.Claim, (NodeFlavor)System.Enum.Parse(typeof(NodeFlavor), t.Flavor));
 			Assert.Equal("Cost", t.Heading);
@@ -61,18 +70,11 @@ namespace Ixrorio.Tests
 		{
 			MasterApp app = FactoryNoGUI.CreateMasterApp();
 			FernView view = FactoryNoGUI.CreateAndAddFernView(app);
-			ITemplateGroup user = app.TemplateMgr.Item(TemplateManager.NAME_USER);
-
 			app.Create(NodeFlavor.Claim);
-			TemplateEditor editor = new TemplateEditor(app, view);
-			editor.SetType("Normal");
-			editor.Clear();
-			editor.TemplateProperties.Image = new System.Drawing.Bitmap(40, 40);
-			Directory.CreateDirectory(user.Path);
-			editor.Save(Path.Combine(user.Path, "Own picture" + Ixrorio.AppAndViews.Constants.TEMPLATE_FILE_EXT));
+			ITemplate t = SaveFromEditor(app, view, "Own picture",
+				delegate(TemplateProperties p) { p.Image = new System.Drawing.Bitmap(40, 40); });
 
 			// The change menus read a template's picture from the cache under its name.
-			ITemplate t = user.GetTemplates(null).Single();
 			Assert.False(t.IsGeneratedImage);
 			Assert.Same(t.Image, Ixrorio.AppAndViews.ImageCache.GetEmbeddableImage(t.Name));
 		}
