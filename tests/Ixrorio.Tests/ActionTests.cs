@@ -1,5 +1,6 @@
 using System;
 using System.IO;
+using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
 using DevComponents.DotNetBar;
@@ -354,6 +355,22 @@ namespace Ixrorio.Tests
 			Assert.Equal("Con", con.Text);
 			con.PerformClick();
 			Assert.Equal("Con", root.CustomType);
+		}
+
+		[Fact]
+		public void ChangeTo_ABasisType_FromTheBoxMenu_GivesTheBoxThatTypesPicture_AndOneUndoTakesItBack()
+		{
+			INode reason = form.App.CreateChild(root, NodeFlavor.Reason);
+			form.App.CurrentView.SetSelection(reason);
+			Field<ContextMenuStrip>("CMS_Node").Show(form, 0, 0);
+			ToolStripMenuItem custom = Field<ToolStripMenuItem>("CM_ChangeTo").DropDownItems.OfType<ToolStripMenuItem>().Single(i => i.Text == "Custom");
+			custom.DropDownItems.Cast<ToolStripItem>().Single(i => i.Text == "Publication").PerformClick();
+			Assert.Equal("Publication", reason.Flavor.BasisType);
+			Assert.Equal("Publication", reason.ImageKey);
+
+			form.App.Undo();
+			Assert.Equal(NodeFlavor.Reason, reason.Flavor.AsEnum);
+			Assert.Equal("", reason.ImageKey);
 		}
 
 		[Fact]

@@ -844,12 +844,18 @@ namespace Ixrorio.App
 			Changed(node);
 		}
 
+		/// <summary>
+		/// The box becomes a basis box of the type, with the type's image (registered under
+		/// the type's name).
+		/// </summary>
 		public void ChangeToBasisType(INode node, string type)
 		{
 			StartBlock();
 			if (node.Flavor.AsEnum != NodeFlavor.Basis)
 				MorphTo(node, NodeFlavor.Basis);
 			SetBasisType(node, type);
+			if (ImageCache.ContainsImage(type))
+				SetImageKey(node, type);
 			EndBlock();
 		}
 
