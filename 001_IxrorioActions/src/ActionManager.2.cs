@@ -2509,7 +2509,7 @@ namespace Ixrorio.Actions
 			ClearBackgroundImage.ExecuteAction += new EventHandler(ClearBackgroundImage_ExecuteAction);
 			ClearBackgroundImage.UpdateAction += new EventHandler(delegate(object sender, EventArgs e)
                 { ClearBackgroundImage.Enabled = (CanEditContent || CanEditStructure) && 
-                     CurrentFernView.PrintPage.BackgroundImage != null; });
+                     CurrentFernView != null && CurrentFernView.PrintPage.BackgroundImage != null; });
 			//
 			// SetBackgroundImage
 			//

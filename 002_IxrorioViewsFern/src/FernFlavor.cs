@@ -222,17 +222,19 @@ namespace Ixrorio.Views.Fern {
 				Pen pen) {
 			// Highlighting fills gold and skips both the normal fill and the gradient edge lines.
 			if (FernBox.Highlight) {
-				g.FillPath(
-					System.Drawing.Brushes.Gold,
-					Path(r)
-				);
+				using (GraphicsPath path = Path(r))
+					g.FillPath(
+						System.Drawing.Brushes.Gold,
+						path
+					);
 			} else {
 				// Transparent boxes get no fill and no gradient edges, only whatever the caller
 				// draws afterwards.
 				if (BackColor != Color.Transparent) {
 					if (UseGradientShading)
 						DrawGradientFilled(g, r);
-					else g.FillPath(FernBox.Brush, Path(r));
+					else using (GraphicsPath path = Path(r))
+						g.FillPath(FernBox.Brush, path);
 
 					DrawGradientOutline(g, r);
 				}
@@ -251,7 +253,9 @@ namespace Ixrorio.Views.Fern {
 					LinearGradientMode.Vertical
 			);
 			g.TranslateTransform(location.X, location.Y);
-			g.FillPath(drawingBrush, Path(r));
+			using (GraphicsPath path = Path(r))
+				g.FillPath(drawingBrush, path);
+			drawingBrush.Dispose();
 			// Restoring puts back the transform that was in effect before the translation.
 			g.Restore(state);
 		}
@@ -277,6 +281,7 @@ namespace Ixrorio.Views.Fern {
 					SafeDraw.Line(g, drawingPen, l, r.Top, right, r.Top);
 				drawingPen.Color = FernBox.BlendColor;
 				SafeDraw.Line(g, drawingPen, r.Left, r.Bottom, r.Right, r.Bottom);
+				drawingPen.Dispose();
 
 				g.SmoothingMode = SmoothingMode.AntiAlias;
 			}

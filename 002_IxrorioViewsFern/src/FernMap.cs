@@ -195,9 +195,10 @@ namespace Ixrorio.Views.Fern {
 						retVal.Add(child.GetChild(j).Edge);
 					// The node c itself is added last, after its siblings, so it ends up in front
 					// of them.
-					if (child != c)
+					if (child != c) {
 						retVal.AddRange(GetAnnotationsPresentation(child));
-					retVal.Add(child.Presentation);
+						retVal.Add(child.Presentation);
+					}
 				}
 				if (c != theNode) {
 					retVal.AddRange(GetAnnotationsPresentation(c));

@@ -83,6 +83,7 @@ namespace Ixrorio.Views.Fern {
 				gp.AddLine(right - boundLength, top + boundLength, right, top + boundLength);
 
 				SafeDraw.Path(g, pen, gp);
+				gp.Dispose();
 			}
 		}
 

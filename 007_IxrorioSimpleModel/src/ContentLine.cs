@@ -178,7 +178,7 @@ namespace Ixrorio.SimpleModel
                 // code fragment.  If it isn't, then the interpreter will
                 // fall over at runtime.
                 SetLineType(LineType.If);
-                _line = _line.Substring (3, line.Length - 4) // remove "if("" off front, and "):" off the end.
+                _line = _line.Substring (3, line.Length - 5) // remove "if("" off front, and "):" off the end.
                     .Trim();
                 Condition = _line;
             }

@@ -147,8 +147,9 @@ namespace Ixrorio.SimpleModel
         {
             DBC.Require(node != null);
 
-            // If the node given is an annotation, go to its parent
-            if (node.IsAnnotation)
+            // If the node given is an annotation, or of a flavor left out of the traversal (a note
+            // standing on its own), go to its parent
+            if (node.IsAnnotation || !node.Flavor.IncludeInTraversal)
             {
                 return node.Parent;
             }
@@ -217,14 +218,14 @@ namespace Ixrorio.SimpleModel
         {
             INode target;
             int i = nodes.IndexOf(node);
-            // Wraps around: from the first node, step to the last one.
-            if (i == 0)
+            // Wraps around: from the first node, or from a node not in the list (-1), step to the
+            // last one, as StepForward steps from -1 to the first.
+            if (i <= 0)
             {
                 target = nodes[nodes.Count - 1];
             }
             else
             {
-                // A node not in the list gives -1, which reads index -2 and throws.
                 target = nodes[i - 1];
             }
             return target;

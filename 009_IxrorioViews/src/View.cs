@@ -493,9 +493,8 @@ namespace Ixrorio.Views
 		}
 		public override bool PerformingInvolvedAction
 		{
-			// Always true for read-only views, so any caller that waits for this to be false will
-			// keep waiting. Overriding it changes that for every subclass.
-			get { return true; }
+			// A read-only view takes no drags or edits, so it is never in the middle of one.
+			get { return false; }
 		}
 		
 		#endregion

@@ -58,6 +58,12 @@ namespace Ixrorio.Tests
 			blank.TB_Link.Text = string.Empty;
 			Assert.True(blank.Save());
 			Assert.Equal(string.Empty, new ProfileInfo(true).Link);
+
+			Ixrorio.AppAndViews.Constants.DIR_ALL_USERS_DATA = Path.Combine(dir, "walk", "all");
+			File.WriteAllText(Path.Combine(dir, "walk"), "a file where the folder would go");
+			FormPersonalise unwritable = new FormPersonalise(app);
+			unwritable.CB_AllUsers.Checked = true;
+			Assert.False(unwritable.Save());
 		}
 
 		[Fact]

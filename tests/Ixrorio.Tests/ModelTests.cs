@@ -176,6 +176,9 @@ namespace Ixrorio.Tests
 			Assert.Same(claim, a1.GetNextForBreadthFirst());
 			Assert.Same(a1, claim.GetPreviousForBreadthFirst());
 			Assert.Same(a, summary.GetNextForBreadthFirst());
+			INode note = model.Create(NodeFlavor.Summary);
+			Assert.Null(note.GetNextForBreadthFirst());
+			Assert.Null(note.GetPreviousForBreadthFirst());
 			Assert.Equal(new[] { claim, a, summary, a1, b }, claim.DepthFirst.ToArray());
 		}
 
@@ -200,6 +203,9 @@ namespace Ixrorio.Tests
 				Assert.Equal(line.Parameters, read.Parameters);
 				Assert.Equal(line.ToString(), read.ToString());
 			}
+			ContentLine condition = new ContentLine("if(x > 1):");
+			Assert.Equal("x > 1", condition.Condition);
+			Assert.Equal("if(x > 1):", condition.ToString());
 		}
 	}
 }

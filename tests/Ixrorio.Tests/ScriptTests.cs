@@ -124,7 +124,7 @@ namespace Ixrorio.Tests
 			t.TooltipHeader = "Head";
 			t.TooltipBody = "Body\r\nmore";
 			t.TooltipFooter = "C:\\foot";
-			t.Script = app.ToScript();
+			t.Script = app.ToScript() + "# the \"why\"";
 			t.RegisterOnLoad = true;
 			string file = Path.GetTempFileName();
 			File.WriteAllText(file, t.ToScript());
@@ -135,6 +135,7 @@ namespace Ixrorio.Tests
 			Assert.Equal(new[] { t.Caption, t.TooltipHeader, t.TooltipBody, t.TooltipFooter },
 				new[] { loaded.Caption, loaded.TooltipHeader, loaded.TooltipBody, loaded.TooltipFooter });
 			Assert.True(loaded.RegisterOnLoad);
+			Assert.Equal(t.Script, loaded.Script);
 			other.RunTemplateScript(loaded);
 			Assert.Equal(app.ToScript(), other.ToScript());
 			// The prelude reads the box the script makes into the template.

@@ -71,7 +71,7 @@ namespace Ixrorio.Rationale.Gui
 
 		/// <summary>
 		/// Writes the user's profile and, when asked, the shared one; false when the shared
-		/// profile's password does not match.
+		/// profile's password does not match or a profile could not be written.
 		/// </summary>
 		internal bool Save()
 		{
@@ -86,11 +86,19 @@ namespace Ixrorio.Rationale.Gui
 				shared.Link = TB_Link.Text.Trim();
 				shared.Image = PB_Image.Image;
 				shared.SetPassword(TB_Password.Text);
-				shared.Save();
+				if (!shared.Save())
+				{
+					L_Message.Text = "The profile for all users could not be saved.";
+					return false;
+				}
 			}
 			profile.Link = TB_Link.Text.Trim();
 			profile.Image = PB_Image.Image;
-			profile.Save();
+			if (!profile.Save())
+			{
+				L_Message.Text = "Your profile could not be saved.";
+				return false;
+			}
 			return true;
 		}
 

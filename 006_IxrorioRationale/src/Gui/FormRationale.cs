@@ -352,6 +352,7 @@ namespace Ixrorio.Rationale.Gui
 
             //update image
             BI_ProfileImage.Image = FP.ProfileImage;
+            FP.Dispose();
         }
 
 
@@ -806,6 +807,7 @@ namespace Ixrorio.Rationale.Gui
             {
                 FadeOutBox.Show(bundleWizard.Message, LocalizedString.FEEDBACK);
             }
+            bundleWizard.Dispose();
         }
 
 

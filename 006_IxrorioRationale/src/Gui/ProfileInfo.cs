@@ -85,9 +85,9 @@ namespace Ixrorio.Rationale.Gui
 		private CypherTranslator cypher = new CypherTranslator ( @"CYPHER_KEY_PLACEHOLDER" );
 		
 		/// <summary>
-		/// Saves the profile.
+		/// Saves the profile; false when it could not be written.
 		/// </summary>
-		public void Save()
+		public bool Save()
 		{
 			string path = Constants.GetProfilePath( userLevel );
 			
@@ -104,11 +104,12 @@ namespace Ixrorio.Rationale.Gui
 				{
 					profileText += "," + cypher.Encrypt(profilePassword);
 				}
-				// Any exception while encoding or writing is swallowed, and callers get no signal.
 				File.WriteAllText( path, profileText );
+				return true;
 			}
 			catch
 			{
+				return false;
 			}			
 		}
 		

@@ -558,8 +558,7 @@ namespace Ixrorio.App
 					string.Format("   template.DefaultSiblingType = {0}" + LineBreak,
 					Quote(_defaultSiblingType));
 			
-			// The map script is registered in either edition, wrapped in raw triple quotes by
-			// FormatLongScript.
+			// The map script is registered in either edition, quoted by FormatLongScript.
 			res +=
 				string.Format(
 				"\r\n" +
@@ -680,12 +679,10 @@ namespace Ixrorio.App
 
 		private string FormatLongScript(string script)
 		{
-			// The value is three double-quote characters, so a script that contains three quotes
-			// in a row would end the string early. The string is raw, so the script's own
-			// escapes reach it unread.
-			string q = new string('\"', 3);
+			// Quoted with escapes, so quotes and backslashes anywhere in the script, even at its
+			// end, reach it as they were.
 			string res =
-				"\r\nr" + q + Script + q;
+				"\r\n" + Quote(Script);
 			return res;
 		}
 

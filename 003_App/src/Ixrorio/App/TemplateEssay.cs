@@ -299,6 +299,8 @@ namespace Ixrorio.App
 			INode match = null;
 			// Returns the first template node, depth first, whose path signature is equal; null
 			// when none matches or when node is null.
+			if (node == null)
+				return null;
 			foreach (INode templateNode in _RootNode.DepthFirst)
 			{
 				if (node.PathSignature == templateNode.PathSignature)
@@ -378,6 +380,10 @@ namespace Ixrorio.App
 				ApplyNodeStyle(wb, this._previewInfoOld.NodeMatch);
 
 			}
+
+			// With no node in focus, the old highlight is removed and none is added.
+			if (node == null)
+				return;
 
 			// update structures to highlight the current node
 
