@@ -82,8 +82,11 @@ namespace Ixrorio.TemplateConverter
 					// either way.
 					if (_app.CanMorphTo(RootNode, NodeFlavor.Basis))
 						_app.MorphTo(RootNode, NodeFlavor.Basis);
+					// The image is read under the old type, before the change, and goes with the
+					// node to the new type.
+					Image image = BasisImage;
 					_app.SetBasisType(RootNode, value);
-					RegisterBasisImage(value, BasisImage);
+					RegisterBasisImage(value, image);
 				}
 			}
 		}

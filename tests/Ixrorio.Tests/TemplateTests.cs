@@ -125,10 +125,18 @@ namespace Ixrorio.Tests
 			FernView view = FactoryNoGUI.CreateAndAddFernView(app);
 			app.Create(NodeFlavor.Claim);
 
-			new BasisTemplateProperties(app, view).BasisType = "Expert";
+			BasisTemplateProperties basis = new BasisTemplateProperties(app, view);
+			basis.BasisType = "Expert";
 
 			Assert.Equal(NodeFlavor.Basis, app.GetRoots().Single().Flavor.AsEnum);
 			Assert.Equal("Expert", app.GetRoots().Single().Flavor.BasisType);
+
+			// The box's picture goes with it to its next type.
+			basis.BasisType = "Survey";
+			basis.BasisImage = new System.Drawing.Bitmap(30, 30);
+			basis.BasisType = "Poll";
+			Assert.NotNull(basis.BasisImage);
+			Assert.Equal("Poll", app.GetRoots().Single().ImageKey);
 		}
 	}
 }
