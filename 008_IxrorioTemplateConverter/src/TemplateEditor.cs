@@ -194,17 +194,20 @@ namespace Ixrorio.TemplateConverter
 			string directory = Path.GetDirectoryName(_scriptPath);
 			string basicPath = directory + "/" + templateName;
 			// The image next to the script named "<name>BP.png" takes priority over the script's
-			// own name with ".png". If neither exists, the panel picture is generated.
+			// own name with ".png"; the one found is the template's image, and saving keeps it.
+			// If neither exists, the panel picture is generated.
 			string imagePath = basicPath + "BP.png";
 			if (File.Exists(imagePath))
 			{
 				Template.Image = GenerateTemplateImage(Image.FromFile(imagePath));
+				TemplateProperties.Image = Template.Image.Image;
 				TemplateProperties.ImagePath = imagePath;
 			}
 			else if (File.Exists(Path.ChangeExtension(_scriptPath, ".png")))
 			{
 				imagePath = Path.ChangeExtension(_scriptPath, ".png");
 				Template.Image = GenerateTemplateImage(Image.FromFile(imagePath));
+				TemplateProperties.Image = Template.Image.Image;
 				TemplateProperties.ImagePath = imagePath;
 			}
 			else

@@ -80,6 +80,25 @@ namespace Ixrorio.Tests
 		}
 
 		[Fact]
+		public void EditorLoad_MapFileWithItsPicture_SavesThatPicture()
+		{
+			MasterApp app = FactoryNoGUI.CreateMasterApp();
+			FernView view = FactoryNoGUI.CreateAndAddFernView(app);
+			app.SetText(app.Create(NodeFlavor.Claim), "*Cost* It is cheap");
+			string map = Path.Combine(dir, "Cost.rtnl");
+			app.OnSaveTo(map);
+			new System.Drawing.Bitmap(40, 20).Save(Path.ChangeExtension(map, ".png"));
+
+			TemplateEditor editor = new TemplateEditor(app, view);
+			editor.SetType("Normal");
+			editor.LoadTemplate(map);
+			editor.Save(Path.Combine(dir, "Cost" + Ixrorio.AppAndViews.Constants.TEMPLATE_FILE_EXT));
+			TemplateGroup saved = new TemplateGroup(app, dir, app.InstanceManager.Dialogs);
+			saved.LoadTemplates();
+			Assert.False(saved.FindByName("Cost").IsGeneratedImage);
+		}
+
+		[Fact]
 		public void PaletteTemplate_CreatesItsBoxesInTheMap()
 		{
 			MasterApp app = FactoryNoGUI.CreateMasterApp();
