@@ -316,12 +316,13 @@ namespace Ixrorio.TemplateConverter
 		public string ScriptPath
 		{
 			get { return _scriptPath; }
-			// Setting the path reads the file, clears the workspace and reruns the script, so this
-			// setter has side effects beyond storing the value.
+			// Setting the path reads the file into the template, clears the workspace and runs the
+			// file's script, so this setter has side effects beyond storing the value.
 			set 
 			{
 				_scriptPath = value;
 				TemplateProperties.Script = File.ReadAllText(_scriptPath);
+				Template.Script = TemplateProperties.Script;
 				_app.DeleteAll();
 				RunScript();
 			}

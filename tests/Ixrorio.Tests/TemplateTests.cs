@@ -80,7 +80,7 @@ namespace Ixrorio.Tests
 		}
 
 		[Fact]
-		public void EditorLoad_MapFileWithItsPicture_SavesThatPicture()
+		public void EditorLoad_MapFile_RunsItsScriptAndSavesItsPicture()
 		{
 			MasterApp app = FactoryNoGUI.CreateMasterApp();
 			FernView view = FactoryNoGUI.CreateAndAddFernView(app);
@@ -91,6 +91,9 @@ namespace Ixrorio.Tests
 
 			TemplateEditor editor = new TemplateEditor(app, view);
 			editor.SetType("Normal");
+			editor.ScriptPath = map;
+			Assert.Equal("*Cost* It is cheap", app.GetRoots().Single().Text);
+
 			editor.LoadTemplate(map);
 			editor.Save(Path.Combine(dir, "Cost" + Ixrorio.AppAndViews.Constants.TEMPLATE_FILE_EXT));
 			TemplateGroup saved = new TemplateGroup(app, dir, app.InstanceManager.Dialogs);
