@@ -621,12 +621,14 @@ namespace Ixrorio.TemplateConverter {
 					c = Color.White;
 					background = Color.FromArgb(0, 49, 106, 197);
 				} else {
-					c = (Color)partner_of_node.GetTag(KEY_COLOR);
+					// A node with no counterpart in the template has no stored colour.
+					c = (partner_of_node != null) ? (Color)partner_of_node.GetTag(KEY_COLOR) : C_USER_TEXT;
 					background = C_USER_TEXT_BACKGROUND;
 				}
 				Services.ReplaceHTML(wb, better.PathSignature, newHtml, c, background);
 
-				BoldifyPosition(wb, partner_of_node);
+				if (partner_of_node != null)
+					BoldifyPosition(wb, partner_of_node);
 			}
 		}
 
