@@ -577,7 +577,8 @@ namespace Ixrorio.TemplateConverter {
 			}
 
 			DBC.Assert(EssayNode != null);
-			if (LastEssayNode != null) {
+			// A node with no counterpart in the template has no place in the preview to repaint.
+			if (LastEssayNode != null && LastEssayNode.NodeMatch != null) {
 				// Returns the previous node to its stored default colour before the new node is
 				// highlighted.
 				UpdateHTML(wb, LastEssayNode.NodeMatch, LastEssayNode.Node.BodyText, (Color)LastEssayNode.NodeMatch.GetTag(KEY_COLOR), C_USER_TEXT_BACKGROUND);
@@ -585,7 +586,8 @@ namespace Ixrorio.TemplateConverter {
 			}
 			EssayNode.NodeMatch = matchingPartner;
 			EssayNode.Node = node;
-			UpdateHTML(wb, EssayNode.NodeMatch, updatedText, Color.White, Color.FromArgb(0, 49, 106, 197));
+			if (matchingPartner != null)
+				UpdateHTML(wb, EssayNode.NodeMatch, updatedText, Color.White, Color.FromArgb(0, 49, 106, 197));
 			LastEssayNode = EssayNode;
 		}
 
