@@ -324,7 +324,7 @@ namespace Ixrorio.TemplateConverter
 		        {
 			        // Rebinds the view to the app's current view so the export draws the template
 			        // just loaded.
-			        view = ma.CurrentView as MockFernView;
+			        view = ma.CurrentView as FernView;
 			        view.SetSelection(ma.GetRoots()[0]);
 			        t.IsGeneratedImage = true;
 			        List<INode> nodes = new List<INode>();
