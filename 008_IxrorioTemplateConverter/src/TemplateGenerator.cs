@@ -363,7 +363,8 @@ namespace Ixrorio.TemplateConverter
 	        EditionManager.Edition = Edition.Decide;
             string decideDir = PRO_TEMPLATE_DIR + @"\Decide\";
 
-	        foreach (string file in Directory.GetFiles(decideDir, "*.rtnlt"))
+	        // The templates are built from the folder's map files, as BuildUserTemplates does.
+	        foreach (string file in Directory.GetFiles(decideDir, "*.rtnl"))
 	        {
 		        string fileToLoadFrom = file;
 
