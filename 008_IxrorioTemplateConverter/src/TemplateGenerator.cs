@@ -242,9 +242,10 @@ namespace Ixrorio.TemplateConverter
                             string key = group + "-" + t.Caption;
                             // Deregistering first lets a later file with the same group and
                             // caption replace the image registered under that key, e.g.
-                            // "Dialogue-Question".
+                            // "Dialogue-Question". A box with no picture registers none.
                             ImageCache.DeregisterImage(key);
-                            ImageCache.RegisterImage(key, image);
+                            if (image != null)
+                                ImageCache.RegisterImage(key, image);
 		                    ma.SetImageKey(node, key);
 		                    if (node.HeadingText != "")
 			                    view.SetLockHeading(node, true);
@@ -394,7 +395,8 @@ namespace Ixrorio.TemplateConverter
 			        EmbeddableImage image = ImageCache.GetEmbeddableImage(node.ImageKey);
 			        string key = group + "-" + t.Caption;
 			        ImageCache.DeregisterImage(key);
-			        ImageCache.RegisterImage(key, image);
+			        if (image != null)
+				        ImageCache.RegisterImage(key, image);
 			        ma.SetImageKey(node, key);
 			        if (node.HeadingText != "")
 				        view.SetLockHeading(node, true);
