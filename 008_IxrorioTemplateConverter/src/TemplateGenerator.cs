@@ -357,6 +357,8 @@ namespace Ixrorio.TemplateConverter
 			        script = ScriptingEngine.UnManglePython(script);
 		        File.WriteAllText(file, script);
 	        }
+			// Restores the edition changed at the start, as BuildProTemplates does.
+			EditionManager.Edition = Edition.Rationale;
         }
 
         static void BuildProTemplates()
