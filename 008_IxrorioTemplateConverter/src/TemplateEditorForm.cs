@@ -59,9 +59,9 @@ namespace Ixrorio.TemplateConverter
 				int pos=tooltip.IndexOf('\n');
 				if (pos>=0)
 				{
-					// The header ends one character before the newline, dropping the '\r' of a
-					// CRLF pair: "Head\r\nBody" gives "Head" and "Body".
-					TooltipHeader=tooltip.Substring(0, pos-1);
+					// The header ends at the newline, less the '\r' of a CRLF pair: "Head\r\nBody"
+					// and "Head\nBody" both give "Head" and "Body".
+					TooltipHeader=tooltip.Substring(0, pos).TrimEnd('\r');
 					TooltipBody=tooltip.Substring(pos+1);
 				}
 				else
