@@ -83,10 +83,13 @@ namespace Ixrorio.TemplateConverter
 			System.Drawing.Graphics handle=System.Drawing.Graphics.FromImage(newImage);
 			handle.SmoothingMode=System.Drawing.Drawing2D.SmoothingMode.AntiAlias;
 			handle.DrawImage(image, 0,0,newWidth,newHeight);
+			handle.Dispose();
 
 			// Registered once per name; a later template with the same name keeps the first image.
 			if (!ImageCache.ContainsImage(name))
 				ImageCache.RegisterImage(name, newImage);
+			else
+				newImage.Dispose();
 
 			node.Flavor.BasisType=name;
 			Ixrorio.Views.Fern.FernBox box=view.GetPresentation(node);
