@@ -347,6 +347,7 @@ namespace Ixrorio.TemplateConverter {
 				imageFinalY = (imageHeight - imgHeight) / 2;
 				Graphics graphic = Graphics.FromImage(image);
 				graphic.DrawImage(img, imageFinalX, imageFinalY, imgWidth, imgHeight);
+				graphic.Dispose();
 
 				string key = Path.GetFileNameWithoutExtension(imagePath);
 				// Cached by file name without extension. Two images with the same base name in
@@ -358,9 +359,11 @@ namespace Ixrorio.TemplateConverter {
 					Graphics graphicTooltipImage = Graphics.FromImage(tooltipImage);
 					graphicTooltipImage.SmoothingMode = System.Drawing.Drawing2D.SmoothingMode.AntiAlias;
 					graphicTooltipImage.DrawImage(img, 0, 0, imgTooltipWidth, imgTooltipHeight);
+					graphicTooltipImage.Dispose();
 
 					ImageCache.RegisterImage(key, tooltipImage);
 				}
+				img.Dispose();
 			}
 
 			Init(view, _root, true, caption, LocalizedString.Add_XFormat(caption), toolTipTextBody, isEssayPlan, image);
