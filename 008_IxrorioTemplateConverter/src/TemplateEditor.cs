@@ -199,14 +199,16 @@ namespace Ixrorio.TemplateConverter
 			string imagePath = basicPath + "BP.png";
 			if (File.Exists(imagePath))
 			{
-				Template.Image = GenerateTemplateImage(Image.FromFile(imagePath));
+				using (Image image = Image.FromFile(imagePath))
+					Template.Image = GenerateTemplateImage(image);
 				TemplateProperties.Image = Template.Image.Image;
 				TemplateProperties.ImagePath = imagePath;
 			}
 			else if (File.Exists(Path.ChangeExtension(_scriptPath, ".png")))
 			{
 				imagePath = Path.ChangeExtension(_scriptPath, ".png");
-				Template.Image = GenerateTemplateImage(Image.FromFile(imagePath));
+				using (Image image = Image.FromFile(imagePath))
+					Template.Image = GenerateTemplateImage(image);
 				TemplateProperties.Image = Template.Image.Image;
 				TemplateProperties.ImagePath = imagePath;
 			}
