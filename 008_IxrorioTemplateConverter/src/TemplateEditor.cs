@@ -375,7 +375,9 @@ namespace Ixrorio.TemplateConverter
 			gfx.Clear(Color.Transparent);
 			gfx.DrawImage(image, x, y, drawWidth, drawHeight);
 			gfx.Dispose();
-			return GenerateEmbeddableImage(bitmap);
+			EmbeddableImage eImage = GenerateEmbeddableImage(bitmap);
+			bitmap.Dispose();
+			return eImage;
 		}
 		
 
@@ -667,7 +669,9 @@ namespace Ixrorio.TemplateConverter
 			gfx.Clear(Color.Transparent);
 			gfx.DrawImage(image, x, y, drawWidth, drawHeight);
 			gfx.Dispose();
-			return GenerateEmbeddableImage(bitmap);
+			EmbeddableImage eImage = GenerateEmbeddableImage(bitmap);
+			bitmap.Dispose();
+			return eImage;
 		}
 		
 		public static EmbeddableImage GenerateEmbeddableImage(Image image)
