@@ -258,14 +258,14 @@ namespace Ixrorio.TemplateConverter
                     if (File.Exists(fileToWriteTo + "BP.png"))
                     {
 	                    t.IsGeneratedImage = false;
-	                    t.Image = TemplateEditor.GenerateTemplateImage(
-		                    Image.FromFile(fileToWriteTo + "BP.png"));
+	                    using (Image image = Image.FromFile(fileToWriteTo + "BP.png"))
+		                    t.Image = TemplateEditor.GenerateTemplateImage(image);
                     }
                     else if (File.Exists(fileToWriteTo + ".png"))
 			        {
 				        t.IsGeneratedImage = false;
-				        t.Image = TemplateEditor.GenerateTemplateImage(
-					        Image.FromFile(fileToWriteTo + ".png"));
+				        using (Image image = Image.FromFile(fileToWriteTo + ".png"))
+					        t.Image = TemplateEditor.GenerateTemplateImage(image);
 			        }
                     else
                     {
@@ -312,14 +312,14 @@ namespace Ixrorio.TemplateConverter
 		        if (File.Exists(fileToLoadFrom + "BP.png"))
 		        {
 	                t.IsGeneratedImage = false;
-	                t.Image = TemplateEditor.GenerateTemplateImage(
-	                    Image.FromFile(fileToLoadFrom + "BP.png"));
+	                using (Image image = Image.FromFile(fileToLoadFrom + "BP.png"))
+	                    t.Image = TemplateEditor.GenerateTemplateImage(image);
 		        }
 			    else if (File.Exists(fileToLoadFrom + ".png"))
 			    {
 				    t.IsGeneratedImage = false;
-				    t.Image = TemplateEditor.GenerateTemplateImage(
-					    Image.FromFile(fileToLoadFrom + ".png"));
+				    using (Image image = Image.FromFile(fileToLoadFrom + ".png"))
+					    t.Image = TemplateEditor.GenerateTemplateImage(image);
 			    }
 		        else
 		        {
@@ -408,14 +408,14 @@ namespace Ixrorio.TemplateConverter
 		        if (File.Exists(fileToWriteTo + "BP.png"))
 		        {
 			        t.IsGeneratedImage = false;
-			        t.Image = TemplateEditor.GenerateTemplateImage(
-				        Image.FromFile(fileToWriteTo + "BP.png"));
+			        using (Image image = Image.FromFile(fileToWriteTo + "BP.png"))
+				        t.Image = TemplateEditor.GenerateTemplateImage(image);
 		        }
 		        else if (File.Exists(fileToWriteTo + ".png"))
 		        {
 			        t.IsGeneratedImage = false;
-			        t.Image = TemplateEditor.GenerateTemplateImage(
-				        Image.FromFile(fileToWriteTo + ".png"));
+			        using (Image image = Image.FromFile(fileToWriteTo + ".png"))
+				        t.Image = TemplateEditor.GenerateTemplateImage(image);
 		        }
 		        else
 		        {
