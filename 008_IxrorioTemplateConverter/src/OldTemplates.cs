@@ -347,6 +347,7 @@ namespace Ixrorio.TemplateConverter {
 				imageFinalY = (imageHeight - imgHeight) / 2;
 				Graphics graphic = Graphics.FromImage(image);
 				graphic.DrawImage(img, imageFinalX, imageFinalY, imgWidth, imgHeight);
+				graphic.Dispose();
 
 				string key = Path.GetFileNameWithoutExtension(imagePath);
 				// Cached by file name without extension. Two images with the same base name in
@@ -358,9 +359,11 @@ namespace Ixrorio.TemplateConverter {
 					Graphics graphicTooltipImage = Graphics.FromImage(tooltipImage);
 					graphicTooltipImage.SmoothingMode = System.Drawing.Drawing2D.SmoothingMode.AntiAlias;
 					graphicTooltipImage.DrawImage(img, 0, 0, imgTooltipWidth, imgTooltipHeight);
+					graphicTooltipImage.Dispose();
 
 					ImageCache.RegisterImage(key, tooltipImage);
 				}
+				img.Dispose();
 			}
 
 			Init(view, _root, true, caption, LocalizedString.Add_XFormat(caption), toolTipTextBody, isEssayPlan, image);
@@ -577,7 +580,8 @@ namespace Ixrorio.TemplateConverter {
 			}
 
 			DBC.Assert(EssayNode != null);
-			if (LastEssayNode != null) {
+			// A node with no counterpart in the template has no place in the preview to repaint.
+			if (LastEssayNode != null && LastEssayNode.NodeMatch != null) {
 				// Returns the previous node to its stored default colour before the new node is
 				// highlighted.
 				UpdateHTML(wb, LastEssayNode.NodeMatch, LastEssayNode.Node.BodyText, (Color)LastEssayNode.NodeMatch.GetTag(KEY_COLOR), C_USER_TEXT_BACKGROUND);
@@ -585,7 +589,8 @@ namespace Ixrorio.TemplateConverter {
 			}
 			EssayNode.NodeMatch = matchingPartner;
 			EssayNode.Node = node;
-			UpdateHTML(wb, EssayNode.NodeMatch, updatedText, Color.White, Color.FromArgb(0, 49, 106, 197));
+			if (matchingPartner != null)
+				UpdateHTML(wb, EssayNode.NodeMatch, updatedText, Color.White, Color.FromArgb(0, 49, 106, 197));
 			LastEssayNode = EssayNode;
 		}
 
@@ -621,12 +626,14 @@ namespace Ixrorio.TemplateConverter {
 					c = Color.White;
 					background = Color.FromArgb(0, 49, 106, 197);
 				} else {
-					c = (Color)partner_of_node.GetTag(KEY_COLOR);
+					// A node with no counterpart in the template has no stored colour.
+					c = (partner_of_node != null) ? (Color)partner_of_node.GetTag(KEY_COLOR) : C_USER_TEXT;
 					background = C_USER_TEXT_BACKGROUND;
 				}
 				Services.ReplaceHTML(wb, better.PathSignature, newHtml, c, background);
 
-				BoldifyPosition(wb, partner_of_node);
+				if (partner_of_node != null)
+					BoldifyPosition(wb, partner_of_node);
 			}
 		}
 

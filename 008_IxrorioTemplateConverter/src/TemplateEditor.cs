@@ -194,17 +194,22 @@ namespace Ixrorio.TemplateConverter
 			string directory = Path.GetDirectoryName(_scriptPath);
 			string basicPath = directory + "/" + templateName;
 			// The image next to the script named "<name>BP.png" takes priority over the script's
-			// own name with ".png". If neither exists, the panel picture is generated.
+			// own name with ".png"; the one found is the template's image, and saving keeps it.
+			// If neither exists, the panel picture is generated.
 			string imagePath = basicPath + "BP.png";
 			if (File.Exists(imagePath))
 			{
-				Template.Image = GenerateTemplateImage(Image.FromFile(imagePath));
+				using (Image image = Image.FromFile(imagePath))
+					Template.Image = GenerateTemplateImage(image);
+				TemplateProperties.Image = Template.Image.Image;
 				TemplateProperties.ImagePath = imagePath;
 			}
 			else if (File.Exists(Path.ChangeExtension(_scriptPath, ".png")))
 			{
 				imagePath = Path.ChangeExtension(_scriptPath, ".png");
-				Template.Image = GenerateTemplateImage(Image.FromFile(imagePath));
+				using (Image image = Image.FromFile(imagePath))
+					Template.Image = GenerateTemplateImage(image);
+				TemplateProperties.Image = Template.Image.Image;
 				TemplateProperties.ImagePath = imagePath;
 			}
 			else
@@ -313,12 +318,13 @@ namespace Ixrorio.TemplateConverter
 		public string ScriptPath
 		{
 			get { return _scriptPath; }
-			// Setting the path reads the file, clears the workspace and reruns the script, so this
-			// setter has side effects beyond storing the value.
+			// Setting the path reads the file into the template, clears the workspace and runs the
+			// file's script, so this setter has side effects beyond storing the value.
 			set 
 			{
 				_scriptPath = value;
 				TemplateProperties.Script = File.ReadAllText(_scriptPath);
+				Template.Script = TemplateProperties.Script;
 				_app.DeleteAll();
 				RunScript();
 			}
@@ -369,7 +375,9 @@ namespace Ixrorio.TemplateConverter
 			gfx.Clear(Color.Transparent);
 			gfx.DrawImage(image, x, y, drawWidth, drawHeight);
 			gfx.Dispose();
-			return GenerateEmbeddableImage(bitmap);
+			EmbeddableImage eImage = GenerateEmbeddableImage(bitmap);
+			bitmap.Dispose();
+			return eImage;
 		}
 		
 
@@ -661,7 +669,9 @@ namespace Ixrorio.TemplateConverter
 			gfx.Clear(Color.Transparent);
 			gfx.DrawImage(image, x, y, drawWidth, drawHeight);
 			gfx.Dispose();
-			return GenerateEmbeddableImage(bitmap);
+			EmbeddableImage eImage = GenerateEmbeddableImage(bitmap);
+			bitmap.Dispose();
+			return eImage;
 		}
 		
 		public static EmbeddableImage GenerateEmbeddableImage(Image image)

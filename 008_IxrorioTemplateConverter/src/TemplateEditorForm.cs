@@ -59,9 +59,9 @@ namespace Ixrorio.TemplateConverter
 				int pos=tooltip.IndexOf('\n');
 				if (pos>=0)
 				{
-					// The header ends one character before the newline, dropping the '\r' of a
-					// CRLF pair: "Head\r\nBody" gives "Head" and "Body".
-					TooltipHeader=tooltip.Substring(0, pos-1);
+					// The header ends at the newline, less the '\r' of a CRLF pair: "Head\r\nBody"
+					// and "Head\nBody" both give "Head" and "Body".
+					TooltipHeader=tooltip.Substring(0, pos).TrimEnd('\r');
 					TooltipBody=tooltip.Substring(pos+1);
 				}
 				else
@@ -83,10 +83,13 @@ namespace Ixrorio.TemplateConverter
 			System.Drawing.Graphics handle=System.Drawing.Graphics.FromImage(newImage);
 			handle.SmoothingMode=System.Drawing.Drawing2D.SmoothingMode.AntiAlias;
 			handle.DrawImage(image, 0,0,newWidth,newHeight);
+			handle.Dispose();
 
 			// Registered once per name; a later template with the same name keeps the first image.
 			if (!ImageCache.ContainsImage(name))
 				ImageCache.RegisterImage(name, newImage);
+			else
+				newImage.Dispose();
 
 			node.Flavor.BasisType=name;
 			Ixrorio.Views.Fern.FernBox box=view.GetPresentation(node);

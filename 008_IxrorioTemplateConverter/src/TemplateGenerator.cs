@@ -242,9 +242,10 @@ namespace Ixrorio.TemplateConverter
                             string key = group + "-" + t.Caption;
                             // Deregistering first lets a later file with the same group and
                             // caption replace the image registered under that key, e.g.
-                            // "Dialogue-Question".
+                            // "Dialogue-Question". A box with no picture registers none.
                             ImageCache.DeregisterImage(key);
-                            ImageCache.RegisterImage(key, image);
+                            if (image != null)
+                                ImageCache.RegisterImage(key, image);
 		                    ma.SetImageKey(node, key);
 		                    if (node.HeadingText != "")
 			                    view.SetLockHeading(node, true);
@@ -257,14 +258,14 @@ namespace Ixrorio.TemplateConverter
                     if (File.Exists(fileToWriteTo + "BP.png"))
                     {
 	                    t.IsGeneratedImage = false;
-	                    t.Image = TemplateEditor.GenerateTemplateImage(
-		                    Image.FromFile(fileToWriteTo + "BP.png"));
+	                    using (Image image = Image.FromFile(fileToWriteTo + "BP.png"))
+		                    t.Image = TemplateEditor.GenerateTemplateImage(image);
                     }
                     else if (File.Exists(fileToWriteTo + ".png"))
 			        {
 				        t.IsGeneratedImage = false;
-				        t.Image = TemplateEditor.GenerateTemplateImage(
-					        Image.FromFile(fileToWriteTo + ".png"));
+				        using (Image image = Image.FromFile(fileToWriteTo + ".png"))
+					        t.Image = TemplateEditor.GenerateTemplateImage(image);
 			        }
                     else
                     {
@@ -311,20 +312,20 @@ namespace Ixrorio.TemplateConverter
 		        if (File.Exists(fileToLoadFrom + "BP.png"))
 		        {
 	                t.IsGeneratedImage = false;
-	                t.Image = TemplateEditor.GenerateTemplateImage(
-	                    Image.FromFile(fileToLoadFrom + "BP.png"));
+	                using (Image image = Image.FromFile(fileToLoadFrom + "BP.png"))
+	                    t.Image = TemplateEditor.GenerateTemplateImage(image);
 		        }
 			    else if (File.Exists(fileToLoadFrom + ".png"))
 			    {
 				    t.IsGeneratedImage = false;
-				    t.Image = TemplateEditor.GenerateTemplateImage(
-					    Image.FromFile(fileToLoadFrom + ".png"));
+				    using (Image image = Image.FromFile(fileToLoadFrom + ".png"))
+					    t.Image = TemplateEditor.GenerateTemplateImage(image);
 			    }
 		        else
 		        {
 			        // Rebinds the view to the app's current view so the export draws the template
 			        // just loaded.
-			        view = ma.CurrentView as MockFernView;
+			        view = ma.CurrentView as FernView;
 			        view.SetSelection(ma.GetRoots()[0]);
 			        t.IsGeneratedImage = true;
 			        List<INode> nodes = new List<INode>();
@@ -356,6 +357,8 @@ namespace Ixrorio.TemplateConverter
 			        script = ScriptingEngine.UnManglePython(script);
 		        File.WriteAllText(file, script);
 	        }
+			// Restores the edition changed at the start, as BuildProTemplates does.
+			EditionManager.Edition = Edition.Rationale;
         }
 
         static void BuildProTemplates()
@@ -363,7 +366,8 @@ namespace Ixrorio.TemplateConverter
 	        EditionManager.Edition = Edition.Decide;
             string decideDir = PRO_TEMPLATE_DIR + @"\Decide\";
 
-	        foreach (string file in Directory.GetFiles(decideDir, "*.rtnlt"))
+	        // The templates are built from the folder's map files, as BuildUserTemplates does.
+	        foreach (string file in Directory.GetFiles(decideDir, "*.rtnl"))
 	        {
 		        string fileToLoadFrom = file;
 
@@ -393,7 +397,8 @@ namespace Ixrorio.TemplateConverter
 			        EmbeddableImage image = ImageCache.GetEmbeddableImage(node.ImageKey);
 			        string key = group + "-" + t.Caption;
 			        ImageCache.DeregisterImage(key);
-			        ImageCache.RegisterImage(key, image);
+			        if (image != null)
+				        ImageCache.RegisterImage(key, image);
 			        ma.SetImageKey(node, key);
 			        if (node.HeadingText != "")
 				        view.SetLockHeading(node, true);
@@ -403,14 +408,14 @@ namespace Ixrorio.TemplateConverter
 		        if (File.Exists(fileToWriteTo + "BP.png"))
 		        {
 			        t.IsGeneratedImage = false;
-			        t.Image = TemplateEditor.GenerateTemplateImage(
-				        Image.FromFile(fileToWriteTo + "BP.png"));
+			        using (Image image = Image.FromFile(fileToWriteTo + "BP.png"))
+				        t.Image = TemplateEditor.GenerateTemplateImage(image);
 		        }
 		        else if (File.Exists(fileToWriteTo + ".png"))
 		        {
 			        t.IsGeneratedImage = false;
-			        t.Image = TemplateEditor.GenerateTemplateImage(
-				        Image.FromFile(fileToWriteTo + ".png"));
+			        using (Image image = Image.FromFile(fileToWriteTo + ".png"))
+				        t.Image = TemplateEditor.GenerateTemplateImage(image);
 		        }
 		        else
 		        {

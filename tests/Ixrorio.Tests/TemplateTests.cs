@@ -80,6 +80,28 @@ namespace Ixrorio.Tests
 		}
 
 		[Fact]
+		public void EditorLoad_MapFile_RunsItsScriptAndSavesItsPicture()
+		{
+			MasterApp app = FactoryNoGUI.CreateMasterApp();
+			FernView view = FactoryNoGUI.CreateAndAddFernView(app);
+			app.SetText(app.Create(NodeFlavor.Claim), "*Cost* It is cheap");
+			string map = Path.Combine(dir, "Cost.rtnl");
+			app.OnSaveTo(map);
+			new System.Drawing.Bitmap(40, 20).Save(Path.ChangeExtension(map, ".png"));
+
+			TemplateEditor editor = new TemplateEditor(app, view);
+			editor.SetType("Normal");
+			editor.ScriptPath = map;
+			Assert.Equal("*Cost* It is cheap", app.GetRoots().Single().Text);
+
+			editor.LoadTemplate(map);
+			editor.Save(Path.Combine(dir, "Cost" + Ixrorio.AppAndViews.Constants.TEMPLATE_FILE_EXT));
+			TemplateGroup saved = new TemplateGroup(app, dir, app.InstanceManager.Dialogs);
+			saved.LoadTemplates();
+			Assert.False(saved.FindByName("Cost").IsGeneratedImage);
+		}
+
+		[Fact]
 		public void PaletteTemplate_CreatesItsBoxesInTheMap()
 		{
 			MasterApp app = FactoryNoGUI.CreateMasterApp();
@@ -125,10 +147,18 @@ namespace Ixrorio.Tests
 			FernView view = FactoryNoGUI.CreateAndAddFernView(app);
 			app.Create(NodeFlavor.Claim);
 
-			new BasisTemplateProperties(app, view).BasisType = "Expert";
+			BasisTemplateProperties basis = new BasisTemplateProperties(app, view);
+			basis.BasisType = "Expert";
 
 			Assert.Equal(NodeFlavor.Basis, app.GetRoots().Single().Flavor.AsEnum);
 			Assert.Equal("Expert", app.GetRoots().Single().Flavor.BasisType);
+
+			// The box's picture goes with it to its next type.
+			basis.BasisType = "Survey";
+			basis.BasisImage = new System.Drawing.Bitmap(30, 30);
+			basis.BasisType = "Poll";
+			Assert.NotNull(basis.BasisImage);
+			Assert.Equal("Poll", app.GetRoots().Single().ImageKey);
 		}
 	}
 }
