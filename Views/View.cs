@@ -23,7 +23,7 @@ namespace Ixrorio.Views
 		/// Backing field for PrintManager; stays null until a subclass assigns it through the
 		/// protected setter, so readers must allow for null before that point.
 		/// </summary>
-		private IPrintManager bc;
+		private IPrintManager printManager;
 
 		public void MakeCurrent ()
 		{
@@ -189,13 +189,13 @@ namespace Ixrorio.Views
 
 		public IPrintManager PrintManager
 		{
-			get { return bc; }
+			get { return printManager; }
 			protected set 
 			{
 				// Null is rejected, so once a subclass has set a print manager it can never be
 				// cleared.
 				DBC.Require(value != null);
-				bc = value;
+				printManager = value;
 			}
 		}
 	
