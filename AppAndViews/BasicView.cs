@@ -101,8 +101,3 @@ namespace Ixrorio.AppAndViews
 		}
 	}
 }
-
-// View.cs imports this namespace; nothing of it is used.
-namespace Ixrorio.AppAndViews.ModelInterface
-{
-}

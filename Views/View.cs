@@ -3,7 +3,6 @@ using System.Drawing;
 using System.Windows.Forms;
 using DesignByContract;
 using Ixrorio.AppAndViews;
-using Ixrorio.AppAndViews.ModelInterface;
 using Ixrorio.AppAndViews.Interfaces;
 using Ixrorio.Commands;
 using Ixrorio.SimpleModel.Interfaces;
