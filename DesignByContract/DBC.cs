@@ -25,17 +25,3 @@ namespace DesignByContract
 		}
 	}
 }
-
-namespace Ixrorio.DesignByContract
-{
-	/// <summary>
-	/// The same checks, reached as Ixrorio.DesignByContract.DBC.
-	/// </summary>
-	public static class DBC
-	{
-		public static void Require(bool condition)
-		{
-			global::DesignByContract.DBC.Require(condition);
-		}
-	}
-}

@@ -5,7 +5,6 @@ using System.ComponentModel;
 using System.Windows.Forms;
 
 using Ixrorio.App;
-using Ixrorio.DesignByContract;
 
 using FernView=Ixrorio.Views.Fern.FernView;
 using IMasterApp=Ixrorio.AppAndViews.Interfaces.IMasterApp;

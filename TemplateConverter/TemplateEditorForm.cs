@@ -7,7 +7,6 @@ using System.Windows.Forms;
 
 using Ixrorio.App;
 using Ixrorio.AppAndViews;
-using Ixrorio.DesignByContract;
 
 using FernView=Ixrorio.Views.Fern.FernView;
 using IMasterApp=Ixrorio.AppAndViews.Interfaces.IMasterApp;

@@ -38,7 +38,6 @@ namespace Ixrorio.Tests
 		{
 			Assert.Throws<PreconditionException>(() => global::DesignByContract.DBC.Require(false));
 			Assert.Throws<PreconditionException>(() => global::DesignByContract.DBC.RequireNonEmpty(""));
-			Assert.Throws<PreconditionException>(() => Ixrorio.DesignByContract.DBC.Require(false));
 			Assert.Throws<GeneralContractException>(() => global::DesignByContract.DBC.Assert(false));
 			global::DesignByContract.DBC.RequireNonEmpty("x");
 		}
