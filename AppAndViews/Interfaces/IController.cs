@@ -71,7 +71,7 @@ namespace Ixrorio.AppAndViews.Interfaces
 
         Point GetLocationAbove();
 
-        void SetVisible(bool p);
+        void SetVisible(bool visible);
         
         void UndoInEdit();
         void RedoInEdit();
