@@ -46,15 +46,15 @@ namespace Ixrorio.Views.Fern {
 		/// debug view.
 		/// </summary>
 		public override GraphicsPath Path (Rectangle r) {
-			GraphicsPath l;
+			GraphicsPath path;
 			// Parent is read only for non-root nodes, since a root has none.
 			if (!FernBox.Controller.IsRoot && !FernBox.Controller.FernView.Debug) {
-				FernBox p = FernBox.Controller.Parent.Presentation;
-				l = p.FernFlavor.Path(p.Rectangle);
+				FernBox parent = FernBox.Controller.Parent.Presentation;
+				path = parent.FernFlavor.Path(parent.Rectangle);
 			} else {
-				l = RectanglePath(r);
+				path = RectanglePath(r);
 			}
-			return l;
+			return path;
 		}
 
 		public override GraphicsPath SelectionPath (Rectangle r) {
