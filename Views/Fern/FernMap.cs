@@ -116,11 +116,11 @@ namespace Ixrorio.Views.Fern {
 		public void UpdateZOrder () {
 			// Rebuilds the layer from nothing; hidden nodes and their edges are left out.
 			Clear();
-			List<List<Entity>> lines = new List<List<Entity>>();
+			List<List<Entity>> buckets = new List<List<Entity>>();
 			// Ten buckets added in index order, so a higher index is drawn later, on top. Dimmed
 			// items use lower buckets than undimmed ones of the same kind.
 			for (int i = 0; i < 10; i++)
-				lines.Add(new List<Entity>());
+				buckets.Add(new List<Entity>());
 
 			bool dim;
 			int layer;
@@ -135,7 +135,7 @@ namespace Ixrorio.Views.Fern {
 					else
 						layer = dim ? 4 : 8;
 
-					lines[layer].Add(controller.Presentation);
+					buckets[layer].Add(controller.Presentation);
 
 					if (controller.Edge != null) {
 						if (controller.Edge is AnnotationEdge)
@@ -143,12 +143,12 @@ namespace Ixrorio.Views.Fern {
 						else
 							layer = dim ? 5 : 6;
 
-						lines[layer].Add(controller.Edge);
+						buckets[layer].Add(controller.Edge);
 					}
 				}
 			}
 
-			foreach (List<Entity> list in lines)
+			foreach (List<Entity> list in buckets)
 				foreach (Entity entity in list)
 					Add(entity);
 		}
