@@ -34,15 +34,15 @@ namespace Ixrorio.Views.Fern {
 					names[n] = "n" + names.Count;
 			StringBuilder sb = new StringBuilder();
 			foreach (INode root in App.GetRoots()) {
-				ControllerNode map = GetControllerNode(root);
-				if (map == null || map.MyMap == null)
+				ControllerNode rootNode = GetControllerNode(root);
+				if (rootNode == null || rootNode.MyMap == null)
 					continue;
 				string me = names[root];
-				Line(sb, ContentLine.Call("SetLocation").P(me).P(map.Presentation.Location.X.ToString()).P(map.Presentation.Location.Y.ToString()));
-				if (map.Orientation != NodeOrientation.Down)
-					Line(sb, ContentLine.Call("SetOrientation").P(me).Q(map.Orientation.ToString()));
-				sb.Append(map.MyMap.LayoutInfo.Persist(me, "\r\n"));
-				foreach (ControllerNode c in map.DepthFirst) {
+				Line(sb, ContentLine.Call("SetLocation").P(me).P(rootNode.Presentation.Location.X.ToString()).P(rootNode.Presentation.Location.Y.ToString()));
+				if (rootNode.Orientation != NodeOrientation.Down)
+					Line(sb, ContentLine.Call("SetOrientation").P(me).Q(rootNode.Orientation.ToString()));
+				sb.Append(rootNode.MyMap.LayoutInfo.Persist(me, "\r\n"));
+				foreach (ControllerNode c in rootNode.DepthFirst) {
 					if (!c.VisibleChildren && c.ChildCount > 0)
 						Line(sb, ContentLine.Call("HideChildren").P(names[c.Abstraction]));
 					if (!c.Presentation.FixedSize.IsEmpty)
