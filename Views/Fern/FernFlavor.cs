@@ -128,10 +128,9 @@ namespace Ixrorio.Views.Fern {
 		//returns the evaluated or the default fill color
 		public Color BackColor {
 			get {
-				Color color = FernBox.EvaluationMode.ShowEvaluations ?
+				return FernBox.EvaluationMode.ShowEvaluations ?
 					 EvaluatedBackColor :
 					 DefaultBackColor;
-			return color;
 			}
 		}
 
@@ -160,16 +159,15 @@ namespace Ixrorio.Views.Fern {
 
 		//fine tunes the pen to be passed to the PaintBackground function
 		public virtual Pen AdjustPen (Pen pen) {
-			Pen adjustedPen = pen;
 			if (FernBox.EvaluationMode.ShowEvaluations) {
 				if (FernBox.Rating == Rating.Weak)
-					adjustedPen.Width -= 1;
+					pen.Width -= 1;
 				else if (FernBox.Rating == Rating.Strong)
-					adjustedPen.Width += 1;
+					pen.Width += 1;
 				else if (FernBox.Rating == Rating.MakesNoDiff)
-					adjustedPen.DashStyle = DashStyle.Dash;
+					pen.DashStyle = DashStyle.Dash;
 			}
-			return adjustedPen;
+			return pen;
 		}
 
 		/// <summary>

@@ -130,13 +130,11 @@ namespace Ixrorio.Views.Fern
             Margins margins = this.Margins;
 
             // Bounds, slightly reduced by the amount contained in the margins.
-            Rectangle marginBounds = new Rectangle(
+            return new Rectangle(
                 bounds.X + margins.Left,
                 bounds.Y + margins.Top,
                 bounds.Width - (margins.Left + margins.Right),
                 bounds.Height - (margins.Top + margins.Bottom));
-
-            return marginBounds;
         }
 
         public void Refresh()
