@@ -323,7 +323,7 @@ namespace Ixrorio.Views.Fern {
 				IFlavor flavor = FernBox.Controller.Abstraction.Flavor;
 				if (flavor.FillStyle != null && flavor.FillStyle.Show)
 					return flavor.FillStyle.Color;
-				return flavor.IsTinted ? Ixrorio.AppAndViews.Services.GetNeutralNodeColor(flavor.Tint) : Color.White;
+				return flavor.IsTinted ? Services.GetNeutralNodeColor(flavor.Tint) : Color.White;
 			}
 		}
 

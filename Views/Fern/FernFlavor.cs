@@ -222,7 +222,7 @@ namespace Ixrorio.Views.Fern {
 			if (FernBox.Highlight) {
 				using (GraphicsPath path = Path(r))
 					g.FillPath(
-						System.Drawing.Brushes.Gold,
+						Brushes.Gold,
 						path
 					);
 			} else {

@@ -19,7 +19,7 @@ namespace Ixrorio.Views.Fern {
 				//flagged nodes override the background colour
 				IFlavor flavor = FernBox.Controller.Abstraction.Flavor;
 				if (flavor.IsTinted)
-					color = Ixrorio.AppAndViews.Services.GetNeutralNodeColor(flavor.Tint);
+					color = Services.GetNeutralNodeColor(flavor.Tint);
 				else if (ShowOutline)
 					color = Constants.COLOR_NOTE;
 				else
