@@ -52,8 +52,8 @@ namespace Ixrorio.Views.Fern {
 		/// <summary>
 		/// Persist the values.
 		/// </summary>
-		/// <param name="me">The me.</param>
-		/// <param name="newLine">The str.</param>
+		/// <param name="me">The script name of the map's root.</param>
+		/// <param name="newLine">The line ending.</param>
 		/// <returns></returns>
 		public string Persist (string me, string newLine)
 		{
