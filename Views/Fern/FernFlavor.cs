@@ -266,17 +266,17 @@ namespace Ixrorio.Views.Fern {
 				Pen drawingPen = new Pen(FernBox.BackColor, -1);
 				drawingPen.EndCap = LineCap.NoAnchor;
 
-				int l = r.Left;
+				int left = r.Left;
 				int right = r.Right;
 				if (HasRoundedTop) {
 					// Shortens the top line by the 10 pixel corner radius so it doesn't cross a
 					// rounded top.
-					l += 10;
+					left += 10;
 					right -= 10;
 				}
 
 				if (!FernBox.IsGhost)
-					SafeDraw.Line(g, drawingPen, l, r.Top, right, r.Top);
+					SafeDraw.Line(g, drawingPen, left, r.Top, right, r.Top);
 				drawingPen.Color = FernBox.BlendColor;
 				SafeDraw.Line(g, drawingPen, r.Left, r.Bottom, r.Right, r.Bottom);
 				drawingPen.Dispose();
