@@ -128,10 +128,9 @@ namespace Ixrorio.Views.Fern {
 		//returns the evaluated or the default fill color
 		public Color BackColor {
 			get {
-				Color color = FernBox.EvaluationMode.ShowEvaluations ?
+				return FernBox.EvaluationMode.ShowEvaluations ?
 					 EvaluatedBackColor :
 					 DefaultBackColor;
-			return color;
 			}
 		}
 
@@ -160,16 +159,15 @@ namespace Ixrorio.Views.Fern {
 
 		//fine tunes the pen to be passed to the PaintBackground function
 		public virtual Pen AdjustPen (Pen pen) {
-			Pen adjustedPen = pen;
 			if (FernBox.EvaluationMode.ShowEvaluations) {
 				if (FernBox.Rating == Rating.Weak)
-					adjustedPen.Width -= 1;
+					pen.Width -= 1;
 				else if (FernBox.Rating == Rating.Strong)
-					adjustedPen.Width += 1;
+					pen.Width += 1;
 				else if (FernBox.Rating == Rating.MakesNoDiff)
-					adjustedPen.DashStyle = DashStyle.Dash;
+					pen.DashStyle = DashStyle.Dash;
 			}
-			return adjustedPen;
+			return pen;
 		}
 
 		/// <summary>
@@ -224,7 +222,7 @@ namespace Ixrorio.Views.Fern {
 			if (FernBox.Highlight) {
 				using (GraphicsPath path = Path(r))
 					g.FillPath(
-						System.Drawing.Brushes.Gold,
+						Brushes.Gold,
 						path
 					);
 			} else {
@@ -268,17 +266,17 @@ namespace Ixrorio.Views.Fern {
 				Pen drawingPen = new Pen(FernBox.BackColor, -1);
 				drawingPen.EndCap = LineCap.NoAnchor;
 
-				int l = r.Left;
+				int left = r.Left;
 				int right = r.Right;
 				if (HasRoundedTop) {
 					// Shortens the top line by the 10 pixel corner radius so it doesn't cross a
 					// rounded top.
-					l += 10;
+					left += 10;
 					right -= 10;
 				}
 
 				if (!FernBox.IsGhost)
-					SafeDraw.Line(g, drawingPen, l, r.Top, right, r.Top);
+					SafeDraw.Line(g, drawingPen, left, r.Top, right, r.Top);
 				drawingPen.Color = FernBox.BlendColor;
 				SafeDraw.Line(g, drawingPen, r.Left, r.Bottom, r.Right, r.Bottom);
 				drawingPen.Dispose();
