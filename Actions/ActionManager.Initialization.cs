@@ -206,7 +206,7 @@ namespace Ixrorio.Actions
 			DeleteSelection.Enabled = true;
 			DeleteSelection.Image = null;
 			DeleteSelection.ShortcutKey = (
-                Keys.RButton | Keys.MButton | Keys.Back | Keys.Space | Keys.Shift);
+                Keys.Delete | Keys.Shift);
 			DeleteSelection.ShortcutKeyAlt = Keys.None;
 			DeleteSelection.SliderValue = 0;
 			DeleteSelection.SuperTooltipInfo = null;
@@ -421,7 +421,7 @@ namespace Ixrorio.Actions
 			Cut.ShortcutKey = (
                 Keys.X | Keys.Control);
 			Cut.ShortcutKeyAlt = (
-                Keys.RButton | Keys.MButton | Keys.Back | Keys.Space | Keys.Control);
+                Keys.Delete | Keys.Control);
 			Cut.SliderValue = 0;
 			Cut.SuperTooltipInfo = null;
 			Cut.Tag = null;
@@ -503,7 +503,7 @@ namespace Ixrorio.Actions
 			Copy.ShortcutKey = (
                 Keys.C | Keys.Control);
 			Copy.ShortcutKeyAlt = (
-                Keys.LButton | Keys.MButton | Keys.Back | Keys.Space | Keys.Control);
+                Keys.Insert | Keys.Control);
 			Copy.SliderValue = 0;
 			Copy.SuperTooltipInfo = null;
 			Copy.Tag = null;
@@ -676,7 +676,7 @@ namespace Ixrorio.Actions
 			ReorderLeft.Enabled = true;
 			ReorderLeft.Image = Images.link_break;
 			ReorderLeft.ShortcutKey = (
-                Keys.LButton | Keys.MButton | Keys.Space | Keys.Control);
+                Keys.Left | Keys.Control);
 			ReorderLeft.ShortcutKeyAlt = Keys.None;
 			ReorderLeft.SliderValue = 0;
 			ReorderLeft.SuperTooltipInfo = null;
@@ -698,7 +698,7 @@ namespace Ixrorio.Actions
 			ReorderRight.Enabled = true;
 			ReorderRight.Image = null;
 			ReorderRight.ShortcutKey = (
-                Keys.LButton | Keys.RButton | Keys.MButton | Keys.Space | Keys.Control);
+                Keys.Right | Keys.Control);
 			ReorderRight.ShortcutKeyAlt = Keys.None;
 			ReorderRight.SliderValue = 0;
 			ReorderRight.SuperTooltipInfo = null;
@@ -720,7 +720,7 @@ namespace Ixrorio.Actions
 			MoveBranchDown.Enabled = true;
 			MoveBranchDown.Image = null;
 			MoveBranchDown.ShortcutKey = (
-                Keys.Back | Keys.Space | Keys.Control);
+                Keys.Down | Keys.Control);
 			MoveBranchDown.ShortcutKeyAlt = Keys.None;
 			MoveBranchDown.SliderValue = 0;
 			MoveBranchDown.SuperTooltipInfo = null;
@@ -745,7 +745,7 @@ namespace Ixrorio.Actions
 			ReorderUp.Enabled = true;
 			ReorderUp.Image = null;
 			ReorderUp.ShortcutKey = (
-                Keys.RButton | Keys.MButton | Keys.Space | Keys.Control);
+                Keys.Up | Keys.Control);
 			ReorderUp.ShortcutKeyAlt = Keys.None;
 			ReorderUp.SliderValue = 0;
 			ReorderUp.SuperTooltipInfo = null;
@@ -1588,7 +1588,7 @@ namespace Ixrorio.Actions
 			ZoomStepIn.Enabled = true;
 			ZoomStepIn.Image = Images.zoom_in;
 			ZoomStepIn.ShortcutKey = (
-                Keys.LButton | Keys.RButton | Keys.Back | Keys.ShiftKey | Keys.Space | Keys.F17 | Keys.Control);
+                Keys.Oemplus | Keys.Control);
 			ZoomStepIn.ShortcutKeyAlt = Keys.None;
 			ZoomStepIn.SliderValue = 0;
 			ZoomStepIn.SuperTooltipInfo = null;
@@ -1608,7 +1608,7 @@ namespace Ixrorio.Actions
 			ZoomStepOut.Enabled = true;
 			ZoomStepOut.Image = Images.zoom_out;
 			ZoomStepOut.ShortcutKey = (
-                Keys.LButton | Keys.MButton | Keys.Back | Keys.ShiftKey | Keys.Space | Keys.F17 | Keys.Control);
+                Keys.OemMinus | Keys.Control);
 			ZoomStepOut.ShortcutKeyAlt = Keys.None;
 			ZoomStepOut.SliderValue = 0;
 			ZoomStepOut.SuperTooltipInfo = null;
@@ -1777,7 +1777,7 @@ namespace Ixrorio.Actions
 			PanLeftWithSelection.Enabled = true;
 			PanLeftWithSelection.Image = null;
 			PanLeftWithSelection.ShortcutKey = (
-                Keys.LButton | Keys.MButton | Keys.Space | Keys.Shift | Keys.Control);
+                Keys.Left | Keys.Shift | Keys.Control);
 			PanLeftWithSelection.ShortcutKeyAlt = Keys.None;
 			PanLeftWithSelection.SliderValue = 0;
 			PanLeftWithSelection.SuperTooltipInfo = null;
@@ -1797,7 +1797,7 @@ namespace Ixrorio.Actions
 			PanRightWithSelection.Enabled = true;
 			PanRightWithSelection.Image = null;
 			PanRightWithSelection.ShortcutKey = (
-                Keys.LButton | Keys.RButton | Keys.MButton | Keys.Space | Keys.Shift | Keys.Control);
+                Keys.Right | Keys.Shift | Keys.Control);
 			PanRightWithSelection.ShortcutKeyAlt = Keys.None;
 			PanRightWithSelection.SliderValue = 0;
 			PanRightWithSelection.SuperTooltipInfo = null;
@@ -1817,7 +1817,7 @@ namespace Ixrorio.Actions
 			PanUpWithSelection.Enabled = true;
 			PanUpWithSelection.Image = null;
 			PanUpWithSelection.ShortcutKey = (
-                Keys.RButton | Keys.MButton | Keys.Space | Keys.Shift | Keys.Control);
+                Keys.Up | Keys.Shift | Keys.Control);
 			PanUpWithSelection.ShortcutKeyAlt = Keys.None;
 			PanUpWithSelection.SliderValue = 0;
 			PanUpWithSelection.SuperTooltipInfo = null;
@@ -1837,7 +1837,7 @@ namespace Ixrorio.Actions
 			PanDownWithSelection.Enabled = true;
 			PanDownWithSelection.Image = null;
 			PanDownWithSelection.ShortcutKey = (
-                Keys.Back | Keys.Space | Keys.Shift | Keys.Control);
+                Keys.Down | Keys.Shift | Keys.Control);
 			PanDownWithSelection.ShortcutKeyAlt = Keys.None;
 			PanDownWithSelection.SliderValue = 0;
 			PanDownWithSelection.SuperTooltipInfo = null;
@@ -1898,7 +1898,7 @@ namespace Ixrorio.Actions
 			ExtendDown.Image = null;
 			ExtendDown.ShortcutKey = Keys.Insert;
 			ExtendDown.ShortcutKeyAlt = (
-                Keys.LButton | Keys.MButton | Keys.Back | Keys.Space | Keys.Shift);
+                Keys.Insert | Keys.Shift);
 			ExtendDown.SliderValue = 0;
 			ExtendDown.SuperTooltipInfo = null;
 			ExtendDown.Tag = null;
@@ -1958,7 +1958,7 @@ namespace Ixrorio.Actions
 			ExtendRight.Image = null;
 			ExtendRight.ShortcutKey = Keys.Return;
 			ExtendRight.ShortcutKeyAlt = (
-                Keys.LButton | Keys.MButton | Keys.Back | Keys.Shift);
+                Keys.Return | Keys.Shift);
 			ExtendRight.SliderValue = 0;
 			ExtendRight.SuperTooltipInfo = null;
 			ExtendRight.Tag = null;
@@ -1978,9 +1978,9 @@ namespace Ixrorio.Actions
 			ExtendRightAsOuter_Keyboard.Enabled = true;
 			ExtendRightAsOuter_Keyboard.Image = null;
 			ExtendRightAsOuter_Keyboard.ShortcutKey = (
-                Keys.LButton | Keys.MButton | Keys.Back | Keys.Control);
+                Keys.Return | Keys.Control);
 			ExtendRightAsOuter_Keyboard.ShortcutKeyAlt = (
-                Keys.LButton | Keys.MButton | Keys.Back | Keys.Shift | Keys.Control);
+                Keys.Return | Keys.Shift | Keys.Control);
 			ExtendRightAsOuter_Keyboard.SliderValue = 0;
 			ExtendRightAsOuter_Keyboard.SuperTooltipInfo = null;
 			ExtendRightAsOuter_Keyboard.Tag = null;
@@ -2119,7 +2119,7 @@ namespace Ixrorio.Actions
             TreeTraversal.Image = null;
             TreeTraversal.ShortcutKey = Keys.Tab;
             TreeTraversal.ShortcutKeyAlt = (
-                Keys.LButton | Keys.Back | Keys.Shift);
+                Keys.Tab | Keys.Shift);
             TreeTraversal.SliderValue = 0;
             TreeTraversal.SuperTooltipInfo = null;
             TreeTraversal.Tag = null;
@@ -2207,7 +2207,7 @@ namespace Ixrorio.Actions
 			NavigateUp.Enabled = true;
 			NavigateUp.Image = null;
 			NavigateUp.ShortcutKey = (
-                Keys.RButton | Keys.MButton | Keys.Space | Keys.Shift);
+                Keys.Up | Keys.Shift);
 			NavigateUp.ShortcutKeyAlt = Keys.None;
 			NavigateUp.SliderValue = 0;
 			NavigateUp.SuperTooltipInfo = null;
@@ -2228,7 +2228,7 @@ namespace Ixrorio.Actions
 			NavigateDown.Enabled = true;
 			NavigateDown.Image = null;
 			NavigateDown.ShortcutKey = (
-                Keys.Back | Keys.Space | Keys.Shift );
+                Keys.Down | Keys.Shift );
 			NavigateDown.ShortcutKeyAlt = Keys.None;
 			NavigateDown.SliderValue = 0;
 			NavigateDown.SuperTooltipInfo = null;
@@ -2248,7 +2248,7 @@ namespace Ixrorio.Actions
 			NavigateIn.Enabled = true;
 			NavigateIn.Image = null;
 			NavigateIn.ShortcutKey = (
-				Keys.LButton | Keys.RButton | Keys.Back | Keys.ShiftKey | Keys.Shift);
+				Keys.Escape | Keys.Shift);
 			NavigateIn.ShortcutKeyAlt = Keys.None;
 			NavigateIn.SliderValue = 0;
 			NavigateIn.SuperTooltipInfo = null;
@@ -3711,7 +3711,7 @@ namespace Ixrorio.Actions
 			ShowNextLevel.Enabled = true;
 			ShowNextLevel.Image = null;
 			ShowNextLevel.ShortcutKey = (
-                Keys.LButton | Keys.ShiftKey | Keys.Space | Keys.Control);
+                Keys.D1 | Keys.Control);
 			ShowNextLevel.ShortcutKeyAlt = Keys.None;
 			ShowNextLevel.SliderValue = 0;
 			ShowNextLevel.SuperTooltipInfo = null;
@@ -3732,7 +3732,7 @@ namespace Ixrorio.Actions
 			ShowNextTwoLevel.Enabled = true;
 			ShowNextTwoLevel.Image = null;
 			ShowNextTwoLevel.ShortcutKey = (
-                Keys.RButton | Keys.ShiftKey | Keys.Space | Keys.Control);
+                Keys.D2 | Keys.Control);
 			ShowNextTwoLevel.ShortcutKeyAlt = Keys.None;
 			ShowNextTwoLevel.SliderValue = 0;
 			ShowNextTwoLevel.SuperTooltipInfo = null;
@@ -3753,7 +3753,7 @@ namespace Ixrorio.Actions
 			ShowNextThreeLevel.Enabled = true;
 			ShowNextThreeLevel.Image = null;
 			ShowNextThreeLevel.ShortcutKey = (
-                Keys.LButton | Keys.RButton | Keys.ShiftKey | Keys.Space | Keys.Control);
+                Keys.D3 | Keys.Control);
 			ShowNextThreeLevel.ShortcutKeyAlt = Keys.None;
 			ShowNextThreeLevel.SliderValue = 0;
 			ShowNextThreeLevel.SuperTooltipInfo = null;
