@@ -2278,7 +2278,7 @@ namespace Ixrorio.Actions
 			NavigateOut.ExecuteAction += delegate(object sender, EventArgs e) {
                     INode abstraction = CurrentAbstraction;
                     // Entering a sub-map, exit the view not the selection
-                    if(abstraction.Flavor.AsEnum == NodeFlavor.Claim && abstraction.MyMapType == 3) {
+                    if(abstraction.Flavor.AsEnum == NodeFlavor.Claim && abstraction.MyMapType == SimpleModelConstants.MAP_ANALYSIS) {
                         App.View.SetSelection(abstraction.Parent);
                     }
                     // Normal exit from a selection
