@@ -2104,7 +2104,7 @@ namespace Ixrorio.Actions
 			DisplayPanelRightToggle.Visible = true;
 			DisplayPanelRightToggle.ExecuteAction += delegate(object sender, EventArgs e) {
 					DisplayPanelRightToggle.Checked = !(DisplayPanelRightToggle.Checked);
-					((IInstance)Workspace.InstanceServices).Gui.ShowTextPanel(DisplayPanelRightToggle.Checked); };
+					Workspace.InstanceServices.Gui.ShowTextPanel(DisplayPanelRightToggle.Checked); };
 			DisplayPanelRightToggle.UpdateAction += delegate(object sender, EventArgs e) {
 					DisplayPanelRightToggle.Enabled = true;
 					UpdateBooleanPreferenceAction(DisplayPanelRightToggle);
@@ -2283,7 +2283,7 @@ namespace Ixrorio.Actions
                     }
                     // Normal exit from a selection
                     else {
-                        App.View.SetSelection((INode)null);
+                        App.View.SetSelection(null);
                     }
                 };
 			NavigateOut.UpdateAction += new EventHandler(delegate(object sender, EventArgs e)
