@@ -504,17 +504,17 @@ namespace Ixrorio.Actions
 
 		#region Evaluate
 
-		private void EvaluateAsKeyword_ExecuteAction(object sender, EventArgs e)
+		private void EvaluateAsAccept_ExecuteAction(object sender, EventArgs e)
 		{
 			SetEvaluationTo(Rating.Accept);
 		}
 
-		private void EvaluateAsDubious_ExecuteAction(object sender, EventArgs e)
+		private void EvaluateAsReject_ExecuteAction(object sender, EventArgs e)
 		{
 			SetEvaluationTo(Rating.Reject);
 		}
 
-		private void EvaluateAsDubious_UpdateAction(object sender, EventArgs e)
+		private void EvaluateAsReject_UpdateAction(object sender, EventArgs e)
 		{
 			UpdateEvaluationAction(EvaluateAsReject, NodeFlavor.Claim, NodeFlavor.Basis, Rating.Reject);
 		}

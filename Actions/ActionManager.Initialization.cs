@@ -1109,7 +1109,7 @@ namespace Ixrorio.Actions
 			EvaluateAsAccept.Tag = null;
 			resources.ApplyResources(this.EvaluateAsAccept, "ContextMenu.Evaluate.Accept");
 			EvaluateAsAccept.Visible = true;
-			EvaluateAsAccept.ExecuteAction += new EventHandler(EvaluateAsKeyword_ExecuteAction);
+			EvaluateAsAccept.ExecuteAction += new EventHandler(EvaluateAsAccept_ExecuteAction);
 			EvaluateAsAccept.UpdateAction += new EventHandler(delegate(object sender, EventArgs e)
                 { UpdateEvaluationAction(sender as Action, NodeFlavor.Claim, NodeFlavor.Basis, Rating.Accept); 
                   UpdateEvaluationActionDescription(this.EvaluateAsAccept, 
@@ -1131,8 +1131,8 @@ namespace Ixrorio.Actions
 			EvaluateAsReject.Tag = null;
 			resources.ApplyResources(this.EvaluateAsReject, "ContextMenu.Evaluate.Reject");
 			EvaluateAsReject.Visible = true;
-			EvaluateAsReject.ExecuteAction += new EventHandler(EvaluateAsDubious_ExecuteAction);
-			EvaluateAsReject.UpdateAction += new EventHandler(EvaluateAsDubious_UpdateAction);
+			EvaluateAsReject.ExecuteAction += new EventHandler(EvaluateAsReject_ExecuteAction);
+			EvaluateAsReject.UpdateAction += new EventHandler(EvaluateAsReject_UpdateAction);
 			//
 			// EvaluateAsTakeNoStand
 			//
