@@ -564,27 +564,27 @@ namespace Ixrorio.Actions
 
 		private void LayoutNormal_UpdateAction(object sender, EventArgs e)
 		{
-			LayoutShowFamily_UpdateAction(LayoutNormal, LayoutStyle.Normal);
+			UpdateLayoutAction(LayoutNormal, LayoutStyle.Normal);
 		}
 
 		private void LayoutShowAncestors_UpdateAction(object sender, EventArgs e)
 		{
-			LayoutShowFamily_UpdateAction(LayoutShowAncestors, LayoutStyle.ShowAncestors);
+			UpdateLayoutAction(LayoutShowAncestors, LayoutStyle.ShowAncestors);
 		}
 
 		private void LayoutShowDescendants_UpdateAction(object sender, EventArgs e)
 		{
-			LayoutShowFamily_UpdateAction(LayoutShowDescendants, LayoutStyle.ShowDescendants);
+			UpdateLayoutAction(LayoutShowDescendants, LayoutStyle.ShowDescendants);
 		}
 
 		private void LayoutCompact_UpdateAction(object sender, EventArgs e)
 		{
-			LayoutShowFamily_UpdateAction(LayoutCompact, LayoutStyle.Compact);
+			UpdateLayoutAction(LayoutCompact, LayoutStyle.Compact);
 		}
 
 		private void LayoutShowParent_UpdateAction(object sender, EventArgs e)
 		{
-			LayoutShowFamily_UpdateAction(LayoutShowParent, LayoutStyle.ShowParent);
+			UpdateLayoutAction(LayoutShowParent, LayoutStyle.ShowParent);
 		}
 
 		private void LayoutShowChildren_ExecuteAction(object sender, EventArgs e)
@@ -598,7 +598,7 @@ namespace Ixrorio.Actions
 		}
 
 		// Enabled with a map view; checked when the view has the given flow layout.
-		private void LayoutShowFamily_UpdateAction(Action action, LayoutStyle style)
+		private void UpdateLayoutAction(Action action, LayoutStyle style)
 		{
 			action.Enabled = CurrentFernView != null;
 			action.Checked = action.Enabled && CurrentFernView.FlowLayout == style;
@@ -612,15 +612,15 @@ namespace Ixrorio.Actions
 
 		private void SetMapOverviewOn_UpdateAction(object sender, EventArgs e)
 		{
-			SetMapOverviewAuto_UpdateAction(SetMapOverviewOn, DisplayOption.On);
+			UpdateMapOverviewAction(SetMapOverviewOn, DisplayOption.On);
 		}
 
 		private void SetMapOverviewOff_UpdateAction(object sender, EventArgs e)
 		{
-			SetMapOverviewAuto_UpdateAction(SetMapOverviewOff, DisplayOption.Off);
+			UpdateMapOverviewAction(SetMapOverviewOff, DisplayOption.Off);
 		}
 
-		private void SetMapOverviewAuto_UpdateAction(Action action, DisplayOption option)
+		private void UpdateMapOverviewAction(Action action, DisplayOption option)
 		{
 			action.Enabled = CurrentFernView != null;
 			action.Checked = action.Enabled && CurrentFernView.MapOverview == option;

@@ -1321,7 +1321,7 @@ namespace Ixrorio.Actions
 			LayoutShowFamily.ExecuteAction += new EventHandler(delegate(object sender, EventArgs e)
 				{ SetFlowLayout(LayoutStyle.ShowFamily); });
 			LayoutShowFamily.UpdateAction += new EventHandler(delegate(object sender, EventArgs e)
-                { LayoutShowFamily_UpdateAction(LayoutShowFamily, LayoutStyle.ShowFamily); });
+                { UpdateLayoutAction(LayoutShowFamily, LayoutStyle.ShowFamily); });
 			//
 			// Print
 			//
@@ -2861,7 +2861,7 @@ namespace Ixrorio.Actions
 			LayoutShowParentAndChildren.ExecuteAction += new EventHandler(delegate(object sender, EventArgs e)
 				{ SetFlowLayout(LayoutStyle.ShowParentAndChildren); });
 			LayoutShowParentAndChildren.UpdateAction += new EventHandler(delegate(object sender, EventArgs e)
-                { LayoutShowFamily_UpdateAction(LayoutShowParentAndChildren, 
+                { UpdateLayoutAction(LayoutShowParentAndChildren, 
                                                         LayoutStyle.ShowParentAndChildren); });
 			//
 			// LayoutShowParent
@@ -2902,7 +2902,7 @@ namespace Ixrorio.Actions
 			LayoutShowChildren.Visible = true;
 			LayoutShowChildren.ExecuteAction += new EventHandler(LayoutShowChildren_ExecuteAction);
 			LayoutShowChildren.UpdateAction += new EventHandler(delegate(object sender, EventArgs e)
-                { LayoutShowFamily_UpdateAction(LayoutShowChildren, LayoutStyle.ShowChildren); });
+                { UpdateLayoutAction(LayoutShowChildren, LayoutStyle.ShowChildren); });
 			//
 			// ToggleEnforceLevels
 			//
@@ -3122,7 +3122,7 @@ namespace Ixrorio.Actions
 			SetMapOverviewAuto.ExecuteAction += new EventHandler(delegate(object sender, EventArgs e)
                                   { SetMapOverview(DisplayOption.Auto); });
 			SetMapOverviewAuto.UpdateAction += new EventHandler(delegate(object sender, EventArgs e)
-                    { SetMapOverviewAuto_UpdateAction(SetMapOverviewAuto, DisplayOption.Auto); });
+                    { UpdateMapOverviewAction(SetMapOverviewAuto, DisplayOption.Auto); });
 			//
 			// ChangeTypeToLast
 			//
