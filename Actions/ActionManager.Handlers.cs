@@ -20,7 +20,7 @@ namespace Ixrorio.Actions
 	public partial class ActionManager : Component
 	{
 		protected IContainer components;
-		private IDisposable fv;
+		private IDisposable fernView;
 		private readonly MasterApp app;
 		// The tint LastTintSet gives; the colour buttons change it.
 		protected int tint = 1;

@@ -92,9 +92,9 @@ namespace Ixrorio.Actions
 			// The view is released only on explicit disposal, not from the finalizer path.
 			if(disposing)
 			{
-				if(fv != null)
+				if(fernView != null)
 				{
-					fv.Dispose();
+					fernView.Dispose();
 				}
 				if(components != null)
 				{
