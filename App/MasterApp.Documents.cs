@@ -36,7 +36,7 @@ namespace Ixrorio.App
 		public string ToScript(bool document)
 		{
 			List<IContentLine> lines = new List<IContentLine>();
-			lines.Add(ContentLine.Comment(NetworkScript.RELATION_CHAR + " " + Ixrorio.AppAndViews.Constants.PRODUCTNAME + " map"));
+			lines.Add(ContentLine.Comment(NetworkScript.COMMENT_CHAR + " " + Ixrorio.AppAndViews.Constants.PRODUCTNAME + " map"));
 			List<string> keys = new List<string>();
 			foreach (INode node in model.Nodes)
 				if (!keys.Contains(node.ImageKey))

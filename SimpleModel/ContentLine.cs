@@ -167,7 +167,7 @@ namespace Ixrorio.SimpleModel
             {
                 SetLineType(LineType.Empty);
             }
-            else if (line.StartsWith(NetworkScript.RELATION_CHAR))
+            else if (line.StartsWith(NetworkScript.COMMENT_CHAR))
             {
                 SetLineType(LineType.Comment);
                 _line = line;
@@ -574,7 +574,7 @@ namespace Ixrorio.SimpleModel
             DBC.RequireNonEmpty(text);
             
                 // The text is parsed like a loaded line, so it becomes a Comment only if it starts
-                // with NetworkScript.RELATION_CHAR.
+                // with NetworkScript.COMMENT_CHAR.
                 return new ContentLine(text);
         }
 

@@ -8,6 +8,6 @@ namespace Ixrorio.SimpleModel
         /// <summary>
         /// A line starting with this is a comment.
         /// </summary>
-        public const string RELATION_CHAR = "#";
+        public const string COMMENT_CHAR = "#";
     }
 }
