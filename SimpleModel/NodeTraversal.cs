@@ -20,7 +20,7 @@ namespace Ixrorio.SimpleModel
         /// <summary>
         /// Does this list need to be regenerated?
         /// </summary>
-        private bool Rebuild_;
+        private bool needsRebuild;
 
         #region Constructors
 
@@ -32,7 +32,7 @@ namespace Ixrorio.SimpleModel
             // The list starts empty and the flag starts set, so the first NextNode or PriorNode
             // call always builds it from the node's root.
             nodes = new List<INode>();
-            Rebuild_ = true;
+            needsRebuild = true;
         }
 
         #endregion
@@ -45,7 +45,7 @@ namespace Ixrorio.SimpleModel
         {
             // Only sets the flag; the list keeps its old contents, and Count reports them, until
             // the next NextNode or PriorNode call.
-            Rebuild_ = true;
+            needsRebuild = true;
         }
 
         /// <summary>
@@ -73,12 +73,12 @@ namespace Ixrorio.SimpleModel
             DBC.Require(rootNode != null);
 
             // Determine whether we need a new list
-            if (Rebuild_ || !nodes.Contains(rootNode))
+            if (needsRebuild || !nodes.Contains(rootNode))
             {
                 RebuildNodes(rootNode);
                 // Cleared only after the rebuild, so a rebuild that throws leaves the list still
                 // marked dirty.
-                Rebuild_ = false;
+                needsRebuild = false;
             }
         }
 
