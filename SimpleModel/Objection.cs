@@ -30,19 +30,19 @@ namespace Ixrorio.SimpleModel
             // Objection arrows
             get
             {
-                string g = null;
+                string edgeText = null;
                 // Alternates the label by parity of Repetition: even counts use the first string,
                 // odd counts the second, so 0, 2, 4 match and 1, 3 use the other.
                 if (this.Repetition % 2 == 0)
                 {
-                    g = AnalysisStrings.GetString("objection edge text 1");
+                    edgeText = AnalysisStrings.GetString("objection edge text 1");
                 }
                 else
                 {
-                    g = AnalysisStrings.GetString("objection edge text 2");
+                    edgeText = AnalysisStrings.GetString("objection edge text 2");
                 }
                 
-                return g;
+                return edgeText;
             }
         }
 
