@@ -155,7 +155,7 @@ namespace Ixrorio.SimpleModel
             }
             
             GetNodes(node.MyRoot);
-            bool fromContention = node.Flavor.AsEnum == Ixrorio.SimpleModel.Interfaces.NodeFlavor.Contention;
+            bool fromContention = node.Flavor.AsEnum == NodeFlavor.Contention;
 
             INode target = NextNodeHelper(node, reverse);
             // Only in map type 3 does stepping skip ahead to a node of the same kind. If no such
@@ -165,7 +165,7 @@ namespace Ixrorio.SimpleModel
             {
                 // Keep stepping until we reach a node of the same kind
                 // (contention or not) as the one we started from
-                while (fromContention != (target.Flavor.AsEnum == Ixrorio.SimpleModel.Interfaces.NodeFlavor.Contention != false))
+                while (fromContention != (target.Flavor.AsEnum == NodeFlavor.Contention))
                 {
                     target = NextNodeHelper(target, reverse);
                 }
