@@ -161,7 +161,7 @@ namespace Ixrorio.SimpleModel
             // Only in map type 3 does stepping skip ahead to a node of the same kind. If no such
             // node other than the start exists, the loop comes back around to the starting node;
             // if the start is absent too, it never ends.
-            if (target.MyMapType == 3)
+            if (target.MyMapType == SimpleModelConstants.MAP_ANALYSIS)
             {
                 // Keep stepping until we reach a node of the same kind
                 // (contention or not) as the one we started from
