@@ -70,10 +70,9 @@ namespace Ixrorio.SimpleModel
             if (result)
             {
                 FillStyle s = obj as FillStyle;
-                Color c = this.Color;
                 // Colors are compared by ARGB value, so a named color and a color built from the
                 // same ARGB values count as equal.
-                result = c.ToArgb() == s.Color.ToArgb()
+                result = this.Color.ToArgb() == s.Color.ToArgb()
                             && this.Show == s.Show;
             }
             return result;
