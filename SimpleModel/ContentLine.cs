@@ -31,10 +31,10 @@ namespace Ixrorio.SimpleModel
         {
             DBC.Require(line != null);
 
-            // An empty char array trims whitespace, so this drops only the trailing whitespace.
+            // This drops only the trailing whitespace.
             // The leading part is measured as indent next.
-            line = line.TrimEnd(new char[]{});  // we keep leading spaces
-            _line = line.TrimStart(new char[]{});
+            line = line.TrimEnd();  // we keep leading spaces
+            _line = line.TrimStart();
             // Indent counts leading whitespace characters, and each is written back as one space,
             // so a leading tab becomes a single space.
             SetIndent (line.Length - _line.Length);
@@ -200,13 +200,13 @@ namespace Ixrorio.SimpleModel
                         // The type is set before the names because the VariableName and MethodName
                         // setters require HasMethod.
                         SetLineType(LineType.Assign);
-                        VariableName = line.Substring(0, eqPosn).TrimEnd(new char[] { });
+                        VariableName = line.Substring(0, eqPosn).TrimEnd();
                         MethodName = line.Substring(eqPosn+1, bracketPosn - eqPosn - 1).Trim();
                     }
                     else if (bracketPosn > 0)
                     {
                         SetLineType(LineType.Call);
-                        MethodName = line.Substring(0, bracketPosn).TrimEnd(new char[] { });
+                        MethodName = line.Substring(0, bracketPosn).TrimEnd();
                     }
 
                     // It's called now, so parameters are evaluated.  We need to retain
