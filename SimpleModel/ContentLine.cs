@@ -174,7 +174,7 @@ namespace Ixrorio.SimpleModel
             }
             else if (line.StartsWith("if(") && line.EndsWith("):"))
             {
-                // We don't check whether the condition is valid as a net.cs
+                // We don't check whether the condition is valid as a Python
                 // code fragment.  If it isn't, then the interpreter will
                 // fall over at runtime.
                 SetLineType(LineType.If);
