@@ -599,10 +599,10 @@ namespace Ixrorio.Rationale.Gui
             {
                 RP_TranTools.SuspendLayout();
 
-                // Map type 3 is the one treated as jumble here. A jumble map shows the balance
+                // The analysis map is the jumble. A jumble map shows the balance
                 // evaluation containers instead of the single evaluation containers. The two pairs
                 // are never visible at the same time.
-                bool isJumble = n.MyMapType == 3;
+                bool isJumble = n.MyMapType == SimpleModelConstants.MAP_ANALYSIS;
 
                 IC_ReasonEvals.Visible = !isJumble;
                 IC_ObjectionEvals.Visible = !isJumble;
@@ -626,9 +626,9 @@ namespace Ixrorio.Rationale.Gui
                     }
                 }
 
-                // Map type 1 labels the evaluation bar with the item caption. Every other map type
+                // A grouping map labels the evaluation bar with the item caption. Every other map type
                 // uses the contention caption.
-                RB_TranEval.Text = n.MyMapType == 1 ? LocalizedString.Item : LocalizedString.Contention;
+                RB_TranEval.Text = n.MyMapType == SimpleModelConstants.MAP_GROUPING ? LocalizedString.Item : LocalizedString.Contention;
 
                 RP_TranTools.ResumeLayout();
             }
