@@ -457,7 +457,7 @@ namespace Ixrorio.Rationale.Gui
         /// This is wired to the examples button's Click. It shows the localized examples page and
         /// then closes the wizard.
         /// </summary>
-        private void MmbShow_Expanded(object sender, EventArgs e)
+        private void btnExamples_Click(object sender, EventArgs e)
         {
             app.Gui.ShowExplore(Ixrorio.AppAndViews.Constants.GetLocalizedResourceFilePath("Documents/examples.htm"));
             Close();
@@ -1963,7 +1963,7 @@ namespace Ixrorio.Rationale.Gui
             btnExamples.Image = Properties.Resources.wizard_examples;
             resources.ApplyResources(btnExamples, "btnExamples");
             btnExamples.Name = "btnExamples";
-            btnExamples.Click += MmbShow_Expanded;
+            btnExamples.Click += btnExamples_Click;
             // 
             // lblExamples
             // 
