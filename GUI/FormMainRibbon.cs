@@ -516,9 +516,9 @@ namespace Ixrorio.GUI
 			Actions.UIActionList.SetAction(item, action);
 		}
 
-		protected void SetAction(ButtonItem item, Action action, bool flag)
+		protected void SetAction(ButtonItem item, Action action, bool takeAppearance)
 		{
-			Actions.UIActionList.SetAction(item, action, flag);
+			Actions.UIActionList.SetAction(item, action, takeAppearance);
 		}
 
 		protected void SetAction(ToolStripItem item, Action action)
@@ -526,9 +526,9 @@ namespace Ixrorio.GUI
 			Actions.UIActionList.SetAction(item, action);
 		}
 
-		protected void SetAction(ToolStripItem item, Action action, bool flag)
+		protected void SetAction(ToolStripItem item, Action action, bool takeAppearance)
 		{
-			Actions.UIActionList.SetAction(item, action, flag);
+			Actions.UIActionList.SetAction(item, action, takeAppearance);
 		}
 
 		/// <summary>
