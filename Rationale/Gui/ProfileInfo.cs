@@ -20,11 +20,11 @@ namespace Ixrorio.Rationale.Gui
 		/// <summary>
 		/// If true, this is a Current User profile, otherwise it is an All Users profile.
 		/// </summary>
-		private bool userLevel;
+		private bool currentUser;
 		
 		public ProfileInfo( bool currentUser )
 		{
-			this.userLevel = currentUser;
+			this.currentUser = currentUser;
 
 			string format = string.Empty;
 			string size = string.Empty;
@@ -89,7 +89,7 @@ namespace Ixrorio.Rationale.Gui
 		/// </summary>
 		public bool Save()
 		{
-			string path = Constants.GetProfilePath( userLevel );
+			string path = Constants.GetProfilePath( currentUser );
 			
 			try
 			{
@@ -116,7 +116,7 @@ namespace Ixrorio.Rationale.Gui
 		public void SetPassword ( string password )
 		{
 			// Passwords exist only on all-users profiles.
-			DesignByContract.DBC.Require ( ! this.userLevel );
+			DesignByContract.DBC.Require ( ! this.currentUser );
 			
 			this.profilePassword = password;
 		}
