@@ -27,18 +27,18 @@ namespace Ixrorio.Rationale.Gui
 			this.currentUser = currentUser;
 
 			string format = string.Empty;
-			string size = string.Empty;
-			string imageString = string.Empty;
+			string imageData = string.Empty;
+			string profileText = string.Empty;
 			string profilePath = Constants.GetProfilePath( currentUser );
 			// File layout: link, image format GUID, image data, and, for an all-users profile, an
 			// encrypted password as a fourth field.
 			if (File.Exists( profilePath ))
 			{
-				imageString = File.ReadAllText(profilePath);
-				string[] parts = imageString.Split(new char[] { ',' }, StringSplitOptions.None);
+				profileText = File.ReadAllText(profilePath);
+				string[] parts = profileText.Split(new char[] { ',' }, StringSplitOptions.None);
 				profileLink = parts[0].Trim();
 				format = parts[1].Trim();
-				size = parts[2].Trim();
+				imageData = parts[2].Trim();
 				// The password is read back only for an all-users profile.
 				if (!currentUser && parts.Length == 4)
 				{
@@ -48,7 +48,7 @@ namespace Ixrorio.Rationale.Gui
 				{
 					// The image data may carry a "size=" prefix, which is stripped. If decoding
 					// fails, the default image is used.
-					profileImage = (new EmbeddableImage(new System.Drawing.Imaging.ImageFormat(new Guid(format)), size.Replace("size=",string.Empty))).Image;
+					profileImage = (new EmbeddableImage(new System.Drawing.Imaging.ImageFormat(new Guid(format)), imageData.Replace("size=",string.Empty))).Image;
 				}
 				catch
 				{
