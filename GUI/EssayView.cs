@@ -23,7 +23,7 @@ namespace Ixrorio.GUI
 		private IMasterApp app;
 		private WebBrowser wb;
 		private bool visible;
-		private TemplateEssay initialised;
+		private TemplateEssay initialisedTemplate;
 		private INode shownNode;
 		private string shownGuidance;
 
@@ -126,11 +126,11 @@ namespace Ixrorio.GUI
 		/// </summary>
 		private void Initialise(TemplateEssay template)
 		{
-			if (initialised == template)
+			if (initialisedTemplate == template)
 				return;
 			template.InitialiseEssay(FactoryNoGUI.CreateAndAddFernView(FactoryNoGUI.CreateMasterApp()));
 			template.ForceRegenerate();
-			initialised = template;
+			initialisedTemplate = template;
 		}
 
 		/// <summary>
@@ -188,7 +188,7 @@ namespace Ixrorio.GUI
 		{
 			if (wb.Document == null || shownNode == null)
 				return;
-			initialised.UpdatePreview(wb, shownNode, shownNode.BodyText, shownGuidance);
+			initialisedTemplate.UpdatePreview(wb, shownNode, shownNode.BodyText, shownGuidance);
 		}
 
 		/// <summary>
