@@ -207,7 +207,7 @@ namespace Ixrorio.Rationale.Gui
             // The startup screen waits for Shown so it opens over a visible owner window. Each
             // call to Init attaches another handler.
             Shown +=
-                delegate (object e, EventArgs t)
+                delegate (object sender, EventArgs e)
                 {
                     LoadIntroForm();
                 };
