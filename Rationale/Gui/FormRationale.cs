@@ -552,10 +552,10 @@ namespace Ixrorio.Rationale.Gui
 
             ITemplateGroup templates = App.InstanceManager.TemplateManager.Item(TemplateManager.NAME_BASIS);
             // Create dropdown button in Change Node menu.
-            foreach (ITemplate t in templates.GetTemplates(delegate (ITemplate custom2) {
+            foreach (ITemplate t in templates.GetTemplates(delegate (ITemplate template) {
                                                                                 // Templates with generated images are left out of
                                                                                 // the basis menus.
-                                                                                return !custom2.IsGeneratedImage;
+                                                                                return !template.IsGeneratedImage;
                                                                                 }))
                 {
                     PopulateNewCustomSubMenu(t, TSMI_CreateBasis, Act().CreateBasis);
@@ -699,9 +699,9 @@ namespace Ixrorio.Rationale.Gui
                 ToolStripMenuItem change = new ToolStripMenuItem(NodeModifierCustom);
                 CM_ChangeTo.DropDownItems.Add(change);
 
-                foreach (ITemplate c in App.InstanceManager.TemplateManager.Item(TemplateManager.NAME_BASIS).GetTemplates(delegate(ITemplate custom1) 
+                foreach (ITemplate c in App.InstanceManager.TemplateManager.Item(TemplateManager.NAME_BASIS).GetTemplates(delegate(ITemplate template) 
                                                                                                                             { 
-                                                                                                                            return !custom1.IsGeneratedImage;
+                                                                                                                            return !template.IsGeneratedImage;
                                                                                                                             }))
                 {
                     // UpdateItemContainer may return a different container for the given column
