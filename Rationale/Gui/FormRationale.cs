@@ -548,7 +548,6 @@ namespace Ixrorio.Rationale.Gui
         private void PopulateNewCustomSubMenu()
         {
             // populate the basis menus.
-            ItemContainer I1 = new ItemContainer();
 
             ITemplateGroup templates = App.InstanceManager.TemplateManager.Item(TemplateManager.NAME_BASIS);
             // Create dropdown button in Change Node menu.
