@@ -207,7 +207,7 @@ namespace Ixrorio.Rationale.Gui
             // The startup screen waits for Shown so it opens over a visible owner window. Each
             // call to Init attaches another handler.
             Shown +=
-                delegate (object e, EventArgs t)
+                delegate (object sender, EventArgs e)
                 {
                     LoadIntroForm();
                 };
@@ -548,14 +548,13 @@ namespace Ixrorio.Rationale.Gui
         private void PopulateNewCustomSubMenu()
         {
             // populate the basis menus.
-            ItemContainer I1 = new ItemContainer();
 
             ITemplateGroup templates = App.InstanceManager.TemplateManager.Item(TemplateManager.NAME_BASIS);
             // Create dropdown button in Change Node menu.
-            foreach (ITemplate t in templates.GetTemplates(delegate (ITemplate custom2) {
+            foreach (ITemplate t in templates.GetTemplates(delegate (ITemplate template) {
                                                                                 // Templates with generated images are left out of
                                                                                 // the basis menus.
-                                                                                return !custom2.IsGeneratedImage;
+                                                                                return !template.IsGeneratedImage;
                                                                                 }))
                 {
                     PopulateNewCustomSubMenu(t, TSMI_CreateBasis, Act().CreateBasis);
@@ -599,10 +598,10 @@ namespace Ixrorio.Rationale.Gui
             {
                 RP_TranTools.SuspendLayout();
 
-                // Map type 3 is the one treated as jumble here. A jumble map shows the balance
+                // The analysis map is the jumble. A jumble map shows the balance
                 // evaluation containers instead of the single evaluation containers. The two pairs
                 // are never visible at the same time.
-                bool isJumble = n.MyMapType == 3;
+                bool isJumble = n.MyMapType == SimpleModelConstants.MAP_ANALYSIS;
 
                 IC_ReasonEvals.Visible = !isJumble;
                 IC_ObjectionEvals.Visible = !isJumble;
@@ -626,9 +625,9 @@ namespace Ixrorio.Rationale.Gui
                     }
                 }
 
-                // Map type 1 labels the evaluation bar with the item caption. Every other map type
+                // A grouping map labels the evaluation bar with the item caption. Every other map type
                 // uses the contention caption.
-                RB_TranEval.Text = n.MyMapType == 1 ? LocalizedString.Item : LocalizedString.Contention;
+                RB_TranEval.Text = n.MyMapType == SimpleModelConstants.MAP_GROUPING ? LocalizedString.Item : LocalizedString.Contention;
 
                 RP_TranTools.ResumeLayout();
             }
@@ -699,9 +698,9 @@ namespace Ixrorio.Rationale.Gui
                 ToolStripMenuItem change = new ToolStripMenuItem(NodeModifierCustom);
                 CM_ChangeTo.DropDownItems.Add(change);
 
-                foreach (ITemplate c in App.InstanceManager.TemplateManager.Item(TemplateManager.NAME_BASIS).GetTemplates(delegate(ITemplate custom1) 
+                foreach (ITemplate c in App.InstanceManager.TemplateManager.Item(TemplateManager.NAME_BASIS).GetTemplates(delegate(ITemplate template) 
                                                                                                                             { 
-                                                                                                                            return !custom1.IsGeneratedImage;
+                                                                                                                            return !template.IsGeneratedImage;
                                                                                                                             }))
                 {
                     // UpdateItemContainer may return a different container for the given column
