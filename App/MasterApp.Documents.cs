@@ -65,20 +65,20 @@ namespace Ixrorio.App
 			lines.Add(ContentLine.Call("RegisterImage").Q(key).P("image"));
 		}
 
-		public string GetDuplicateScript(IView view, INode node, bool rescursive)
+		public string GetDuplicateScript(IView view, INode node, bool recursive)
 		{
-			return GetDuplicateScript(view, node, rescursive, true, true);
+			return GetDuplicateScript(view, node, recursive, true, true);
 		}
 
 		/// <summary>
 		/// The script that makes a copy of the box (and all below it when recursive) as a new map,
 		/// in the form of the workspace script.
 		/// </summary>
-		public string GetDuplicateScript(IView view, INode node, bool rescursive, bool optimise, bool includeImageRegistration)
+		public string GetDuplicateScript(IView view, INode node, bool recursive, bool optimise, bool includeImageRegistration)
 		{
 			List<IContentLine> lines = new List<IContentLine>();
 			int count = 0;
-			WriteBranch(lines, node, null, rescursive, optimise, includeImageRegistration, ref count);
+			WriteBranch(lines, node, null, recursive, optimise, includeImageRegistration, ref count);
 			return Join(lines);
 		}
 

@@ -491,9 +491,9 @@ namespace Ixrorio.App
 			return Made(model.CreateParent(node, flavor));
 		}
 
-		public INode CreateGroupingMap(int a, int b)
+		public INode CreateGroupingMap(int levels, int breadth)
 		{
-			return Made(model.CreateGroupingMap(a, b));
+			return Made(model.CreateGroupingMap(levels, breadth));
 		}
 
 		#endregion
@@ -530,16 +530,16 @@ namespace Ixrorio.App
 			suspendLayouts = suspended;
 		}
 
-		public void DetachFromParent(INode Abstraction)
+		public void DetachFromParent(INode node)
 		{
-			DetachFromParent(Abstraction, true);
+			DetachFromParent(node, true);
 		}
 
-		public void DetachFromParent(INode Abstraction, bool forceLayout)
+		public void DetachFromParent(INode node, bool forceLayout)
 		{
 			bool suspended = suspendLayouts;
 			suspendLayouts |= !forceLayout;
-			model.DetachFromParent(Abstraction);
+			model.DetachFromParent(node);
 			Changed(null);
 			suspendLayouts = suspended;
 		}
@@ -714,9 +714,9 @@ namespace Ixrorio.App
 			PostCommand();
 		}
 
-		public void AutoEvaluateMap(INode CurrentAbstraction)
+		public void AutoEvaluateMap(INode node)
 		{
-			model.AutoEvaluateMap(CurrentAbstraction);
+			model.AutoEvaluateMap(node);
 			SyncViews(null);
 			PostCommand();
 		}
@@ -764,10 +764,10 @@ namespace Ixrorio.App
 			get { return lastRepeatable; }
 		}
 
-		public void SetEditPrompt(INode CurrentAbstraction, string prompt)
+		public void SetEditPrompt(INode node, string prompt)
 		{
-			model.SetEditPrompt(CurrentAbstraction, prompt);
-			Changed(CurrentAbstraction);
+			model.SetEditPrompt(node, prompt);
+			Changed(node);
 		}
 
 		public void SetHyperlink(INode node, string relativeLink, string link, string description, bool useExternally)
@@ -933,9 +933,9 @@ namespace Ixrorio.App
 			EndBlock();
 		}
 
-		public void SetEdgeStyleLayout(INode node, EdgeLayout SelectedEdgeLayout, bool recursive)
+		public void SetEdgeStyleLayout(INode node, EdgeLayout layout, bool recursive)
 		{
-			ChangeEdgeStyle(node, recursive, delegate(IEdgeStyle s) { s.Layout = SelectedEdgeLayout; });
+			ChangeEdgeStyle(node, recursive, delegate(IEdgeStyle s) { s.Layout = layout; });
 		}
 
 		public void SetEdgeStyleHead(INode node, EdgePointer edgePointer, bool recursive)
@@ -1046,9 +1046,9 @@ namespace Ixrorio.App
 			ChangeFillStyle(node, recursive, delegate(IFillStyle s) { s.Color = color; });
 		}
 
-		public void SetBoxFillShow(INode NodeOfInterest, bool show, bool recursive)
+		public void SetBoxFillShow(INode node, bool show, bool recursive)
 		{
-			ChangeFillStyle(NodeOfInterest, recursive, delegate(IFillStyle s) { s.Show = show; });
+			ChangeFillStyle(node, recursive, delegate(IFillStyle s) { s.Show = show; });
 		}
 
 		#endregion
