@@ -183,13 +183,13 @@ namespace Ixrorio.App
 		/// <summary>
 		/// Lets the user pick one of the items; null when cancelled.
 		/// </summary>
-		public virtual string ShowSelectorDialog(String title, IEnumerable e)
+		public virtual string ShowSelectorDialog(String title, IEnumerable items)
 		{
 			using (Form form = new Form())
 			{
 				ListBox list = new ListBox();
 				list.Dock = DockStyle.Fill;
-				foreach (object item in e)
+				foreach (object item in items)
 					list.Items.Add(item);
 				list.DoubleClick += delegate { form.DialogResult = DialogResult.OK; };
 				form.Text = title;

@@ -58,7 +58,7 @@ namespace Ixrorio.App
 			LastMessage = Format(name, args);
 		}
 
-		public override string ShowSelectorDialog(String title, IEnumerable e)
+		public override string ShowSelectorDialog(String title, IEnumerable items)
 		{
 			lastDialogResult = NextDialogResult;
 			return NextPath;
