@@ -553,8 +553,8 @@ namespace Ixrorio.App
 		/// when evaluation nodes have been added.
 		/// </summary>
 		/// <param name="wb">Page to display HTML data</param>
-		/// <param name="n1">Node to display the details of eg) basis, features, function, etc</param>
-		public void AddBasisData(WebBrowser wb, INode n1)
+		/// <param name="node">Node to display the details of eg) basis, features, function, etc</param>
+		public void AddBasisData(WebBrowser wb, INode node)
 		{
 
 			// The count rises only for basis children. The first is titled Basis, the second
@@ -563,13 +563,13 @@ namespace Ixrorio.App
 
 			// identify whether there's been a previous section created
 			HtmlElementCollection oldGetDoc = 
-				wb.Document.All.GetElementsByName(n1.PathSignature + BasisNode.GetDocumentHTMLTag);
+				wb.Document.All.GetElementsByName(node.PathSignature + BasisNode.GetDocumentHTMLTag);
 
 			// The container span is created only once, right after the node's own element; later
 			// calls empty it instead.
 			if (oldGetDoc.Count == 0)
 			{
-				var reference = wb.Document.All.GetElementsByName(n1.PathSignature);
+				var reference = wb.Document.All.GetElementsByName(node.PathSignature);
  				
 				if (reference.Count > 0)
 				{
@@ -577,7 +577,7 @@ namespace Ixrorio.App
 
 					// Create parent span element
 					HtmlElement parent = wb.Document.CreateElement("span");
-					parent.Name = n1.PathSignature + BasisNode.GetDocumentHTMLTag;
+					parent.Name = node.PathSignature + BasisNode.GetDocumentHTMLTag;
 
 					// The parent element of the get-stuck-element
 					relative.InsertAdjacentElement(HtmlElementInsertionOrientation.AfterEnd, parent);
@@ -587,23 +587,23 @@ namespace Ixrorio.App
 			{
 				Ixrorio.AppAndViews.Services.ReplaceHTML(
 						wb, 
-						n1.PathSignature + BasisNode.GetDocumentHTMLTag, 
+						node.PathSignature + BasisNode.GetDocumentHTMLTag, 
 						string.Empty, 
 						Color.Black, 
 						Color.White, 
 						false);
 			}
 			
-			for (int i = 0; i < n1.ChildCount; i++)
+			for (int i = 0; i < node.ChildCount; i++)
 			{
-				if (n1[i].Flavor.AsEnum == Ixrorio.SimpleModel.Interfaces.NodeFlavor.Basis)
+				if (node[i].Flavor.AsEnum == Ixrorio.SimpleModel.Interfaces.NodeFlavor.Basis)
 				{
 					// populate parent tag with children on non
 					// preferred nodes
 					counter++;
 
 					// Retrieve path signature for this (new) child node
-					string reference = n1[i].PathSignature;
+					string reference = node[i].PathSignature;
 
 					// Essentially we need to create a <tag> and insert it into the 
 					// structure of the HTML document.
@@ -617,7 +617,7 @@ namespace Ixrorio.App
 					// previews don't duplicate titles.
 					if(oldNode.Count == 0)
 					{
-						HtmlElementCollection parent = wb.Document.All.GetElementsByName(n1.PathSignature + BasisNode.GetDocumentHTMLTag);
+						HtmlElementCollection parent = wb.Document.All.GetElementsByName(node.PathSignature + BasisNode.GetDocumentHTMLTag);
 
 						if(parent.Count > 0)
 						{ 
@@ -670,23 +670,23 @@ namespace Ixrorio.App
 		/// to a node in the document.
 		/// </summary>
 		/// <param name="wb"></param>
-		/// <param name="n1">Node</param>
-		private static void RefreshNodeDisplay(WebBrowser wb, INode n1)
+		/// <param name="node">Node</param>
+		private static void RefreshNodeDisplay(WebBrowser wb, INode node)
 		{
 		
 			// This is placed at the front of all basis' child nodes
 			// it's important to make sure we're not inserting a new one
 			// but if the user has already added evaluations
-			string parentTag = n1.PathSignature + Branding.GuidanceNodePrefix;
+			string parentTag = node.PathSignature + Branding.GuidanceNodePrefix;
 			
-			HtmlElementCollection node;
-			node = wb.Document.All.GetElementsByName(parentTag);
+			HtmlElementCollection existing;
+			existing = wb.Document.All.GetElementsByName(parentTag);
 
 			// One evaluation div is added after each element that carries the node's name; if such
 			// divs already exist they are emptied instead.
-			if (node.Count == 0)
+			if (existing.Count == 0)
 			{   
-				foreach (HtmlElement element in wb.Document.All.GetElementsByName(n1.PathSignature))
+				foreach (HtmlElement element in wb.Document.All.GetElementsByName(node.PathSignature))
 				{
 
 					// create a place for the evaluation node to appear in.
@@ -699,7 +699,7 @@ namespace Ixrorio.App
 			else
 			{
 				// we do though - get rid of anything with the tag here
-				foreach (HtmlElement tag in node)
+				foreach (HtmlElement tag in existing)
 				{
 					tag.InnerText = string.Empty;
 				}
