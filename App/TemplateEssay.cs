@@ -462,10 +462,9 @@ namespace Ixrorio.App
 
 			// Nodes are visited breadth first, so a parent's element exists before a child's
 			// counter suffix or basis block is added.
-			foreach (INode tempNode in this.GetBreadthFirst(changedNode.MyRoot))
+			foreach (INode node in this.GetBreadthFirst(changedNode.MyRoot))
 			{
-				INode rootNode = tempNode;
-				var matchInGuidanceFile = GetPathMatch(rootNode);
+				var matchInGuidanceFile = GetPathMatch(node);
                 
 				string pairedText = string.Empty;
 
@@ -475,10 +474,10 @@ namespace Ixrorio.App
 					pairedText = matchInGuidanceFile.GetTag("MouseOverText").ToString();
                     
 					// Grab the body text of the current node for substitution
-					string changedNodeText = rootNode.BodyText;
+					string changedNodeText = node.BodyText;
 
 					// is this the same node that was changed
-					if (rootNode == changedNode)
+					if (node == changedNode)
 					{
 						changedNodeText = textToUse;
 						// The preview state is reset to the changed node, so the later highlight
@@ -492,7 +491,7 @@ namespace Ixrorio.App
 					Color nodeColor;
 					Color backgroundColor;
 
-					if (rootNode == changedNode)
+					if (node == changedNode)
 					{
 						nodeColor = Color.White;
 						backgroundColor = Color.FromArgb(0,49,106,197); // keyboard highlight
@@ -505,7 +504,7 @@ namespace Ixrorio.App
 					}
 
 					Ixrorio.AppAndViews.Services.ReplaceHTML(wb, 
-						rootNode.PathSignature, 
+						node.PathSignature, 
 						formattedText, 
 						nodeColor, 
 						backgroundColor);
@@ -513,21 +512,21 @@ namespace Ixrorio.App
 					ApplyNodeStyle(wb, matchInGuidanceFile);
 				
 					// Render basis node's evaluations and features
-					this.AddBasisData(wb, rootNode);
+					this.AddBasisData(wb, node);
 				}
 				else
 				{
 					// This node doesn't appear in the guidance file and will not be 
 					// displayed in the html file directly (it will be found in the 
 					// previous place)
-					foreach (HtmlElement element in wb.Document.All.GetElementsByName(rootNode.Parent.PathSignature + Branding.GuidanceNodePrefix))
+					foreach (HtmlElement element in wb.Document.All.GetElementsByName(node.Parent.PathSignature + Branding.GuidanceNodePrefix))
 					{
 						// add a character - this is purely because the refresh method doesn't work yet.
 						element.InnerText += counter.ToString();
 
 					}
 
-					if (rootNode == changedNode)
+					if (node == changedNode)
 					{
 						this._previewInfoNew = new EssayNodeInfo(changedNode, changedNode);
 						this._previewInfoOld = this._previewInfoNew;
@@ -535,8 +534,8 @@ namespace Ixrorio.App
 
 					this.UpdateWithNewHTML(
 						wb, 
-						tempNode, 
-						UpdateBasisText(tempNode, tempNode.BodyText),
+						node, 
+						UpdateBasisText(node, node.BodyText),
 						Color.Black, Color.White);
 
 					//  Increment counter so that we know we've
