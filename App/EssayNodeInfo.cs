@@ -73,7 +73,7 @@ namespace Ixrorio.App
 		/// <summary>
 		/// Suffix of the element that holds a box's guidance in a guidance page.
 		/// </summary>
-		public static string GuidanceNodePrefix = "_guidance";
+		public static string GuidanceNodeSuffix = "_guidance";
 		/// <summary>
 		/// The page of an essay template's folder that shows the guidance for the selected box.
 		/// </summary>

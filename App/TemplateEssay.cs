@@ -452,9 +452,9 @@ namespace Ixrorio.App
 
 			int counter = 1;
 
-			// The guidance-prefix element is emptied before the nodes are replayed below.
+			// The guidance-suffix element is emptied before the nodes are replayed below.
 			Ixrorio.AppAndViews.Services.ReplaceHTML(wb,
-				Branding.GuidanceNodePrefix,
+				Branding.GuidanceNodeSuffix,
 				string.Empty,
 				Color.Black,
 				Color.White,
@@ -519,7 +519,7 @@ namespace Ixrorio.App
 					// This node doesn't appear in the guidance file and will not be 
 					// displayed in the html file directly (it will be found in the 
 					// previous place)
-					foreach (HtmlElement element in wb.Document.All.GetElementsByName(node.Parent.PathSignature + Branding.GuidanceNodePrefix))
+					foreach (HtmlElement element in wb.Document.All.GetElementsByName(node.Parent.PathSignature + Branding.GuidanceNodeSuffix))
 					{
 						// add a character - this is purely because the refresh method doesn't work yet.
 						element.InnerText += counter.ToString();
@@ -676,7 +676,7 @@ namespace Ixrorio.App
 			// This is placed at the front of all basis' child nodes
 			// it's important to make sure we're not inserting a new one
 			// but if the user has already added evaluations
-			string parentTag = node.PathSignature + Branding.GuidanceNodePrefix;
+			string parentTag = node.PathSignature + Branding.GuidanceNodeSuffix;
 			
 			HtmlElementCollection existing;
 			existing = wb.Document.All.GetElementsByName(parentTag);
