@@ -681,9 +681,7 @@ namespace Ixrorio.App
 		{
 			// Quoted with escapes, so quotes and backslashes anywhere in the script, even at its
 			// end, reach it as they were.
-			string res =
-				"\r\n" + Quote(Script);
-			return res;
+			return "\r\n" + Quote(Script);
 		}
 
 		/// <summary>
