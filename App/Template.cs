@@ -302,7 +302,7 @@ namespace Ixrorio.App
 			}
 			set
 			{
-				_templateScript = ScriptingEngine.UnManglePython(value);;
+				_templateScript = ScriptingEngine.UnManglePython(value);
 			}
 		}
 
