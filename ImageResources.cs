@@ -49,8 +49,8 @@ internal sealed class ImageResources
 	/// </summary>
 	internal static global::System.Drawing.Bitmap GetBitmap001()
 	{
-		object @object = GetResourceManager().GetObject("1", resourceCulture);
-		return (global::System.Drawing.Bitmap)@object;
+		object obj = GetResourceManager().GetObject("1", resourceCulture);
+		return (global::System.Drawing.Bitmap)obj;
 	}
 
 	/// <summary>
@@ -58,8 +58,8 @@ internal sealed class ImageResources
 	/// </summary>
 	internal static global::System.Drawing.Bitmap GetBitmap002()
 	{
-		object @object = GetResourceManager().GetObject("10", resourceCulture);
-		return (global::System.Drawing.Bitmap)@object;
+		object obj = GetResourceManager().GetObject("10", resourceCulture);
+		return (global::System.Drawing.Bitmap)obj;
 	}
 
 	/// <summary>
@@ -67,8 +67,8 @@ internal sealed class ImageResources
 	/// </summary>
 	internal static global::System.Drawing.Bitmap GetBitmap003()
 	{
-		object @object = GetResourceManager().GetObject("100", resourceCulture);
-		return (global::System.Drawing.Bitmap)@object;
+		object obj = GetResourceManager().GetObject("100", resourceCulture);
+		return (global::System.Drawing.Bitmap)obj;
 	}
 
 	/// <summary>
@@ -76,8 +76,8 @@ internal sealed class ImageResources
 	/// </summary>
 	internal static global::System.Drawing.Bitmap GetBitmap004()
 	{
-		object @object = GetResourceManager().GetObject("101", resourceCulture);
-		return (global::System.Drawing.Bitmap)@object;
+		object obj = GetResourceManager().GetObject("101", resourceCulture);
+		return (global::System.Drawing.Bitmap)obj;
 	}
 
 	/// <summary>
@@ -85,8 +85,8 @@ internal sealed class ImageResources
 	/// </summary>
 	internal static global::System.Drawing.Bitmap GetBitmap005()
 	{
-		object @object = GetResourceManager().GetObject("102", resourceCulture);
-		return (global::System.Drawing.Bitmap)@object;
+		object obj = GetResourceManager().GetObject("102", resourceCulture);
+		return (global::System.Drawing.Bitmap)obj;
 	}
 
 	/// <summary>
@@ -94,8 +94,8 @@ internal sealed class ImageResources
 	/// </summary>
 	internal static global::System.Drawing.Bitmap GetBitmap006()
 	{
-		object @object = GetResourceManager().GetObject("103", resourceCulture);
-		return (global::System.Drawing.Bitmap)@object;
+		object obj = GetResourceManager().GetObject("103", resourceCulture);
+		return (global::System.Drawing.Bitmap)obj;
 	}
 
 	/// <summary>
@@ -103,8 +103,8 @@ internal sealed class ImageResources
 	/// </summary>
 	internal static global::System.Drawing.Bitmap GetBitmap007()
 	{
-		object @object = GetResourceManager().GetObject("104", resourceCulture);
-		return (global::System.Drawing.Bitmap)@object;
+		object obj = GetResourceManager().GetObject("104", resourceCulture);
+		return (global::System.Drawing.Bitmap)obj;
 	}
 
 	/// <summary>
@@ -112,8 +112,8 @@ internal sealed class ImageResources
 	/// </summary>
 	internal static global::System.Drawing.Bitmap GetBitmap008()
 	{
-		object @object = GetResourceManager().GetObject("105", resourceCulture);
-		return (global::System.Drawing.Bitmap)@object;
+		object obj = GetResourceManager().GetObject("105", resourceCulture);
+		return (global::System.Drawing.Bitmap)obj;
 	}
 
 	/// <summary>
@@ -121,8 +121,8 @@ internal sealed class ImageResources
 	/// </summary>
 	internal static global::System.Drawing.Bitmap GetBitmap009()
 	{
-		object @object = GetResourceManager().GetObject("106", resourceCulture);
-		return (global::System.Drawing.Bitmap)@object;
+		object obj = GetResourceManager().GetObject("106", resourceCulture);
+		return (global::System.Drawing.Bitmap)obj;
 	}
 
 	/// <summary>
@@ -130,8 +130,8 @@ internal sealed class ImageResources
 	/// </summary>
 	internal static global::System.Drawing.Bitmap GetBitmap010()
 	{
-		object @object = GetResourceManager().GetObject("107", resourceCulture);
-		return (global::System.Drawing.Bitmap)@object;
+		object obj = GetResourceManager().GetObject("107", resourceCulture);
+		return (global::System.Drawing.Bitmap)obj;
 	}
 
 	/// <summary>
@@ -139,8 +139,8 @@ internal sealed class ImageResources
 	/// </summary>
 	internal static global::System.Drawing.Bitmap GetBitmap011()
 	{
-		object @object = GetResourceManager().GetObject("108", resourceCulture);
-		return (global::System.Drawing.Bitmap)@object;
+		object obj = GetResourceManager().GetObject("108", resourceCulture);
+		return (global::System.Drawing.Bitmap)obj;
 	}
 
 	/// <summary>
@@ -148,8 +148,8 @@ internal sealed class ImageResources
 	/// </summary>
 	internal static global::System.Drawing.Bitmap GetBitmap012()
 	{
-		object @object = GetResourceManager().GetObject("109", resourceCulture);
-		return (global::System.Drawing.Bitmap)@object;
+		object obj = GetResourceManager().GetObject("109", resourceCulture);
+		return (global::System.Drawing.Bitmap)obj;
 	}
 
 	/// <summary>
@@ -157,8 +157,8 @@ internal sealed class ImageResources
 	/// </summary>
 	internal static global::System.Drawing.Bitmap GetBitmap013()
 	{
-		object @object = GetResourceManager().GetObject("11", resourceCulture);
-		return (global::System.Drawing.Bitmap)@object;
+		object obj = GetResourceManager().GetObject("11", resourceCulture);
+		return (global::System.Drawing.Bitmap)obj;
 	}
 
 	/// <summary>
@@ -166,8 +166,8 @@ internal sealed class ImageResources
 	/// </summary>
 	internal static global::System.Drawing.Bitmap GetBitmap014()
 	{
-		object @object = GetResourceManager().GetObject("110", resourceCulture);
-		return (global::System.Drawing.Bitmap)@object;
+		object obj = GetResourceManager().GetObject("110", resourceCulture);
+		return (global::System.Drawing.Bitmap)obj;
 	}
 
 	/// <summary>
@@ -175,8 +175,8 @@ internal sealed class ImageResources
 	/// </summary>
 	internal static global::System.Drawing.Bitmap GetBitmap015()
 	{
-		object @object = GetResourceManager().GetObject("111", resourceCulture);
-		return (global::System.Drawing.Bitmap)@object;
+		object obj = GetResourceManager().GetObject("111", resourceCulture);
+		return (global::System.Drawing.Bitmap)obj;
 	}
 
 	/// <summary>
@@ -184,8 +184,8 @@ internal sealed class ImageResources
 	/// </summary>
 	internal static global::System.Drawing.Bitmap GetBitmap016()
 	{
-		object @object = GetResourceManager().GetObject("112", resourceCulture);
-		return (global::System.Drawing.Bitmap)@object;
+		object obj = GetResourceManager().GetObject("112", resourceCulture);
+		return (global::System.Drawing.Bitmap)obj;
 	}
 
 	/// <summary>
@@ -193,8 +193,8 @@ internal sealed class ImageResources
 	/// </summary>
 	internal static global::System.Drawing.Bitmap GetBitmap017()
 	{
-		object @object = GetResourceManager().GetObject("113", resourceCulture);
-		return (global::System.Drawing.Bitmap)@object;
+		object obj = GetResourceManager().GetObject("113", resourceCulture);
+		return (global::System.Drawing.Bitmap)obj;
 	}
 
 	/// <summary>
@@ -202,8 +202,8 @@ internal sealed class ImageResources
 	/// </summary>
 	internal static global::System.Drawing.Bitmap GetBitmap018()
 	{
-		object @object = GetResourceManager().GetObject("114", resourceCulture);
-		return (global::System.Drawing.Bitmap)@object;
+		object obj = GetResourceManager().GetObject("114", resourceCulture);
+		return (global::System.Drawing.Bitmap)obj;
 	}
 
 	/// <summary>
@@ -211,8 +211,8 @@ internal sealed class ImageResources
 	/// </summary>
 	internal static global::System.Drawing.Bitmap GetBitmap019()
 	{
-		object @object = GetResourceManager().GetObject("115", resourceCulture);
-		return (global::System.Drawing.Bitmap)@object;
+		object obj = GetResourceManager().GetObject("115", resourceCulture);
+		return (global::System.Drawing.Bitmap)obj;
 	}
 
 	/// <summary>
@@ -220,8 +220,8 @@ internal sealed class ImageResources
 	/// </summary>
 	internal static global::System.Drawing.Bitmap GetBitmap020()
 	{
-		object @object = GetResourceManager().GetObject("116", resourceCulture);
-		return (global::System.Drawing.Bitmap)@object;
+		object obj = GetResourceManager().GetObject("116", resourceCulture);
+		return (global::System.Drawing.Bitmap)obj;
 	}
 
 	/// <summary>
@@ -229,8 +229,8 @@ internal sealed class ImageResources
 	/// </summary>
 	internal static global::System.Drawing.Bitmap GetBitmap021()
 	{
-		object @object = GetResourceManager().GetObject("117", resourceCulture);
-		return (global::System.Drawing.Bitmap)@object;
+		object obj = GetResourceManager().GetObject("117", resourceCulture);
+		return (global::System.Drawing.Bitmap)obj;
 	}
 
 	/// <summary>
@@ -238,8 +238,8 @@ internal sealed class ImageResources
 	/// </summary>
 	internal static global::System.Drawing.Bitmap GetBitmap022()
 	{
-		object @object = GetResourceManager().GetObject("118", resourceCulture);
-		return (global::System.Drawing.Bitmap)@object;
+		object obj = GetResourceManager().GetObject("118", resourceCulture);
+		return (global::System.Drawing.Bitmap)obj;
 	}
 
 	/// <summary>
@@ -247,8 +247,8 @@ internal sealed class ImageResources
 	/// </summary>
 	internal static global::System.Drawing.Bitmap GetBitmap023()
 	{
-		object @object = GetResourceManager().GetObject("119", resourceCulture);
-		return (global::System.Drawing.Bitmap)@object;
+		object obj = GetResourceManager().GetObject("119", resourceCulture);
+		return (global::System.Drawing.Bitmap)obj;
 	}
 
 	/// <summary>
@@ -256,8 +256,8 @@ internal sealed class ImageResources
 	/// </summary>
 	internal static global::System.Drawing.Bitmap GetBitmap024()
 	{
-		object @object = GetResourceManager().GetObject("12", resourceCulture);
-		return (global::System.Drawing.Bitmap)@object;
+		object obj = GetResourceManager().GetObject("12", resourceCulture);
+		return (global::System.Drawing.Bitmap)obj;
 	}
 
 	/// <summary>
@@ -265,8 +265,8 @@ internal sealed class ImageResources
 	/// </summary>
 	internal static global::System.Drawing.Bitmap GetBitmap025()
 	{
-		object @object = GetResourceManager().GetObject("120", resourceCulture);
-		return (global::System.Drawing.Bitmap)@object;
+		object obj = GetResourceManager().GetObject("120", resourceCulture);
+		return (global::System.Drawing.Bitmap)obj;
 	}
 
 	/// <summary>
@@ -274,8 +274,8 @@ internal sealed class ImageResources
 	/// </summary>
 	internal static global::System.Drawing.Bitmap GetBitmap026()
 	{
-		object @object = GetResourceManager().GetObject("121", resourceCulture);
-		return (global::System.Drawing.Bitmap)@object;
+		object obj = GetResourceManager().GetObject("121", resourceCulture);
+		return (global::System.Drawing.Bitmap)obj;
 	}
 
 	/// <summary>
@@ -283,8 +283,8 @@ internal sealed class ImageResources
 	/// </summary>
 	internal static global::System.Drawing.Bitmap GetBitmap027()
 	{
-		object @object = GetResourceManager().GetObject("122", resourceCulture);
-		return (global::System.Drawing.Bitmap)@object;
+		object obj = GetResourceManager().GetObject("122", resourceCulture);
+		return (global::System.Drawing.Bitmap)obj;
 	}
 
 	/// <summary>
@@ -292,8 +292,8 @@ internal sealed class ImageResources
 	/// </summary>
 	internal static global::System.Drawing.Bitmap GetBitmap028()
 	{
-		object @object = GetResourceManager().GetObject("123", resourceCulture);
-		return (global::System.Drawing.Bitmap)@object;
+		object obj = GetResourceManager().GetObject("123", resourceCulture);
+		return (global::System.Drawing.Bitmap)obj;
 	}
 
 	/// <summary>
@@ -301,8 +301,8 @@ internal sealed class ImageResources
 	/// </summary>
 	internal static global::System.Drawing.Bitmap GetBitmap029()
 	{
-		object @object = GetResourceManager().GetObject("124", resourceCulture);
-		return (global::System.Drawing.Bitmap)@object;
+		object obj = GetResourceManager().GetObject("124", resourceCulture);
+		return (global::System.Drawing.Bitmap)obj;
 	}
 
 	/// <summary>
@@ -310,8 +310,8 @@ internal sealed class ImageResources
 	/// </summary>
 	internal static global::System.Drawing.Bitmap GetBitmap030()
 	{
-		object @object = GetResourceManager().GetObject("125", resourceCulture);
-		return (global::System.Drawing.Bitmap)@object;
+		object obj = GetResourceManager().GetObject("125", resourceCulture);
+		return (global::System.Drawing.Bitmap)obj;
 	}
 
 	/// <summary>
@@ -319,8 +319,8 @@ internal sealed class ImageResources
 	/// </summary>
 	internal static global::System.Drawing.Bitmap GetBitmap031()
 	{
-		object @object = GetResourceManager().GetObject("126", resourceCulture);
-		return (global::System.Drawing.Bitmap)@object;
+		object obj = GetResourceManager().GetObject("126", resourceCulture);
+		return (global::System.Drawing.Bitmap)obj;
 	}
 
 	/// <summary>
@@ -328,8 +328,8 @@ internal sealed class ImageResources
 	/// </summary>
 	internal static global::System.Drawing.Bitmap GetBitmap032()
 	{
-		object @object = GetResourceManager().GetObject("127", resourceCulture);
-		return (global::System.Drawing.Bitmap)@object;
+		object obj = GetResourceManager().GetObject("127", resourceCulture);
+		return (global::System.Drawing.Bitmap)obj;
 	}
 
 	/// <summary>
@@ -337,8 +337,8 @@ internal sealed class ImageResources
 	/// </summary>
 	internal static global::System.Drawing.Bitmap GetBitmap033()
 	{
-		object @object = GetResourceManager().GetObject("128", resourceCulture);
-		return (global::System.Drawing.Bitmap)@object;
+		object obj = GetResourceManager().GetObject("128", resourceCulture);
+		return (global::System.Drawing.Bitmap)obj;
 	}
 
 	/// <summary>
@@ -346,8 +346,8 @@ internal sealed class ImageResources
 	/// </summary>
 	internal static global::System.Drawing.Bitmap GetBitmap034()
 	{
-		object @object = GetResourceManager().GetObject("129", resourceCulture);
-		return (global::System.Drawing.Bitmap)@object;
+		object obj = GetResourceManager().GetObject("129", resourceCulture);
+		return (global::System.Drawing.Bitmap)obj;
 	}
 
 	/// <summary>
@@ -355,8 +355,8 @@ internal sealed class ImageResources
 	/// </summary>
 	internal static global::System.Drawing.Bitmap GetBitmap035()
 	{
-		object @object = GetResourceManager().GetObject("13", resourceCulture);
-		return (global::System.Drawing.Bitmap)@object;
+		object obj = GetResourceManager().GetObject("13", resourceCulture);
+		return (global::System.Drawing.Bitmap)obj;
 	}
 
 	/// <summary>
@@ -364,8 +364,8 @@ internal sealed class ImageResources
 	/// </summary>
 	internal static global::System.Drawing.Bitmap GetBitmap036()
 	{
-		object @object = GetResourceManager().GetObject("130", resourceCulture);
-		return (global::System.Drawing.Bitmap)@object;
+		object obj = GetResourceManager().GetObject("130", resourceCulture);
+		return (global::System.Drawing.Bitmap)obj;
 	}
 
 	/// <summary>
@@ -373,8 +373,8 @@ internal sealed class ImageResources
 	/// </summary>
 	internal static global::System.Drawing.Bitmap GetBitmap037()
 	{
-		object @object = GetResourceManager().GetObject("131", resourceCulture);
-		return (global::System.Drawing.Bitmap)@object;
+		object obj = GetResourceManager().GetObject("131", resourceCulture);
+		return (global::System.Drawing.Bitmap)obj;
 	}
 
 	/// <summary>
@@ -382,8 +382,8 @@ internal sealed class ImageResources
 	/// </summary>
 	internal static global::System.Drawing.Bitmap GetBitmap038()
 	{
-		object @object = GetResourceManager().GetObject("132", resourceCulture);
-		return (global::System.Drawing.Bitmap)@object;
+		object obj = GetResourceManager().GetObject("132", resourceCulture);
+		return (global::System.Drawing.Bitmap)obj;
 	}
 
 	/// <summary>
@@ -391,8 +391,8 @@ internal sealed class ImageResources
 	/// </summary>
 	internal static global::System.Drawing.Bitmap GetBitmap039()
 	{
-		object @object = GetResourceManager().GetObject("133", resourceCulture);
-		return (global::System.Drawing.Bitmap)@object;
+		object obj = GetResourceManager().GetObject("133", resourceCulture);
+		return (global::System.Drawing.Bitmap)obj;
 	}
 
 	/// <summary>
@@ -400,8 +400,8 @@ internal sealed class ImageResources
 	/// </summary>
 	internal static global::System.Drawing.Bitmap GetBitmap040()
 	{
-		object @object = GetResourceManager().GetObject("134", resourceCulture);
-		return (global::System.Drawing.Bitmap)@object;
+		object obj = GetResourceManager().GetObject("134", resourceCulture);
+		return (global::System.Drawing.Bitmap)obj;
 	}
 
 	/// <summary>
@@ -409,8 +409,8 @@ internal sealed class ImageResources
 	/// </summary>
 	internal static global::System.Drawing.Bitmap GetBitmap041()
 	{
-		object @object = GetResourceManager().GetObject("135", resourceCulture);
-		return (global::System.Drawing.Bitmap)@object;
+		object obj = GetResourceManager().GetObject("135", resourceCulture);
+		return (global::System.Drawing.Bitmap)obj;
 	}
 
 	/// <summary>
@@ -418,8 +418,8 @@ internal sealed class ImageResources
 	/// </summary>
 	internal static global::System.Drawing.Bitmap GetBitmap042()
 	{
-		object @object = GetResourceManager().GetObject("136", resourceCulture);
-		return (global::System.Drawing.Bitmap)@object;
+		object obj = GetResourceManager().GetObject("136", resourceCulture);
+		return (global::System.Drawing.Bitmap)obj;
 	}
 
 	/// <summary>
@@ -427,8 +427,8 @@ internal sealed class ImageResources
 	/// </summary>
 	internal static global::System.Drawing.Bitmap GetBitmap043()
 	{
-		object @object = GetResourceManager().GetObject("137", resourceCulture);
-		return (global::System.Drawing.Bitmap)@object;
+		object obj = GetResourceManager().GetObject("137", resourceCulture);
+		return (global::System.Drawing.Bitmap)obj;
 	}
 
 	/// <summary>
@@ -436,8 +436,8 @@ internal sealed class ImageResources
 	/// </summary>
 	internal static global::System.Drawing.Bitmap GetBitmap044()
 	{
-		object @object = GetResourceManager().GetObject("138", resourceCulture);
-		return (global::System.Drawing.Bitmap)@object;
+		object obj = GetResourceManager().GetObject("138", resourceCulture);
+		return (global::System.Drawing.Bitmap)obj;
 	}
 
 	/// <summary>
@@ -445,8 +445,8 @@ internal sealed class ImageResources
 	/// </summary>
 	internal static global::System.Drawing.Bitmap GetBitmap045()
 	{
-		object @object = GetResourceManager().GetObject("139", resourceCulture);
-		return (global::System.Drawing.Bitmap)@object;
+		object obj = GetResourceManager().GetObject("139", resourceCulture);
+		return (global::System.Drawing.Bitmap)obj;
 	}
 
 	/// <summary>
@@ -454,8 +454,8 @@ internal sealed class ImageResources
 	/// </summary>
 	internal static global::System.Drawing.Bitmap GetBitmap046()
 	{
-		object @object = GetResourceManager().GetObject("14", resourceCulture);
-		return (global::System.Drawing.Bitmap)@object;
+		object obj = GetResourceManager().GetObject("14", resourceCulture);
+		return (global::System.Drawing.Bitmap)obj;
 	}
 
 	/// <summary>
@@ -463,8 +463,8 @@ internal sealed class ImageResources
 	/// </summary>
 	internal static global::System.Drawing.Bitmap GetBitmap047()
 	{
-		object @object = GetResourceManager().GetObject("140", resourceCulture);
-		return (global::System.Drawing.Bitmap)@object;
+		object obj = GetResourceManager().GetObject("140", resourceCulture);
+		return (global::System.Drawing.Bitmap)obj;
 	}
 
 	/// <summary>
@@ -472,8 +472,8 @@ internal sealed class ImageResources
 	/// </summary>
 	internal static global::System.Drawing.Bitmap GetBitmap048()
 	{
-		object @object = GetResourceManager().GetObject("141", resourceCulture);
-		return (global::System.Drawing.Bitmap)@object;
+		object obj = GetResourceManager().GetObject("141", resourceCulture);
+		return (global::System.Drawing.Bitmap)obj;
 	}
 
 	/// <summary>
@@ -481,8 +481,8 @@ internal sealed class ImageResources
 	/// </summary>
 	internal static global::System.Drawing.Bitmap GetBitmap049()
 	{
-		object @object = GetResourceManager().GetObject("142", resourceCulture);
-		return (global::System.Drawing.Bitmap)@object;
+		object obj = GetResourceManager().GetObject("142", resourceCulture);
+		return (global::System.Drawing.Bitmap)obj;
 	}
 
 	/// <summary>
@@ -490,8 +490,8 @@ internal sealed class ImageResources
 	/// </summary>
 	internal static global::System.Drawing.Bitmap GetBitmap050()
 	{
-		object @object = GetResourceManager().GetObject("143", resourceCulture);
-		return (global::System.Drawing.Bitmap)@object;
+		object obj = GetResourceManager().GetObject("143", resourceCulture);
+		return (global::System.Drawing.Bitmap)obj;
 	}
 
 	/// <summary>
@@ -499,8 +499,8 @@ internal sealed class ImageResources
 	/// </summary>
 	internal static global::System.Drawing.Bitmap GetBitmap051()
 	{
-		object @object = GetResourceManager().GetObject("144", resourceCulture);
-		return (global::System.Drawing.Bitmap)@object;
+		object obj = GetResourceManager().GetObject("144", resourceCulture);
+		return (global::System.Drawing.Bitmap)obj;
 	}
 
 	/// <summary>
@@ -508,8 +508,8 @@ internal sealed class ImageResources
 	/// </summary>
 	internal static global::System.Drawing.Bitmap GetBitmap052()
 	{
-		object @object = GetResourceManager().GetObject("145", resourceCulture);
-		return (global::System.Drawing.Bitmap)@object;
+		object obj = GetResourceManager().GetObject("145", resourceCulture);
+		return (global::System.Drawing.Bitmap)obj;
 	}
 
 	/// <summary>
@@ -517,8 +517,8 @@ internal sealed class ImageResources
 	/// </summary>
 	internal static global::System.Drawing.Bitmap GetBitmap053()
 	{
-		object @object = GetResourceManager().GetObject("146", resourceCulture);
-		return (global::System.Drawing.Bitmap)@object;
+		object obj = GetResourceManager().GetObject("146", resourceCulture);
+		return (global::System.Drawing.Bitmap)obj;
 	}
 
 	/// <summary>
@@ -526,8 +526,8 @@ internal sealed class ImageResources
 	/// </summary>
 	internal static global::System.Drawing.Bitmap GetBitmap054()
 	{
-		object @object = GetResourceManager().GetObject("147", resourceCulture);
-		return (global::System.Drawing.Bitmap)@object;
+		object obj = GetResourceManager().GetObject("147", resourceCulture);
+		return (global::System.Drawing.Bitmap)obj;
 	}
 
 	/// <summary>
@@ -535,8 +535,8 @@ internal sealed class ImageResources
 	/// </summary>
 	internal static global::System.Drawing.Bitmap GetBitmap055()
 	{
-		object @object = GetResourceManager().GetObject("148", resourceCulture);
-		return (global::System.Drawing.Bitmap)@object;
+		object obj = GetResourceManager().GetObject("148", resourceCulture);
+		return (global::System.Drawing.Bitmap)obj;
 	}
 
 	/// <summary>
@@ -544,8 +544,8 @@ internal sealed class ImageResources
 	/// </summary>
 	internal static global::System.Drawing.Bitmap GetBitmap056()
 	{
-		object @object = GetResourceManager().GetObject("149", resourceCulture);
-		return (global::System.Drawing.Bitmap)@object;
+		object obj = GetResourceManager().GetObject("149", resourceCulture);
+		return (global::System.Drawing.Bitmap)obj;
 	}
 
 	/// <summary>
@@ -553,8 +553,8 @@ internal sealed class ImageResources
 	/// </summary>
 	internal static global::System.Drawing.Bitmap GetBitmap057()
 	{
-		object @object = GetResourceManager().GetObject("15", resourceCulture);
-		return (global::System.Drawing.Bitmap)@object;
+		object obj = GetResourceManager().GetObject("15", resourceCulture);
+		return (global::System.Drawing.Bitmap)obj;
 	}
 
 	/// <summary>
@@ -562,8 +562,8 @@ internal sealed class ImageResources
 	/// </summary>
 	internal static global::System.Drawing.Bitmap GetBitmap058()
 	{
-		object @object = GetResourceManager().GetObject("150", resourceCulture);
-		return (global::System.Drawing.Bitmap)@object;
+		object obj = GetResourceManager().GetObject("150", resourceCulture);
+		return (global::System.Drawing.Bitmap)obj;
 	}
 
 	/// <summary>
@@ -571,8 +571,8 @@ internal sealed class ImageResources
 	/// </summary>
 	internal static global::System.Drawing.Bitmap GetBitmap059()
 	{
-		object @object = GetResourceManager().GetObject("151", resourceCulture);
-		return (global::System.Drawing.Bitmap)@object;
+		object obj = GetResourceManager().GetObject("151", resourceCulture);
+		return (global::System.Drawing.Bitmap)obj;
 	}
 
 	/// <summary>
@@ -580,8 +580,8 @@ internal sealed class ImageResources
 	/// </summary>
 	internal static global::System.Drawing.Bitmap GetBitmap060()
 	{
-		object @object = GetResourceManager().GetObject("152", resourceCulture);
-		return (global::System.Drawing.Bitmap)@object;
+		object obj = GetResourceManager().GetObject("152", resourceCulture);
+		return (global::System.Drawing.Bitmap)obj;
 	}
 
 	/// <summary>
@@ -589,8 +589,8 @@ internal sealed class ImageResources
 	/// </summary>
 	internal static global::System.Drawing.Bitmap GetBitmap061()
 	{
-		object @object = GetResourceManager().GetObject("153", resourceCulture);
-		return (global::System.Drawing.Bitmap)@object;
+		object obj = GetResourceManager().GetObject("153", resourceCulture);
+		return (global::System.Drawing.Bitmap)obj;
 	}
 
 	/// <summary>
@@ -598,8 +598,8 @@ internal sealed class ImageResources
 	/// </summary>
 	internal static global::System.Drawing.Bitmap GetBitmap062()
 	{
-		object @object = GetResourceManager().GetObject("154", resourceCulture);
-		return (global::System.Drawing.Bitmap)@object;
+		object obj = GetResourceManager().GetObject("154", resourceCulture);
+		return (global::System.Drawing.Bitmap)obj;
 	}
 
 	/// <summary>
@@ -607,8 +607,8 @@ internal sealed class ImageResources
 	/// </summary>
 	internal static global::System.Drawing.Bitmap GetBitmap063()
 	{
-		object @object = GetResourceManager().GetObject("155", resourceCulture);
-		return (global::System.Drawing.Bitmap)@object;
+		object obj = GetResourceManager().GetObject("155", resourceCulture);
+		return (global::System.Drawing.Bitmap)obj;
 	}
 
 	/// <summary>
@@ -616,8 +616,8 @@ internal sealed class ImageResources
 	/// </summary>
 	internal static global::System.Drawing.Bitmap GetBitmap064()
 	{
-		object @object = GetResourceManager().GetObject("156", resourceCulture);
-		return (global::System.Drawing.Bitmap)@object;
+		object obj = GetResourceManager().GetObject("156", resourceCulture);
+		return (global::System.Drawing.Bitmap)obj;
 	}
 
 	/// <summary>
@@ -625,8 +625,8 @@ internal sealed class ImageResources
 	/// </summary>
 	internal static global::System.Drawing.Bitmap GetBitmap065()
 	{
-		object @object = GetResourceManager().GetObject("157", resourceCulture);
-		return (global::System.Drawing.Bitmap)@object;
+		object obj = GetResourceManager().GetObject("157", resourceCulture);
+		return (global::System.Drawing.Bitmap)obj;
 	}
 
 	/// <summary>
@@ -634,8 +634,8 @@ internal sealed class ImageResources
 	/// </summary>
 	internal static global::System.Drawing.Bitmap GetBitmap066()
 	{
-		object @object = GetResourceManager().GetObject("158", resourceCulture);
-		return (global::System.Drawing.Bitmap)@object;
+		object obj = GetResourceManager().GetObject("158", resourceCulture);
+		return (global::System.Drawing.Bitmap)obj;
 	}
 
 	/// <summary>
@@ -643,8 +643,8 @@ internal sealed class ImageResources
 	/// </summary>
 	internal static global::System.Drawing.Bitmap GetBitmap067()
 	{
-		object @object = GetResourceManager().GetObject("159", resourceCulture);
-		return (global::System.Drawing.Bitmap)@object;
+		object obj = GetResourceManager().GetObject("159", resourceCulture);
+		return (global::System.Drawing.Bitmap)obj;
 	}
 
 	/// <summary>
@@ -652,8 +652,8 @@ internal sealed class ImageResources
 	/// </summary>
 	internal static global::System.Drawing.Bitmap GetBitmap068()
 	{
-		object @object = GetResourceManager().GetObject("16", resourceCulture);
-		return (global::System.Drawing.Bitmap)@object;
+		object obj = GetResourceManager().GetObject("16", resourceCulture);
+		return (global::System.Drawing.Bitmap)obj;
 	}
 
 	/// <summary>
@@ -661,8 +661,8 @@ internal sealed class ImageResources
 	/// </summary>
 	internal static global::System.Drawing.Bitmap GetBitmap069()
 	{
-		object @object = GetResourceManager().GetObject("160", resourceCulture);
-		return (global::System.Drawing.Bitmap)@object;
+		object obj = GetResourceManager().GetObject("160", resourceCulture);
+		return (global::System.Drawing.Bitmap)obj;
 	}
 
 	/// <summary>
@@ -670,8 +670,8 @@ internal sealed class ImageResources
 	/// </summary>
 	internal static global::System.Drawing.Bitmap GetBitmap070()
 	{
-		object @object = GetResourceManager().GetObject("161", resourceCulture);
-		return (global::System.Drawing.Bitmap)@object;
+		object obj = GetResourceManager().GetObject("161", resourceCulture);
+		return (global::System.Drawing.Bitmap)obj;
 	}
 
 	/// <summary>
@@ -679,8 +679,8 @@ internal sealed class ImageResources
 	/// </summary>
 	internal static global::System.Drawing.Bitmap GetBitmap071()
 	{
-		object @object = GetResourceManager().GetObject("162", resourceCulture);
-		return (global::System.Drawing.Bitmap)@object;
+		object obj = GetResourceManager().GetObject("162", resourceCulture);
+		return (global::System.Drawing.Bitmap)obj;
 	}
 
 	/// <summary>
@@ -688,8 +688,8 @@ internal sealed class ImageResources
 	/// </summary>
 	internal static global::System.Drawing.Bitmap GetBitmap072()
 	{
-		object @object = GetResourceManager().GetObject("163", resourceCulture);
-		return (global::System.Drawing.Bitmap)@object;
+		object obj = GetResourceManager().GetObject("163", resourceCulture);
+		return (global::System.Drawing.Bitmap)obj;
 	}
 
 	/// <summary>
@@ -697,8 +697,8 @@ internal sealed class ImageResources
 	/// </summary>
 	internal static global::System.Drawing.Bitmap GetBitmap073()
 	{
-		object @object = GetResourceManager().GetObject("164", resourceCulture);
-		return (global::System.Drawing.Bitmap)@object;
+		object obj = GetResourceManager().GetObject("164", resourceCulture);
+		return (global::System.Drawing.Bitmap)obj;
 	}
 
 	/// <summary>
@@ -706,8 +706,8 @@ internal sealed class ImageResources
 	/// </summary>
 	internal static global::System.Drawing.Bitmap GetBitmap074()
 	{
-		object @object = GetResourceManager().GetObject("165", resourceCulture);
-		return (global::System.Drawing.Bitmap)@object;
+		object obj = GetResourceManager().GetObject("165", resourceCulture);
+		return (global::System.Drawing.Bitmap)obj;
 	}
 
 	/// <summary>
@@ -715,8 +715,8 @@ internal sealed class ImageResources
 	/// </summary>
 	internal static global::System.Drawing.Bitmap GetBitmap075()
 	{
-		object @object = GetResourceManager().GetObject("166", resourceCulture);
-		return (global::System.Drawing.Bitmap)@object;
+		object obj = GetResourceManager().GetObject("166", resourceCulture);
+		return (global::System.Drawing.Bitmap)obj;
 	}
 
 	/// <summary>
@@ -724,8 +724,8 @@ internal sealed class ImageResources
 	/// </summary>
 	internal static global::System.Drawing.Bitmap GetBitmap076()
 	{
-		object @object = GetResourceManager().GetObject("167", resourceCulture);
-		return (global::System.Drawing.Bitmap)@object;
+		object obj = GetResourceManager().GetObject("167", resourceCulture);
+		return (global::System.Drawing.Bitmap)obj;
 	}
 
 	/// <summary>
@@ -733,8 +733,8 @@ internal sealed class ImageResources
 	/// </summary>
 	internal static global::System.Drawing.Bitmap GetBitmap077()
 	{
-		object @object = GetResourceManager().GetObject("168", resourceCulture);
-		return (global::System.Drawing.Bitmap)@object;
+		object obj = GetResourceManager().GetObject("168", resourceCulture);
+		return (global::System.Drawing.Bitmap)obj;
 	}
 
 	/// <summary>
@@ -742,8 +742,8 @@ internal sealed class ImageResources
 	/// </summary>
 	internal static global::System.Drawing.Bitmap GetBitmap078()
 	{
-		object @object = GetResourceManager().GetObject("169", resourceCulture);
-		return (global::System.Drawing.Bitmap)@object;
+		object obj = GetResourceManager().GetObject("169", resourceCulture);
+		return (global::System.Drawing.Bitmap)obj;
 	}
 
 	/// <summary>
@@ -751,8 +751,8 @@ internal sealed class ImageResources
 	/// </summary>
 	internal static global::System.Drawing.Bitmap GetBitmap079()
 	{
-		object @object = GetResourceManager().GetObject("17", resourceCulture);
-		return (global::System.Drawing.Bitmap)@object;
+		object obj = GetResourceManager().GetObject("17", resourceCulture);
+		return (global::System.Drawing.Bitmap)obj;
 	}
 
 	/// <summary>
@@ -760,8 +760,8 @@ internal sealed class ImageResources
 	/// </summary>
 	internal static global::System.Drawing.Bitmap GetBitmap080()
 	{
-		object @object = GetResourceManager().GetObject("170", resourceCulture);
-		return (global::System.Drawing.Bitmap)@object;
+		object obj = GetResourceManager().GetObject("170", resourceCulture);
+		return (global::System.Drawing.Bitmap)obj;
 	}
 
 	/// <summary>
@@ -769,8 +769,8 @@ internal sealed class ImageResources
 	/// </summary>
 	internal static global::System.Drawing.Bitmap GetBitmap081()
 	{
-		object @object = GetResourceManager().GetObject("171", resourceCulture);
-		return (global::System.Drawing.Bitmap)@object;
+		object obj = GetResourceManager().GetObject("171", resourceCulture);
+		return (global::System.Drawing.Bitmap)obj;
 	}
 
 	/// <summary>
@@ -778,8 +778,8 @@ internal sealed class ImageResources
 	/// </summary>
 	internal static global::System.Drawing.Bitmap GetBitmap082()
 	{
-		object @object = GetResourceManager().GetObject("172", resourceCulture);
-		return (global::System.Drawing.Bitmap)@object;
+		object obj = GetResourceManager().GetObject("172", resourceCulture);
+		return (global::System.Drawing.Bitmap)obj;
 	}
 
 	/// <summary>
@@ -787,8 +787,8 @@ internal sealed class ImageResources
 	/// </summary>
 	internal static global::System.Drawing.Bitmap GetBitmap083()
 	{
-		object @object = GetResourceManager().GetObject("173", resourceCulture);
-		return (global::System.Drawing.Bitmap)@object;
+		object obj = GetResourceManager().GetObject("173", resourceCulture);
+		return (global::System.Drawing.Bitmap)obj;
 	}
 
 	/// <summary>
@@ -796,8 +796,8 @@ internal sealed class ImageResources
 	/// </summary>
 	internal static global::System.Drawing.Bitmap GetBitmap084()
 	{
-		object @object = GetResourceManager().GetObject("174", resourceCulture);
-		return (global::System.Drawing.Bitmap)@object;
+		object obj = GetResourceManager().GetObject("174", resourceCulture);
+		return (global::System.Drawing.Bitmap)obj;
 	}
 
 	/// <summary>
@@ -805,8 +805,8 @@ internal sealed class ImageResources
 	/// </summary>
 	internal static global::System.Drawing.Bitmap GetBitmap085()
 	{
-		object @object = GetResourceManager().GetObject("175", resourceCulture);
-		return (global::System.Drawing.Bitmap)@object;
+		object obj = GetResourceManager().GetObject("175", resourceCulture);
+		return (global::System.Drawing.Bitmap)obj;
 	}
 
 	/// <summary>
@@ -814,8 +814,8 @@ internal sealed class ImageResources
 	/// </summary>
 	internal static global::System.Drawing.Bitmap GetBitmap086()
 	{
-		object @object = GetResourceManager().GetObject("176", resourceCulture);
-		return (global::System.Drawing.Bitmap)@object;
+		object obj = GetResourceManager().GetObject("176", resourceCulture);
+		return (global::System.Drawing.Bitmap)obj;
 	}
 
 	/// <summary>
@@ -823,8 +823,8 @@ internal sealed class ImageResources
 	/// </summary>
 	internal static global::System.Drawing.Bitmap GetBitmap087()
 	{
-		object @object = GetResourceManager().GetObject("177", resourceCulture);
-		return (global::System.Drawing.Bitmap)@object;
+		object obj = GetResourceManager().GetObject("177", resourceCulture);
+		return (global::System.Drawing.Bitmap)obj;
 	}
 
 	/// <summary>
@@ -832,8 +832,8 @@ internal sealed class ImageResources
 	/// </summary>
 	internal static global::System.Drawing.Bitmap GetBitmap088()
 	{
-		object @object = GetResourceManager().GetObject("178", resourceCulture);
-		return (global::System.Drawing.Bitmap)@object;
+		object obj = GetResourceManager().GetObject("178", resourceCulture);
+		return (global::System.Drawing.Bitmap)obj;
 	}
 
 	/// <summary>
@@ -841,8 +841,8 @@ internal sealed class ImageResources
 	/// </summary>
 	internal static global::System.Drawing.Bitmap GetBitmap089()
 	{
-		object @object = GetResourceManager().GetObject("179", resourceCulture);
-		return (global::System.Drawing.Bitmap)@object;
+		object obj = GetResourceManager().GetObject("179", resourceCulture);
+		return (global::System.Drawing.Bitmap)obj;
 	}
 
 	/// <summary>
@@ -850,8 +850,8 @@ internal sealed class ImageResources
 	/// </summary>
 	internal static global::System.Drawing.Bitmap GetBitmap090()
 	{
-		object @object = GetResourceManager().GetObject("18", resourceCulture);
-		return (global::System.Drawing.Bitmap)@object;
+		object obj = GetResourceManager().GetObject("18", resourceCulture);
+		return (global::System.Drawing.Bitmap)obj;
 	}
 
 	/// <summary>
@@ -859,8 +859,8 @@ internal sealed class ImageResources
 	/// </summary>
 	internal static global::System.Drawing.Bitmap GetBitmap091()
 	{
-		object @object = GetResourceManager().GetObject("180", resourceCulture);
-		return (global::System.Drawing.Bitmap)@object;
+		object obj = GetResourceManager().GetObject("180", resourceCulture);
+		return (global::System.Drawing.Bitmap)obj;
 	}
 
 	/// <summary>
@@ -868,8 +868,8 @@ internal sealed class ImageResources
 	/// </summary>
 	internal static global::System.Drawing.Bitmap GetBitmap092()
 	{
-		object @object = GetResourceManager().GetObject("181", resourceCulture);
-		return (global::System.Drawing.Bitmap)@object;
+		object obj = GetResourceManager().GetObject("181", resourceCulture);
+		return (global::System.Drawing.Bitmap)obj;
 	}
 
 	/// <summary>
@@ -877,8 +877,8 @@ internal sealed class ImageResources
 	/// </summary>
 	internal static global::System.Drawing.Bitmap GetBitmap093()
 	{
-		object @object = GetResourceManager().GetObject("182", resourceCulture);
-		return (global::System.Drawing.Bitmap)@object;
+		object obj = GetResourceManager().GetObject("182", resourceCulture);
+		return (global::System.Drawing.Bitmap)obj;
 	}
 
 	/// <summary>
@@ -886,8 +886,8 @@ internal sealed class ImageResources
 	/// </summary>
 	internal static global::System.Drawing.Bitmap GetBitmap094()
 	{
-		object @object = GetResourceManager().GetObject("183", resourceCulture);
-		return (global::System.Drawing.Bitmap)@object;
+		object obj = GetResourceManager().GetObject("183", resourceCulture);
+		return (global::System.Drawing.Bitmap)obj;
 	}
 
 	/// <summary>
@@ -895,8 +895,8 @@ internal sealed class ImageResources
 	/// </summary>
 	internal static global::System.Drawing.Bitmap GetBitmap095()
 	{
-		object @object = GetResourceManager().GetObject("184", resourceCulture);
-		return (global::System.Drawing.Bitmap)@object;
+		object obj = GetResourceManager().GetObject("184", resourceCulture);
+		return (global::System.Drawing.Bitmap)obj;
 	}
 
 	/// <summary>
@@ -904,8 +904,8 @@ internal sealed class ImageResources
 	/// </summary>
 	internal static global::System.Drawing.Bitmap GetBitmap096()
 	{
-		object @object = GetResourceManager().GetObject("185", resourceCulture);
-		return (global::System.Drawing.Bitmap)@object;
+		object obj = GetResourceManager().GetObject("185", resourceCulture);
+		return (global::System.Drawing.Bitmap)obj;
 	}
 
 	/// <summary>
@@ -913,8 +913,8 @@ internal sealed class ImageResources
 	/// </summary>
 	internal static global::System.Drawing.Bitmap GetBitmap097()
 	{
-		object @object = GetResourceManager().GetObject("186", resourceCulture);
-		return (global::System.Drawing.Bitmap)@object;
+		object obj = GetResourceManager().GetObject("186", resourceCulture);
+		return (global::System.Drawing.Bitmap)obj;
 	}
 
 	/// <summary>
@@ -922,8 +922,8 @@ internal sealed class ImageResources
 	/// </summary>
 	internal static global::System.Drawing.Bitmap GetBitmap098()
 	{
-		object @object = GetResourceManager().GetObject("187", resourceCulture);
-		return (global::System.Drawing.Bitmap)@object;
+		object obj = GetResourceManager().GetObject("187", resourceCulture);
+		return (global::System.Drawing.Bitmap)obj;
 	}
 
 	/// <summary>
@@ -931,8 +931,8 @@ internal sealed class ImageResources
 	/// </summary>
 	internal static global::System.Drawing.Bitmap GetBitmap099()
 	{
-		object @object = GetResourceManager().GetObject("188", resourceCulture);
-		return (global::System.Drawing.Bitmap)@object;
+		object obj = GetResourceManager().GetObject("188", resourceCulture);
+		return (global::System.Drawing.Bitmap)obj;
 	}
 
 	/// <summary>
@@ -940,8 +940,8 @@ internal sealed class ImageResources
 	/// </summary>
 	internal static global::System.Drawing.Bitmap GetBitmap100()
 	{
-		object @object = GetResourceManager().GetObject("189", resourceCulture);
-		return (global::System.Drawing.Bitmap)@object;
+		object obj = GetResourceManager().GetObject("189", resourceCulture);
+		return (global::System.Drawing.Bitmap)obj;
 	}
 
 	/// <summary>
@@ -949,8 +949,8 @@ internal sealed class ImageResources
 	/// </summary>
 	internal static global::System.Drawing.Bitmap GetBitmap101()
 	{
-		object @object = GetResourceManager().GetObject("19", resourceCulture);
-		return (global::System.Drawing.Bitmap)@object;
+		object obj = GetResourceManager().GetObject("19", resourceCulture);
+		return (global::System.Drawing.Bitmap)obj;
 	}
 
 	/// <summary>
@@ -958,8 +958,8 @@ internal sealed class ImageResources
 	/// </summary>
 	internal static global::System.Drawing.Bitmap GetBitmap102()
 	{
-		object @object = GetResourceManager().GetObject("190", resourceCulture);
-		return (global::System.Drawing.Bitmap)@object;
+		object obj = GetResourceManager().GetObject("190", resourceCulture);
+		return (global::System.Drawing.Bitmap)obj;
 	}
 
 	/// <summary>
@@ -967,8 +967,8 @@ internal sealed class ImageResources
 	/// </summary>
 	internal static global::System.Drawing.Bitmap GetBitmap103()
 	{
-		object @object = GetResourceManager().GetObject("191", resourceCulture);
-		return (global::System.Drawing.Bitmap)@object;
+		object obj = GetResourceManager().GetObject("191", resourceCulture);
+		return (global::System.Drawing.Bitmap)obj;
 	}
 
 	/// <summary>
@@ -976,8 +976,8 @@ internal sealed class ImageResources
 	/// </summary>
 	internal static global::System.Drawing.Bitmap GetBitmap104()
 	{
-		object @object = GetResourceManager().GetObject("192", resourceCulture);
-		return (global::System.Drawing.Bitmap)@object;
+		object obj = GetResourceManager().GetObject("192", resourceCulture);
+		return (global::System.Drawing.Bitmap)obj;
 	}
 
 	/// <summary>
@@ -985,8 +985,8 @@ internal sealed class ImageResources
 	/// </summary>
 	internal static global::System.Drawing.Bitmap GetBitmap105()
 	{
-		object @object = GetResourceManager().GetObject("193", resourceCulture);
-		return (global::System.Drawing.Bitmap)@object;
+		object obj = GetResourceManager().GetObject("193", resourceCulture);
+		return (global::System.Drawing.Bitmap)obj;
 	}
 
 	/// <summary>
@@ -994,8 +994,8 @@ internal sealed class ImageResources
 	/// </summary>
 	internal static global::System.Drawing.Bitmap GetBitmap106()
 	{
-		object @object = GetResourceManager().GetObject("194", resourceCulture);
-		return (global::System.Drawing.Bitmap)@object;
+		object obj = GetResourceManager().GetObject("194", resourceCulture);
+		return (global::System.Drawing.Bitmap)obj;
 	}
 
 	/// <summary>
@@ -1003,8 +1003,8 @@ internal sealed class ImageResources
 	/// </summary>
 	internal static global::System.Drawing.Bitmap GetBitmap107()
 	{
-		object @object = GetResourceManager().GetObject("195", resourceCulture);
-		return (global::System.Drawing.Bitmap)@object;
+		object obj = GetResourceManager().GetObject("195", resourceCulture);
+		return (global::System.Drawing.Bitmap)obj;
 	}
 
 	/// <summary>
@@ -1012,8 +1012,8 @@ internal sealed class ImageResources
 	/// </summary>
 	internal static global::System.Drawing.Bitmap GetBitmap108()
 	{
-		object @object = GetResourceManager().GetObject("196", resourceCulture);
-		return (global::System.Drawing.Bitmap)@object;
+		object obj = GetResourceManager().GetObject("196", resourceCulture);
+		return (global::System.Drawing.Bitmap)obj;
 	}
 
 	/// <summary>
@@ -1021,8 +1021,8 @@ internal sealed class ImageResources
 	/// </summary>
 	internal static global::System.Drawing.Bitmap GetBitmap109()
 	{
-		object @object = GetResourceManager().GetObject("197", resourceCulture);
-		return (global::System.Drawing.Bitmap)@object;
+		object obj = GetResourceManager().GetObject("197", resourceCulture);
+		return (global::System.Drawing.Bitmap)obj;
 	}
 
 	/// <summary>
@@ -1030,8 +1030,8 @@ internal sealed class ImageResources
 	/// </summary>
 	internal static global::System.Drawing.Bitmap GetBitmap110()
 	{
-		object @object = GetResourceManager().GetObject("198", resourceCulture);
-		return (global::System.Drawing.Bitmap)@object;
+		object obj = GetResourceManager().GetObject("198", resourceCulture);
+		return (global::System.Drawing.Bitmap)obj;
 	}
 
 	/// <summary>
@@ -1039,8 +1039,8 @@ internal sealed class ImageResources
 	/// </summary>
 	internal static global::System.Drawing.Bitmap GetBitmap111()
 	{
-		object @object = GetResourceManager().GetObject("199", resourceCulture);
-		return (global::System.Drawing.Bitmap)@object;
+		object obj = GetResourceManager().GetObject("199", resourceCulture);
+		return (global::System.Drawing.Bitmap)obj;
 	}
 
 	/// <summary>
@@ -1048,8 +1048,8 @@ internal sealed class ImageResources
 	/// </summary>
 	internal static global::System.Drawing.Bitmap GetBitmap112()
 	{
-		object @object = GetResourceManager().GetObject("2", resourceCulture);
-		return (global::System.Drawing.Bitmap)@object;
+		object obj = GetResourceManager().GetObject("2", resourceCulture);
+		return (global::System.Drawing.Bitmap)obj;
 	}
 
 	/// <summary>
@@ -1057,8 +1057,8 @@ internal sealed class ImageResources
 	/// </summary>
 	internal static global::System.Drawing.Bitmap GetBitmap113()
 	{
-		object @object = GetResourceManager().GetObject(StringTable.GetString(858093777), resourceCulture);
-		return (global::System.Drawing.Bitmap)@object;
+		object obj = GetResourceManager().GetObject(StringTable.GetString(858093777), resourceCulture);
+		return (global::System.Drawing.Bitmap)obj;
 	}
 
 	/// <summary>
@@ -1066,8 +1066,8 @@ internal sealed class ImageResources
 	/// </summary>
 	internal static global::System.Drawing.Bitmap GetBitmap114()
 	{
-		object @object = GetResourceManager().GetObject(StringTable.GetString(858093870), resourceCulture);
-		return (global::System.Drawing.Bitmap)@object;
+		object obj = GetResourceManager().GetObject(StringTable.GetString(858093870), resourceCulture);
+		return (global::System.Drawing.Bitmap)obj;
 	}
 
 	/// <summary>
@@ -1075,8 +1075,8 @@ internal sealed class ImageResources
 	/// </summary>
 	internal static global::System.Drawing.Bitmap GetBitmap115()
 	{
-		object @object = GetResourceManager().GetObject(StringTable.GetString(858093824), resourceCulture);
-		return (global::System.Drawing.Bitmap)@object;
+		object obj = GetResourceManager().GetObject(StringTable.GetString(858093824), resourceCulture);
+		return (global::System.Drawing.Bitmap)obj;
 	}
 
 	/// <summary>
@@ -1084,8 +1084,8 @@ internal sealed class ImageResources
 	/// </summary>
 	internal static global::System.Drawing.Bitmap GetBitmap116()
 	{
-		object @object = GetResourceManager().GetObject(StringTable.GetString(858093922), resourceCulture);
-		return (global::System.Drawing.Bitmap)@object;
+		object obj = GetResourceManager().GetObject(StringTable.GetString(858093922), resourceCulture);
+		return (global::System.Drawing.Bitmap)obj;
 	}
 
 	/// <summary>
@@ -1093,8 +1093,8 @@ internal sealed class ImageResources
 	/// </summary>
 	internal static global::System.Drawing.Bitmap GetBitmap117()
 	{
-		object @object = GetResourceManager().GetObject(StringTable.GetString(858093892), resourceCulture);
-		return (global::System.Drawing.Bitmap)@object;
+		object obj = GetResourceManager().GetObject(StringTable.GetString(858093892), resourceCulture);
+		return (global::System.Drawing.Bitmap)obj;
 	}
 
 	/// <summary>
@@ -1102,8 +1102,8 @@ internal sealed class ImageResources
 	/// </summary>
 	internal static global::System.Drawing.Bitmap GetBitmap118()
 	{
-		object @object = GetResourceManager().GetObject(StringTable.GetString(858093990), resourceCulture);
-		return (global::System.Drawing.Bitmap)@object;
+		object obj = GetResourceManager().GetObject(StringTable.GetString(858093990), resourceCulture);
+		return (global::System.Drawing.Bitmap)obj;
 	}
 
 	/// <summary>
@@ -1111,8 +1111,8 @@ internal sealed class ImageResources
 	/// </summary>
 	internal static global::System.Drawing.Bitmap GetBitmap119()
 	{
-		object @object = GetResourceManager().GetObject(StringTable.GetString(858093963), resourceCulture);
-		return (global::System.Drawing.Bitmap)@object;
+		object obj = GetResourceManager().GetObject(StringTable.GetString(858093963), resourceCulture);
+		return (global::System.Drawing.Bitmap)obj;
 	}
 
 	/// <summary>
@@ -1120,8 +1120,8 @@ internal sealed class ImageResources
 	/// </summary>
 	internal static global::System.Drawing.Bitmap GetBitmap120()
 	{
-		object @object = GetResourceManager().GetObject(StringTable.GetString(858094064), resourceCulture);
-		return (global::System.Drawing.Bitmap)@object;
+		object obj = GetResourceManager().GetObject(StringTable.GetString(858094064), resourceCulture);
+		return (global::System.Drawing.Bitmap)obj;
 	}
 
 	/// <summary>
@@ -1129,8 +1129,8 @@ internal sealed class ImageResources
 	/// </summary>
 	internal static global::System.Drawing.Bitmap GetBitmap121()
 	{
-		object @object = GetResourceManager().GetObject(StringTable.GetString(858094053), resourceCulture);
-		return (global::System.Drawing.Bitmap)@object;
+		object obj = GetResourceManager().GetObject(StringTable.GetString(858094053), resourceCulture);
+		return (global::System.Drawing.Bitmap)obj;
 	}
 
 	/// <summary>
@@ -1138,8 +1138,8 @@ internal sealed class ImageResources
 	/// </summary>
 	internal static global::System.Drawing.Bitmap GetBitmap122()
 	{
-		object @object = GetResourceManager().GetObject(StringTable.GetString(858094026), resourceCulture);
-		return (global::System.Drawing.Bitmap)@object;
+		object obj = GetResourceManager().GetObject(StringTable.GetString(858094026), resourceCulture);
+		return (global::System.Drawing.Bitmap)obj;
 	}
 
 	/// <summary>
@@ -1147,8 +1147,8 @@ internal sealed class ImageResources
 	/// </summary>
 	internal static global::System.Drawing.Bitmap GetBitmap123()
 	{
-		object @object = GetResourceManager().GetObject(StringTable.GetString(858094122), resourceCulture);
-		return (global::System.Drawing.Bitmap)@object;
+		object obj = GetResourceManager().GetObject(StringTable.GetString(858094122), resourceCulture);
+		return (global::System.Drawing.Bitmap)obj;
 	}
 
 	/// <summary>
@@ -1156,8 +1156,8 @@ internal sealed class ImageResources
 	/// </summary>
 	internal static global::System.Drawing.Bitmap GetBitmap124()
 	{
-		object @object = GetResourceManager().GetObject(StringTable.GetString(858094090), resourceCulture);
-		return (global::System.Drawing.Bitmap)@object;
+		object obj = GetResourceManager().GetObject(StringTable.GetString(858094090), resourceCulture);
+		return (global::System.Drawing.Bitmap)obj;
 	}
 
 	/// <summary>
@@ -1165,8 +1165,8 @@ internal sealed class ImageResources
 	/// </summary>
 	internal static global::System.Drawing.Bitmap GetBitmap125()
 	{
-		object @object = GetResourceManager().GetObject(StringTable.GetString(858094186), resourceCulture);
-		return (global::System.Drawing.Bitmap)@object;
+		object obj = GetResourceManager().GetObject(StringTable.GetString(858094186), resourceCulture);
+		return (global::System.Drawing.Bitmap)obj;
 	}
 
 	/// <summary>
@@ -1174,8 +1174,8 @@ internal sealed class ImageResources
 	/// </summary>
 	internal static global::System.Drawing.Bitmap GetBitmap126()
 	{
-		object @object = GetResourceManager().GetObject(StringTable.GetString(858094154), resourceCulture);
-		return (global::System.Drawing.Bitmap)@object;
+		object obj = GetResourceManager().GetObject(StringTable.GetString(858094154), resourceCulture);
+		return (global::System.Drawing.Bitmap)obj;
 	}
 
 	/// <summary>
@@ -1183,8 +1183,8 @@ internal sealed class ImageResources
 	/// </summary>
 	internal static global::System.Drawing.Bitmap GetBitmap127()
 	{
-		object @object = GetResourceManager().GetObject(StringTable.GetString(858094271), resourceCulture);
-		return (global::System.Drawing.Bitmap)@object;
+		object obj = GetResourceManager().GetObject(StringTable.GetString(858094271), resourceCulture);
+		return (global::System.Drawing.Bitmap)obj;
 	}
 
 	/// <summary>
@@ -1192,8 +1192,8 @@ internal sealed class ImageResources
 	/// </summary>
 	internal static global::System.Drawing.Bitmap GetBitmap128()
 	{
-		object @object = GetResourceManager().GetObject(StringTable.GetString(858094244), resourceCulture);
-		return (global::System.Drawing.Bitmap)@object;
+		object obj = GetResourceManager().GetObject(StringTable.GetString(858094244), resourceCulture);
+		return (global::System.Drawing.Bitmap)obj;
 	}
 
 	/// <summary>
@@ -1201,8 +1201,8 @@ internal sealed class ImageResources
 	/// </summary>
 	internal static global::System.Drawing.Bitmap GetBitmap129()
 	{
-		object @object = GetResourceManager().GetObject(StringTable.GetString(858094217), resourceCulture);
-		return (global::System.Drawing.Bitmap)@object;
+		object obj = GetResourceManager().GetObject(StringTable.GetString(858094217), resourceCulture);
+		return (global::System.Drawing.Bitmap)obj;
 	}
 
 	/// <summary>
@@ -1210,8 +1210,8 @@ internal sealed class ImageResources
 	/// </summary>
 	internal static global::System.Drawing.Bitmap GetBitmap130()
 	{
-		object @object = GetResourceManager().GetObject(StringTable.GetString(858094334), resourceCulture);
-		return (global::System.Drawing.Bitmap)@object;
+		object obj = GetResourceManager().GetObject(StringTable.GetString(858094334), resourceCulture);
+		return (global::System.Drawing.Bitmap)obj;
 	}
 
 	/// <summary>
@@ -1219,8 +1219,8 @@ internal sealed class ImageResources
 	/// </summary>
 	internal static global::System.Drawing.Bitmap GetBitmap131()
 	{
-		object @object = GetResourceManager().GetObject(StringTable.GetString(858094307), resourceCulture);
-		return (global::System.Drawing.Bitmap)@object;
+		object obj = GetResourceManager().GetObject(StringTable.GetString(858094307), resourceCulture);
+		return (global::System.Drawing.Bitmap)obj;
 	}
 
 	/// <summary>
@@ -1228,8 +1228,8 @@ internal sealed class ImageResources
 	/// </summary>
 	internal static global::System.Drawing.Bitmap GetBitmap132()
 	{
-		object @object = GetResourceManager().GetObject(StringTable.GetString(858094280), resourceCulture);
-		return (global::System.Drawing.Bitmap)@object;
+		object obj = GetResourceManager().GetObject(StringTable.GetString(858094280), resourceCulture);
+		return (global::System.Drawing.Bitmap)obj;
 	}
 
 	/// <summary>
@@ -1237,8 +1237,8 @@ internal sealed class ImageResources
 	/// </summary>
 	internal static global::System.Drawing.Bitmap GetBitmap133()
 	{
-		object @object = GetResourceManager().GetObject(StringTable.GetString(858094397), resourceCulture);
-		return (global::System.Drawing.Bitmap)@object;
+		object obj = GetResourceManager().GetObject(StringTable.GetString(858094397), resourceCulture);
+		return (global::System.Drawing.Bitmap)obj;
 	}
 
 	/// <summary>
@@ -1246,8 +1246,8 @@ internal sealed class ImageResources
 	/// </summary>
 	internal static global::System.Drawing.Bitmap GetBitmap134()
 	{
-		object @object = GetResourceManager().GetObject(StringTable.GetString(858094370), resourceCulture);
-		return (global::System.Drawing.Bitmap)@object;
+		object obj = GetResourceManager().GetObject(StringTable.GetString(858094370), resourceCulture);
+		return (global::System.Drawing.Bitmap)obj;
 	}
 
 	/// <summary>
@@ -1255,8 +1255,8 @@ internal sealed class ImageResources
 	/// </summary>
 	internal static global::System.Drawing.Bitmap GetBitmap135()
 	{
-		object @object = GetResourceManager().GetObject(StringTable.GetString(858094359), resourceCulture);
-		return (global::System.Drawing.Bitmap)@object;
+		object obj = GetResourceManager().GetObject(StringTable.GetString(858094359), resourceCulture);
+		return (global::System.Drawing.Bitmap)obj;
 	}
 
 	/// <summary>
@@ -1264,8 +1264,8 @@ internal sealed class ImageResources
 	/// </summary>
 	internal static global::System.Drawing.Bitmap GetBitmap136()
 	{
-		object @object = GetResourceManager().GetObject(StringTable.GetString(858094460), resourceCulture);
-		return (global::System.Drawing.Bitmap)@object;
+		object obj = GetResourceManager().GetObject(StringTable.GetString(858094460), resourceCulture);
+		return (global::System.Drawing.Bitmap)obj;
 	}
 
 	/// <summary>
@@ -1273,8 +1273,8 @@ internal sealed class ImageResources
 	/// </summary>
 	internal static global::System.Drawing.Bitmap GetBitmap137()
 	{
-		object @object = GetResourceManager().GetObject(StringTable.GetString(858094433), resourceCulture);
-		return (global::System.Drawing.Bitmap)@object;
+		object obj = GetResourceManager().GetObject(StringTable.GetString(858094433), resourceCulture);
+		return (global::System.Drawing.Bitmap)obj;
 	}
 
 	/// <summary>
@@ -1282,8 +1282,8 @@ internal sealed class ImageResources
 	/// </summary>
 	internal static global::System.Drawing.Bitmap GetBitmap138()
 	{
-		object @object = GetResourceManager().GetObject(StringTable.GetString(858094422), resourceCulture);
-		return (global::System.Drawing.Bitmap)@object;
+		object obj = GetResourceManager().GetObject(StringTable.GetString(858094422), resourceCulture);
+		return (global::System.Drawing.Bitmap)obj;
 	}
 
 	/// <summary>
@@ -1291,8 +1291,8 @@ internal sealed class ImageResources
 	/// </summary>
 	internal static global::System.Drawing.Bitmap GetBitmap139()
 	{
-		object @object = GetResourceManager().GetObject(StringTable.GetString(858094523), resourceCulture);
-		return (global::System.Drawing.Bitmap)@object;
+		object obj = GetResourceManager().GetObject(StringTable.GetString(858094523), resourceCulture);
+		return (global::System.Drawing.Bitmap)obj;
 	}
 
 	/// <summary>
@@ -1300,8 +1300,8 @@ internal sealed class ImageResources
 	/// </summary>
 	internal static global::System.Drawing.Bitmap GetBitmap140()
 	{
-		object @object = GetResourceManager().GetObject(StringTable.GetString(858094496), resourceCulture);
-		return (global::System.Drawing.Bitmap)@object;
+		object obj = GetResourceManager().GetObject(StringTable.GetString(858094496), resourceCulture);
+		return (global::System.Drawing.Bitmap)obj;
 	}
 
 	/// <summary>
@@ -1309,8 +1309,8 @@ internal sealed class ImageResources
 	/// </summary>
 	internal static global::System.Drawing.Bitmap GetBitmap141()
 	{
-		object @object = GetResourceManager().GetObject(StringTable.GetString(858094485), resourceCulture);
-		return (global::System.Drawing.Bitmap)@object;
+		object obj = GetResourceManager().GetObject(StringTable.GetString(858094485), resourceCulture);
+		return (global::System.Drawing.Bitmap)obj;
 	}
 
 	/// <summary>
@@ -1318,8 +1318,8 @@ internal sealed class ImageResources
 	/// </summary>
 	internal static global::System.Drawing.Bitmap GetBitmap142()
 	{
-		object @object = GetResourceManager().GetObject(StringTable.GetString(858094586), resourceCulture);
-		return (global::System.Drawing.Bitmap)@object;
+		object obj = GetResourceManager().GetObject(StringTable.GetString(858094586), resourceCulture);
+		return (global::System.Drawing.Bitmap)obj;
 	}
 
 	/// <summary>
@@ -1327,8 +1327,8 @@ internal sealed class ImageResources
 	/// </summary>
 	internal static global::System.Drawing.Bitmap GetBitmap143()
 	{
-		object @object = GetResourceManager().GetObject(StringTable.GetString(858094575), resourceCulture);
-		return (global::System.Drawing.Bitmap)@object;
+		object obj = GetResourceManager().GetObject(StringTable.GetString(858094575), resourceCulture);
+		return (global::System.Drawing.Bitmap)obj;
 	}
 
 	/// <summary>
@@ -1336,8 +1336,8 @@ internal sealed class ImageResources
 	/// </summary>
 	internal static global::System.Drawing.Bitmap GetBitmap144()
 	{
-		object @object = GetResourceManager().GetObject(StringTable.GetString(858094548), resourceCulture);
-		return (global::System.Drawing.Bitmap)@object;
+		object obj = GetResourceManager().GetObject(StringTable.GetString(858094548), resourceCulture);
+		return (global::System.Drawing.Bitmap)obj;
 	}
 
 	/// <summary>
@@ -1345,8 +1345,8 @@ internal sealed class ImageResources
 	/// </summary>
 	internal static global::System.Drawing.Bitmap GetBitmap145()
 	{
-		object @object = GetResourceManager().GetObject(StringTable.GetString(858092601), resourceCulture);
-		return (global::System.Drawing.Bitmap)@object;
+		object obj = GetResourceManager().GetObject(StringTable.GetString(858092601), resourceCulture);
+		return (global::System.Drawing.Bitmap)obj;
 	}
 
 	/// <summary>
@@ -1354,8 +1354,8 @@ internal sealed class ImageResources
 	/// </summary>
 	internal static global::System.Drawing.Bitmap GetBitmap146()
 	{
-		object @object = GetResourceManager().GetObject(StringTable.GetString(858092590), resourceCulture);
-		return (global::System.Drawing.Bitmap)@object;
+		object obj = GetResourceManager().GetObject(StringTable.GetString(858092590), resourceCulture);
+		return (global::System.Drawing.Bitmap)obj;
 	}
 
 	/// <summary>
@@ -1363,8 +1363,8 @@ internal sealed class ImageResources
 	/// </summary>
 	internal static global::System.Drawing.Bitmap GetBitmap147()
 	{
-		object @object = GetResourceManager().GetObject(StringTable.GetString(858092563), resourceCulture);
-		return (global::System.Drawing.Bitmap)@object;
+		object obj = GetResourceManager().GetObject(StringTable.GetString(858092563), resourceCulture);
+		return (global::System.Drawing.Bitmap)obj;
 	}
 
 	/// <summary>
@@ -1372,8 +1372,8 @@ internal sealed class ImageResources
 	/// </summary>
 	internal static global::System.Drawing.Bitmap GetBitmap148()
 	{
-		object @object = GetResourceManager().GetObject(StringTable.GetString(858092664), resourceCulture);
-		return (global::System.Drawing.Bitmap)@object;
+		object obj = GetResourceManager().GetObject(StringTable.GetString(858092664), resourceCulture);
+		return (global::System.Drawing.Bitmap)obj;
 	}
 
 	/// <summary>
@@ -1381,8 +1381,8 @@ internal sealed class ImageResources
 	/// </summary>
 	internal static global::System.Drawing.Bitmap GetBitmap149()
 	{
-		object @object = GetResourceManager().GetObject(StringTable.GetString(858092653), resourceCulture);
-		return (global::System.Drawing.Bitmap)@object;
+		object obj = GetResourceManager().GetObject(StringTable.GetString(858092653), resourceCulture);
+		return (global::System.Drawing.Bitmap)obj;
 	}
 
 	/// <summary>
@@ -1390,8 +1390,8 @@ internal sealed class ImageResources
 	/// </summary>
 	internal static global::System.Drawing.Bitmap GetBitmap150()
 	{
-		object @object = GetResourceManager().GetObject(StringTable.GetString(858092626), resourceCulture);
-		return (global::System.Drawing.Bitmap)@object;
+		object obj = GetResourceManager().GetObject(StringTable.GetString(858092626), resourceCulture);
+		return (global::System.Drawing.Bitmap)obj;
 	}
 
 	/// <summary>
@@ -1399,8 +1399,8 @@ internal sealed class ImageResources
 	/// </summary>
 	internal static global::System.Drawing.Bitmap GetBitmap151()
 	{
-		object @object = GetResourceManager().GetObject(StringTable.GetString(858092615), resourceCulture);
-		return (global::System.Drawing.Bitmap)@object;
+		object obj = GetResourceManager().GetObject(StringTable.GetString(858092615), resourceCulture);
+		return (global::System.Drawing.Bitmap)obj;
 	}
 
 	/// <summary>
@@ -1408,8 +1408,8 @@ internal sealed class ImageResources
 	/// </summary>
 	internal static global::System.Drawing.Bitmap GetBitmap152()
 	{
-		object @object = GetResourceManager().GetObject(StringTable.GetString(858092716), resourceCulture);
-		return (global::System.Drawing.Bitmap)@object;
+		object obj = GetResourceManager().GetObject(StringTable.GetString(858092716), resourceCulture);
+		return (global::System.Drawing.Bitmap)obj;
 	}
 
 	/// <summary>
@@ -1417,7 +1417,7 @@ internal sealed class ImageResources
 	/// </summary>
 	internal static global::System.Drawing.Bitmap GetBitmap153()
 	{
-		object @object = GetResourceManager().GetObject(StringTable.GetString(858092689), resourceCulture);
-		return (global::System.Drawing.Bitmap)@object;
+		object obj = GetResourceManager().GetObject(StringTable.GetString(858092689), resourceCulture);
+		return (global::System.Drawing.Bitmap)obj;
 	}
 }
