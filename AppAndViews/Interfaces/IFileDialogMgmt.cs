@@ -42,6 +42,6 @@ namespace Ixrorio.AppAndViews.Interfaces
 		int LastFilterSelected { get; }
 		ImageFormat LastImageFilterSelected { get; }
 
-        string ShowSelectorDialog(String title, IEnumerable e);
+        string ShowSelectorDialog(String title, IEnumerable items);
 	}
 }

@@ -37,8 +37,8 @@ namespace Ixrorio.AppAndViews.Interfaces
 		/// once at the end.
 		/// </summary>
 		void AttachToNewParent(INode node, INode newParent, int index, bool forceLayout);
-		void DetachFromParent(INode Abstraction);
-		void DetachFromParent(INode Abstraction, bool forceLayout);
+		void DetachFromParent(INode node);
+		void DetachFromParent(INode node, bool forceLayout);
 
 		void Annotate(INode node, INode annotation);
 		void Push(INode node, ReorderDirection dir);
@@ -79,7 +79,7 @@ namespace Ixrorio.AppAndViews.Interfaces
 		void SetEvaluation(INode node, Rating value);
 		void SetEvaluation(INode node, Rating value, bool repeatable);
 		void ClearAllEvaluationsOnMap(INode node);
-		void AutoEvaluateMap(INode CurrentAbstraction);
+		void AutoEvaluateMap(INode node);
 
 		void OnRefreshGui();
 		void OnRefreshAll(bool invalidateOnly);
@@ -125,11 +125,11 @@ namespace Ixrorio.AppAndViews.Interfaces
 		void SetTint(INode node, int tint);
 		void SetTint(INode node, int tint, bool repeatable);
 
-		string GetDuplicateScript(IView view, INode node, bool rescursive);
+		string GetDuplicateScript(IView view, INode node, bool recursive);
 		/// <summary>
 		/// optimise and includeImageRegistration shape the script that reproduces the node.
 		/// </summary>
-		string GetDuplicateScript(IView view, INode node, bool rescursive, bool optimise, bool includeImageRegistration);
+		string GetDuplicateScript(IView view, INode node, bool recursive, bool optimise, bool includeImageRegistration);
 
 		void RunTemplateScript(ITemplate t);
 
@@ -150,7 +150,7 @@ namespace Ixrorio.AppAndViews.Interfaces
 		bool CanChangeTypeTo(INode node, string group, string type);
 		void ChangeToCustomType(INode node, string group, string type);
 
-		void SetEditPrompt(INode CurrentAbstraction, string prompt);
+		void SetEditPrompt(INode node, string prompt);
 		/// <summary>
 		/// relativeLink and link are kept side by side; useExternally opens the link outside the
 		/// app.
@@ -181,8 +181,8 @@ namespace Ixrorio.AppAndViews.Interfaces
 		void SetBoxOutlineWidth(INode node, float penWidth, bool recursive);
 		void SetBoxOutlineShow(INode node, bool show, bool recursive);
 		void SetBoxFillColor(INode node, Color color, bool recursive);
-		void SetBoxFillShow(INode NodeOfInterest, bool show, bool recursive);
-		void SetEdgeStyleLayout(INode node, EdgeLayout SelectedEdgeLayout, bool recursive);
+		void SetBoxFillShow(INode node, bool show, bool recursive);
+		void SetEdgeStyleLayout(INode node, EdgeLayout layout, bool recursive);
 		void SetEdgeStyleHead(INode node, EdgePointer edgePointer, bool recursive);
 		void SetEdgeStyleTail(INode node, EdgePointer edgePointer, bool recursive);
 		void SetEdgeStyleSpread(INode node, bool isSpread, bool recursive);
