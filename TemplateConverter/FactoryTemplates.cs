@@ -30,27 +30,27 @@ namespace Ixrorio.TemplateConverter
         public static IOldTemplateManager GetOldTemplateManager(IFileDialogMgmt fdm)
         {
             DBC.Require(fdm != null);
-            IOldTemplateManager tm = new OldTemplateManager();
+            IOldTemplateManager manager = new OldTemplateManager();
             _fdm = fdm;
             _app = FactoryNoGUI.CreateMasterApp ();
             _fern = FactoryNoGUI.CreateAndAddFernView (_app);
 			
-            // INote and INote2 are shared by several groups under different captions (Item,
+            // note and referenceNote are shared by several groups under different captions (Item,
             // Position, Claim, Note), so changing either node changes every entry that uses it.
-            INode INote, INote2;
-            INote = _app.Create(NodeFlavor.Note);
-            INote2 = _app.Create(NodeFlavor.ReferenceNote);
+            INode note, referenceNote;
+            note = _app.Create(NodeFlavor.Note);
+            referenceNote = _app.Create(NodeFlavor.ReferenceNote);
 			
             // Create grouping templates.
-            OldTemplateGroup groups = new OldTemplateGroup(LocalizedString.Grouping);
-            List<IOldTemplateGroup> l = new List<IOldTemplateGroup>();
-            l.Add(groups);
+            OldTemplateGroup group = new OldTemplateGroup(LocalizedString.Grouping);
+            List<IOldTemplateGroup> groups = new List<IOldTemplateGroup>();
+            groups.Add(group);
 			
             INode g1 = _app.CreateGroupingMap(1, 3);
             INode g2 = _app.CreateGroupingMap(2, 2);
-            AddItemToTemplates(groups, g1);
-            AddItemToTemplates(groups, g2);
-            AddItemToTemplates(groups, INote2, LocalizedString.Item);
+            AddItemToTemplates(group, g1);
+            AddItemToTemplates(group, g2);
+            AddItemToTemplates(group, referenceNote, LocalizedString.Item);
 			
             // One node is reused for all six coloured entries. Each step advances its tint before
             // adding, so the entries only come out in distinct colours if OldTemplate keeps its
@@ -58,22 +58,22 @@ namespace Ixrorio.TemplateConverter
             INode n = _app.Create(NodeFlavor.ReferenceNote);
             IFlavor f = n.Flavor;
             f.Tint = f.NextTint;
-            AddItemToTemplates(groups, n, LocalizedString.Red);
+            AddItemToTemplates(group, n, LocalizedString.Red);
             f.Tint = f.NextTint;
-            AddItemToTemplates(groups, n, LocalizedString.Orange);
+            AddItemToTemplates(group, n, LocalizedString.Orange);
             f.Tint = f.NextTint;
-            AddItemToTemplates(groups, n, LocalizedString.Yellow);
+            AddItemToTemplates(group, n, LocalizedString.Yellow);
             f.Tint = f.NextTint;
-            AddItemToTemplates(groups, n, LocalizedString.Green);
+            AddItemToTemplates(group, n, LocalizedString.Green);
             f.Tint = f.NextTint;
-            AddItemToTemplates(groups, n, LocalizedString.Blue);
+            AddItemToTemplates(group, n, LocalizedString.Blue);
             f.Tint = f.NextTint;
-            AddItemToTemplates(groups, n, LocalizedString.Purple);
-            AddItemToTemplates(groups, INote, LocalizedString.Note);
+            AddItemToTemplates(group, n, LocalizedString.Purple);
+            AddItemToTemplates(group, note, LocalizedString.Note);
             // Extra templates from the folder come after the built-in items. GetTemplates throws
             // through DBC.Require if the folder is missing.
-            AddTemplates(_app, _fern, GetTemplates(GROUPINGTEMPLATES), null, groups);
-            tm.Groups.Add(OldTemplateGroupId.Grouping, l);
+            AddTemplates(_app, _fern, GetTemplates(GROUPINGTEMPLATES), null, group);
+            manager.Groups.Add(OldTemplateGroupId.Grouping, groups);
             //--------------------------------------------------------
             // Create reasoning templates.
             //--------------------------------------------------------
@@ -83,29 +83,29 @@ namespace Ixrorio.TemplateConverter
             _app.CreateChild(simple, NodeFlavor.Reason);
             _app.CreateChild(simple, NodeFlavor.Objection);
             INode pro = _app.Create(NodeFlavor.ReferenceNote);
-            INode proReasons = _app.CreateChild(pro, NodeFlavor.Reason);
-            _app.CreateChild(proReasons, NodeFlavor.Reason);
-            proReasons = _app.CreateChild(pro, NodeFlavor.Reason);
-            _app.CreateChild(proReasons, NodeFlavor.Reason);
-            proReasons = _app.CreateChild(pro, NodeFlavor.Objection);
-            _app.CreateChild(proReasons, NodeFlavor.Objection);
-            groups = new OldTemplateGroup(LocalizedString.Reasoning);
-            l = new List<IOldTemplateGroup>();
-            l.Add(groups);
-            AddItemToTemplates(groups, ParentAndChild(NodeFlavor.ReferenceNote, NodeFlavor.Reason));
-            AddItemToTemplates(groups, ParentAndChild(NodeFlavor.ReferenceNote, NodeFlavor.Objection));
-            AddItemToTemplates(groups, simple);
-            AddItemToTemplates(groups, pro);
-            AddItemToTemplates(groups, INote2, LocalizedString.Position);
-            AddItemToTemplates(groups, _app.Create(NodeFlavor.Reason), LocalizedString.Reason);
-            AddItemToTemplates(groups, _app.Create(NodeFlavor.Objection), LocalizedString.Objection);
-            AddItemToTemplates(groups, INote, LocalizedString.Note);
-            AddItemToTemplates(groups, Rated(NodeFlavor.Reason, Rating.Strong), LocalizedString.StrongReason);
-            AddItemToTemplates(groups, Rated(NodeFlavor.Reason, Rating.Weak), LocalizedString.WeakReason);
-            AddItemToTemplates(groups, Rated(NodeFlavor.Objection, Rating.Weak), LocalizedString.WeakObjection);
-            AddItemToTemplates(groups, Rated(NodeFlavor.Objection, Rating.Strong), LocalizedString.StrongObjection);
-            AddTemplates(_app, _fern, GetTemplates(REASONINGTEMPLATES), null, groups);
-            tm.Groups.Add(OldTemplateGroupId.Reasoning, l);
+            INode proChild = _app.CreateChild(pro, NodeFlavor.Reason);
+            _app.CreateChild(proChild, NodeFlavor.Reason);
+            proChild = _app.CreateChild(pro, NodeFlavor.Reason);
+            _app.CreateChild(proChild, NodeFlavor.Reason);
+            proChild = _app.CreateChild(pro, NodeFlavor.Objection);
+            _app.CreateChild(proChild, NodeFlavor.Objection);
+            group = new OldTemplateGroup(LocalizedString.Reasoning);
+            groups = new List<IOldTemplateGroup>();
+            groups.Add(group);
+            AddItemToTemplates(group, ParentAndChild(NodeFlavor.ReferenceNote, NodeFlavor.Reason));
+            AddItemToTemplates(group, ParentAndChild(NodeFlavor.ReferenceNote, NodeFlavor.Objection));
+            AddItemToTemplates(group, simple);
+            AddItemToTemplates(group, pro);
+            AddItemToTemplates(group, referenceNote, LocalizedString.Position);
+            AddItemToTemplates(group, _app.Create(NodeFlavor.Reason), LocalizedString.Reason);
+            AddItemToTemplates(group, _app.Create(NodeFlavor.Objection), LocalizedString.Objection);
+            AddItemToTemplates(group, note, LocalizedString.Note);
+            AddItemToTemplates(group, Rated(NodeFlavor.Reason, Rating.Strong), LocalizedString.StrongReason);
+            AddItemToTemplates(group, Rated(NodeFlavor.Reason, Rating.Weak), LocalizedString.WeakReason);
+            AddItemToTemplates(group, Rated(NodeFlavor.Objection, Rating.Weak), LocalizedString.WeakObjection);
+            AddItemToTemplates(group, Rated(NodeFlavor.Objection, Rating.Strong), LocalizedString.StrongObjection);
+            AddTemplates(_app, _fern, GetTemplates(REASONINGTEMPLATES), null, group);
+            manager.Groups.Add(OldTemplateGroupId.Reasoning, groups);
 
 
             //--------------------------------------------------------
@@ -134,33 +134,33 @@ namespace Ixrorio.TemplateConverter
             INode earlyNote = _app.Create(NodeFlavor.Case);
             _app.SetEvaluation(earlyNote, Rating.Strong);
           
-            groups = new OldTemplateGroup(LocalizedString.Analysis);
-            l = new List<IOldTemplateGroup>();
-            l.Add(groups);
-            AddItemToTemplates(groups, member);
-            AddItemToTemplates(groups, opp);
-            AddItemToTemplates(groups, simple);
-            AddItemToTemplates(groups, pro);
-            AddItemToTemplates(groups, INote2, LocalizedString.Claim);
-            AddItemToTemplates(groups, _app.Create(NodeFlavor.Case), LocalizedString.Reason);
-            AddItemToTemplates(groups, _app.Create(NodeFlavor.GroundsChecker), LocalizedString.Objection);
-            AddItemToTemplates(groups, INote, LocalizedString.Note);
-            AddItemToTemplates(groups, Rated(NodeFlavor.Case, Rating.Strong), LocalizedString.StrongReason);
-            AddItemToTemplates(groups, Rated(NodeFlavor.Case, Rating.Weak), LocalizedString.WeakReason);
-            AddItemToTemplates(groups, Rated(NodeFlavor.GroundsChecker, Rating.Weak), LocalizedString.WeakObjection);
-            AddItemToTemplates(groups, Rated(NodeFlavor.GroundsChecker, Rating.Strong), LocalizedString.StrongObjection);
-            AddItemToTemplates(groups, ca, LocalizedString.Rebuttal);
-            AddTemplates(_app, _fern, GetTemplates(ANALYSISTEMPLATES), null, groups);
-            tm.Groups.Add(OldTemplateGroupId.Analysis, l);
+            group = new OldTemplateGroup(LocalizedString.Analysis);
+            groups = new List<IOldTemplateGroup>();
+            groups.Add(group);
+            AddItemToTemplates(group, member);
+            AddItemToTemplates(group, opp);
+            AddItemToTemplates(group, simple);
+            AddItemToTemplates(group, pro);
+            AddItemToTemplates(group, referenceNote, LocalizedString.Claim);
+            AddItemToTemplates(group, _app.Create(NodeFlavor.Case), LocalizedString.Reason);
+            AddItemToTemplates(group, _app.Create(NodeFlavor.GroundsChecker), LocalizedString.Objection);
+            AddItemToTemplates(group, note, LocalizedString.Note);
+            AddItemToTemplates(group, Rated(NodeFlavor.Case, Rating.Strong), LocalizedString.StrongReason);
+            AddItemToTemplates(group, Rated(NodeFlavor.Case, Rating.Weak), LocalizedString.WeakReason);
+            AddItemToTemplates(group, Rated(NodeFlavor.GroundsChecker, Rating.Weak), LocalizedString.WeakObjection);
+            AddItemToTemplates(group, Rated(NodeFlavor.GroundsChecker, Rating.Strong), LocalizedString.StrongObjection);
+            AddItemToTemplates(group, ca, LocalizedString.Rebuttal);
+            AddTemplates(_app, _fern, GetTemplates(ANALYSISTEMPLATES), null, group);
+            manager.Groups.Add(OldTemplateGroupId.Analysis, groups);
 			
             // Create basis templates.
-            AddBasisTemplates(tm.Groups, _app, _fern);
+            AddBasisTemplates(manager.Groups, _app, _fern);
 			
             // Clearing these means the static helpers that use _app or _fern (ParentAndChild,
             // Rated, AddItemToTemplates) fail if called after this method returns.
             _app = null;
             _fern = null;
-            return tm;
+            return manager;
         }
 
         /// <summary>
@@ -233,7 +233,7 @@ namespace Ixrorio.TemplateConverter
             // CanLoadTemplates rejects them.
             if (CanLoadTemplates(path, rootPath))
             {
-                OldTemplateGroup tg = null;
+                OldTemplateGroup group = null;
                 // Due to case insensitivity of windows we need to do the following stupid conversions
                 // I tried the case insensitive comparison in a dictionary 'new Dictionary<string,string>(StringComparer.CurrentCultureIgnoreCase)' 
                 // but it didn't work correctly as it choked on the exception test when I deleted function files
@@ -256,28 +256,28 @@ namespace Ixrorio.TemplateConverter
                         string file = createNextTemplateFilename.Trim();
                         // Order-file entries are used as written, with the extension included,
                         // unlike GetTemplates which appends ".rtnl".
-                        string tName = path + file;
+                        string entryPath = path + file;
                         // Process file
-                        if (File.Exists(tName))
+                        if (File.Exists(entryPath))
                         {
                             string imagePath = GetImagePath(imageFiles, file);
                             // The group is named after the folder of the first template found, so
                             // folders with no templates add no group.
-                            if (tg == null)
+                            if (group == null)
                             {
                                 // We lazily create a group only when we have found a template
-                                tg = CreateTemplateGroup(manager, groups, tName);
+                                group = CreateTemplateGroup(manager, groups, entryPath);
                             }
-                            tg.Templates.Add(new OldTemplateFromFile(fern, null, null, tName, imagePath, false));
+                            group.Templates.Add(new OldTemplateFromFile(fern, null, null, entryPath, imagePath, false));
                             // Removing the entry stops the includeAll pass from adding the same
                             // file a second time.
-                            remainingFilesDir.Remove(tName.ToLower());
+                            remainingFilesDir.Remove(entryPath.ToLower());
                         }
-                        else if (Directory.Exists(tName))
+                        else if (Directory.Exists(entryPath))
                         {
                             // Recurse to process the subdirectory
-                            AddTemplatesFromOrderedTextFile(manager, groups, tName + "/", rootPath, fern, includeAll);
-                            remainingDirs.Remove(tName.ToLower());
+                            AddTemplatesFromOrderedTextFile(manager, groups, entryPath + "/", rootPath, fern, includeAll);
+                            remainingDirs.Remove(entryPath.ToLower());
                         }
                     }
                 }
@@ -290,11 +290,11 @@ namespace Ixrorio.TemplateConverter
                         if (File.Exists(kvp.Key))
                         {
                             string imagePath = GetImagePath(imageFiles, kvp.Value);
-                            if (tg == null)
+                            if (group == null)
                             {
-                                tg = CreateTemplateGroup(manager, groups, Path.GetFullPath(kvp.Value));
+                                group = CreateTemplateGroup(manager, groups, Path.GetFullPath(kvp.Value));
                             }
-                            tg.Templates.Add(new OldTemplateFromFile(fern, null, null, kvp.Value, imagePath, false));
+                            group.Templates.Add(new OldTemplateFromFile(fern, null, null, kvp.Value, imagePath, false));
                         }
                     }
                     foreach (KeyValuePair<string, string> kvp in remainingDirs)
@@ -306,9 +306,9 @@ namespace Ixrorio.TemplateConverter
                     }
                 }
                 // No template types could be added to this group so delete it.
-                if (tg != null && tg.Templates.Count == 0)
+                if (group != null && group.Templates.Count == 0)
                 {
-                    groups.Remove(tg);
+                    groups.Remove(group);
                 }
             }
         }
@@ -343,7 +343,7 @@ namespace Ixrorio.TemplateConverter
         /// </summary>
         private static OldTemplateGroup CreateTemplateGroup(IOldTemplateManager manager, List<IOldTemplateGroup> groups, string path)
         {
-            OldTemplateGroup tg;
+            OldTemplateGroup group;
             string groupName = System.IO.Path.GetDirectoryName(path);
             int slashIndex = groupName.LastIndexOf(Path.DirectorySeparatorChar);
             if (slashIndex != -1)
@@ -354,18 +354,18 @@ namespace Ixrorio.TemplateConverter
             {
                 groupName = LocalizedString.DefaultTemplateGroupName;
             }
-            tg = new OldTemplateGroup(groupName);
-            groups.Add(tg);
-            return tg;
+            group = new OldTemplateGroup(groupName);
+            groups.Add(group);
+            return group;
         }
 
         private static void AddBasisTemplates(Dictionary<OldTemplateGroupId, List<IOldTemplateGroup>> groups, MasterApp app, FernView fern)
         {
-            OldTemplateGroup tg = new OldBasisTemplateGroup("Basis");
-            List<IOldTemplateGroup> l = new List<IOldTemplateGroup>();
-            l.Add(tg);
-            groups.Add(OldTemplateGroupId.Basis, l);
-            AddTemplates(app, fern, GetTemplates(DIR_BASISTEMPLATES), GetImages(DIR_BASISTEMPLATES), tg);
+            OldTemplateGroup group = new OldBasisTemplateGroup("Basis");
+            List<IOldTemplateGroup> basisGroups = new List<IOldTemplateGroup>();
+            basisGroups.Add(group);
+            groups.Add(OldTemplateGroupId.Basis, basisGroups);
+            AddTemplates(app, fern, GetTemplates(DIR_BASISTEMPLATES), GetImages(DIR_BASISTEMPLATES), group);
         }
 
 		/// <summary>
@@ -406,9 +406,9 @@ namespace Ixrorio.TemplateConverter
         {
             if (files.Length > 0)
             {
-                OldTemplateGroup tg = new OldTemplateGroup(groupLabel);
-                AddTemplates(app, fern, files, imageFiles, tg);
-                groups.Add(tg);
+                OldTemplateGroup group = new OldTemplateGroup(groupLabel);
+                AddTemplates(app, fern, files, imageFiles, group);
+                groups.Add(group);
             }
         }
 
@@ -416,7 +416,7 @@ namespace Ixrorio.TemplateConverter
         /// A template file that fails to load is reported and skipped, so one bad file does not
         /// stop the rest of the group.
         /// </summary>
-        private static void AddTemplates(MasterApp app, FernView fern, string[] files, List<string> imageFiles, OldTemplateGroup tg)
+        private static void AddTemplates(MasterApp app, FernView fern, string[] files, List<string> imageFiles, OldTemplateGroup group)
         {
             foreach (string file in files)
             {
@@ -427,7 +427,7 @@ namespace Ixrorio.TemplateConverter
                 }
                 try
                 {
-                    tg.Templates.Add(new OldTemplateFromFile(fern, null, null, file, imagePath, false));
+                    group.Templates.Add(new OldTemplateFromFile(fern, null, null, file, imagePath, false));
                 }
                 catch (Exception ex)
                 {
