@@ -284,7 +284,7 @@ namespace Ixrorio.TemplateConverter {
 			app.LoadFile(path);
 			app.ResetCommandManager();
 
-			INode newNodeWithoutBody = null;
+			INode titleNode = null;
 			// Only roots added by this load are scanned, from the count taken before LoadFile. The
 			// first non-Title root becomes the template root. A Title root's text fills the
 			// tooltip body only when no body was passed in.
@@ -292,7 +292,7 @@ namespace Ixrorio.TemplateConverter {
 				INode n = view.App.GetRoots()[i];
 				if (n.Flavor.AsEnum == NodeFlavor.Title) {
 					if (toolTipTextBody == null) {
-						newNodeWithoutBody = n;
+						titleNode = n;
 						toolTipTextBody = ((IText)n).Text;
 					}
 				} else {
@@ -304,8 +304,8 @@ namespace Ixrorio.TemplateConverter {
 			// is then dropped from the tooltip body so it doesn't repeat the root. A file with no
 			// new roots at all throws.
 			if (_root == null) {
-				if (newNodeWithoutBody != null) {
-					_root = newNodeWithoutBody;
+				if (titleNode != null) {
+					_root = titleNode;
 					toolTipTextBody = null;
 				} else
 					throw new Exception("Template does not contain a node: " + path);
@@ -450,8 +450,8 @@ namespace Ixrorio.TemplateConverter {
 				n.SetTag(KEY_INITIAL_HTML, "[" + n.HeadingText + "]");
 
 				// store original sizes (layout)
-				FernBox fn = view.GetPresentation(n);
-				view.SetSize(n, fn.Width, fn.EditPromptHeight);
+				FernBox box = view.GetPresentation(n);
+				view.SetSize(n, box.Width, box.EditPromptHeight);
 			}
 			if (missingFiles != "")
 				throw new ExceptionGuidanceFileMissing(missingFiles);
@@ -508,11 +508,11 @@ namespace Ixrorio.TemplateConverter {
 		// needed to do replacements inplace for heading/text values found in guidance files
 		private String ToProperCase(String s) {
 			String ret = "";
-			string s2 = s.TrimStart();
-			if (s2.Length > 0) {
-				ret += char.ToUpper(s2[0]);
-				if (s2.Length > 1)
-					ret += s2.Substring(1).ToLower();
+			string trimmed = s.TrimStart();
+			if (trimmed.Length > 0) {
+				ret += char.ToUpper(trimmed[0]);
+				if (trimmed.Length > 1)
+					ret += trimmed.Substring(1).ToLower();
 			}
 
 			// Restores capitals for these two words, which the lower-casing above removed. It acts
@@ -658,9 +658,9 @@ namespace Ixrorio.TemplateConverter {
 			// guidance must hold the marker. Text before it becomes the bold heading and the text
 			// after it the body. Any further markers split off parts that are ignored.
 			DBC.Require(guidance.Contains("_&&&_"));
-			String[] a = guidance.Split(new String[] { "_&&&_" }, StringSplitOptions.None);
-			String heading = "<b>" + a[0] + "</b>";
-			String text = a[1];
+			String[] parts = guidance.Split(new String[] { "_&&&_" }, StringSplitOptions.None);
+			String heading = "<b>" + parts[0] + "</b>";
+			String text = parts[1];
 			Services.ReplaceHTMLById(wb, "GuidanceHeading", heading, System.Drawing.Color.White);
 			Services.ReplaceHTMLById(wb, "GuidanceText", text, System.Drawing.Color.White);
 
