@@ -69,14 +69,14 @@ namespace Ixrorio.TemplateConverter
 			{
 				// Each resource key ending in ".Caption" marks one template; the name is the key
 				// with that suffix removed, e.g. "Argument.Caption" gives "Argument".
-				string script = enumerator.Key.ToString();
+				string name = enumerator.Key.ToString();
 				
-				if (script.EndsWith(".Caption"))
+				if (name.EndsWith(".Caption"))
 				{
-					script = script.Replace(".Caption", "");
-					Template t = new BasisTemplateFromResource(view, app, script, culture);
+					name = name.Replace(".Caption", "");
+					Template t = new BasisTemplateFromResource(view, app, name, culture);
 					t.RegisterOnLoad = true;
-					File.WriteAllText(path + script + Constants.TEMPLATE_FILE_EXT, t.ToScript());
+					File.WriteAllText(path + name + Constants.TEMPLATE_FILE_EXT, t.ToScript());
 				}
 			}
 		}
@@ -101,26 +101,26 @@ namespace Ixrorio.TemplateConverter
 				if (!Directory.Exists(newGroupPath))
 					Directory.CreateDirectory(newGroupPath);
 				
-				foreach (ITemplate tempOld in g.Templates)
+				foreach (ITemplate oldTemplate in g.Templates)
 				{
 					// The counter runs across all groups, so unnamed maps are numbered globally,
 					// e.g. the seventh template overall becomes "Map 7".
 					i++;
 					templateName = "";
 					t = new Template();
-					if (tempOld.Caption != null && tempOld.Caption != "")
+					if (oldTemplate.Caption != null && oldTemplate.Caption != "")
 					{
-						t.Caption = tempOld.Caption;
-						templateName = tempOld.Caption + Constants.TEMPLATE_FILE_EXT;
-						t.TooltipHeader = tempOld.TooltipHeader;
-						SetTooltipBodyText(tempOld, t, LocalizedString.Click_and_drag_to_add_a_X_to_the_workspaceFormat(
-							"<b>" + tempOld.Caption.ToLower() + "</b>"));
+						t.Caption = oldTemplate.Caption;
+						templateName = oldTemplate.Caption + Constants.TEMPLATE_FILE_EXT;
+						t.TooltipHeader = oldTemplate.TooltipHeader;
+						SetTooltipBodyText(oldTemplate, t, LocalizedString.Click_and_drag_to_add_a_X_to_the_workspaceFormat(
+							"<b>" + oldTemplate.Caption.ToLower() + "</b>"));
 					}
 					else
 					{
 						t.Caption = "";
 						t.TooltipHeader = LocalizedString.Add_Map;
-						SetTooltipBodyText(tempOld, t, LocalizedString.Click_and_drag_to_add_this_map_to_the_workspace);
+						SetTooltipBodyText(oldTemplate, t, LocalizedString.Click_and_drag_to_add_this_map_to_the_workspace);
 					}
 					
 					if (templateName == "")
@@ -130,16 +130,16 @@ namespace Ixrorio.TemplateConverter
 					// Windows device name CON.
 					templateName = templateName.Replace("Con", "Con_");
 					
-					t.Script = tempOld.Script;
+					t.Script = oldTemplate.Script;
 					t.IsGeneratedImage = true;
 					// The new preview keeps the pixel size of the old template's image; the old
 					// image must not be null.
-					t.Image = CreateImage(newGroupPath + Path.GetFileNameWithoutExtension(templateName) + ".png", tempOld.Script,
-						(tempOld.Image.Image as System.Drawing.Image).Width, (tempOld.Image.Image as System.Drawing.Image).Height, ignoreBasisInImage);
-					if (tempOld.TooltipFooterImage != null)
+					t.Image = CreateImage(newGroupPath + Path.GetFileNameWithoutExtension(templateName) + ".png", oldTemplate.Script,
+						(oldTemplate.Image.Image as System.Drawing.Image).Width, (oldTemplate.Image.Image as System.Drawing.Image).Height, ignoreBasisInImage);
+					if (oldTemplate.TooltipFooterImage != null)
 					{
-						t.TooltipFooterImage = CreateImage(newGroupPath + Path.GetFileNameWithoutExtension(templateName) + "t.png", tempOld.Script,
-							(tempOld.TooltipFooterImage.Image as System.Drawing.Image).Width, (tempOld.TooltipFooterImage.Image as System.Drawing.Image).Height, ignoreBasisInImage);
+						t.TooltipFooterImage = CreateImage(newGroupPath + Path.GetFileNameWithoutExtension(templateName) + "t.png", oldTemplate.Script,
+							(oldTemplate.TooltipFooterImage.Image as System.Drawing.Image).Width, (oldTemplate.TooltipFooterImage.Image as System.Drawing.Image).Height, ignoreBasisInImage);
 						// A single space marks the footer as present so the footer image is shown.
 						t.TooltipFooter = " ";
 					}
@@ -152,13 +152,13 @@ namespace Ixrorio.TemplateConverter
 			}
 		}
 		
-		static void SetTooltipBodyText(ITemplate t, Template tn, string bodyText)
+		static void SetTooltipBodyText(ITemplate oldTemplate, Template newTemplate, string bodyText)
 		{
 			// An existing body on the old template wins over the generated default text.
-			if (t.TooltipBody != null)
-				tn.TooltipBody = t.TooltipBody;
+			if (oldTemplate.TooltipBody != null)
+				newTemplate.TooltipBody = oldTemplate.TooltipBody;
 			else
-				tn.TooltipBody = bodyText;
+				newTemplate.TooltipBody = bodyText;
 		}
 		
 		public static IOldTemplateManager OldTemplateManager { get; set; }
@@ -303,11 +303,11 @@ namespace Ixrorio.TemplateConverter
             string decideDir = PRO_TEMPLATE_DIR + @"\Decide\";
 	        MasterApp ma = FactoryNoGUI.CreateMasterApp();
             FernView view = FactoryNoGUI.CreateAndAddFernView(ma);
-	        TemplateEditor te = new TemplateEditor(ma, view);
+	        TemplateEditor editor = new TemplateEditor(ma, view);
 	        foreach (string file in Directory.GetFiles(decideDir, "*.rtnlt"))
 	        {
-		        te.LoadTemplate(file);
-		        var t = te.Template;
+		        editor.LoadTemplate(file);
+		        var t = editor.Template;
 		        string fileToLoadFrom = decideDir + @"\" + Path.GetFileNameWithoutExtension(file);
 		        if (File.Exists(fileToLoadFrom + "BP.png"))
 		        {
@@ -453,27 +453,27 @@ namespace Ixrorio.TemplateConverter
 	        FernView fv = FactoryNoGUI.CreateAndAddFernView(ma);
 	        FactoryTemplates.LoadEssayTemplates(OldTemplateManager);
 	
-	        foreach (ITemplate temp in OldTemplateManager.GroupsEssay[0].Templates)
+	        foreach (ITemplate template in OldTemplateManager.GroupsEssay[0].Templates)
 	        {
 		        // Only essay templates are copied; other entries in the first essay group are
 		        // skipped.
-		        if (temp is OldTemplateEssay)
+		        if (template is OldTemplateEssay)
 		        {
-			        OldTemplateEssay te = temp as OldTemplateEssay;
-			        var t = CopyTemplate(te, newPath);
-			        string dir = Path.GetDirectoryName(te.TemplateUri.LocalPath);
+			        OldTemplateEssay essay = template as OldTemplateEssay;
+			        var t = CopyTemplate(essay, newPath);
+			        string dir = Path.GetDirectoryName(essay.TemplateUri.LocalPath);
 			        // The resource folder is the source folder relative to the essay template root
 			        // and also names the output subfolder.
 			        t.ResourceFolder = dir.Replace(FactoryTemplates.DIR_ESSAY_TEMPLATES, "");
-			        string newPath2 = newPath + @"\" + t.ResourceFolder + @"\";
-			        File.WriteAllText(newPath2 + t.Caption
+			        string essayPath = newPath + @"\" + t.ResourceFolder + @"\";
+			        File.WriteAllText(essayPath + t.Caption
 			                          + Constants.TEMPLATE_FILE_EXT, t.ToScript());
-			        foreach (OldTemplateFromFile ex in te.Examples)
+			        foreach (OldTemplateFromFile example in essay.Examples)
 			        {
-				        var e = CopyTemplate(ex, newPath);
+				        var exampleCopy = CopyTemplate(example, newPath);
 				        // Examples share the resource folder of their parent essay template.
-				        e.ResourceFolder = t.ResourceFolder;
-				        File.WriteAllText(newPath2 + e.Caption + Constants.TEMPLATE_FILE_EXT, e.ToScript());
+				        exampleCopy.ResourceFolder = t.ResourceFolder;
+				        File.WriteAllText(essayPath + exampleCopy.Caption + Constants.TEMPLATE_FILE_EXT, exampleCopy.ToScript());
 			        }
 		        }
 	        }
@@ -484,17 +484,17 @@ namespace Ixrorio.TemplateConverter
         /// </summary>
         static TemplateEssay CopyTemplate(OldTemplate t, string groupPath)
         {
-	        TemplateEssay tn = new TemplateEssay(groupPath);
-	        tn.Caption = t.Caption;
-	        tn.IsGeneratedImage = t.IsGeneratedImage;
-	        tn.Image = t.Image;
-	        tn.TooltipFooterImage = t.TooltipFooterImage;
-	        tn.TooltipHeader = t.TooltipHeader;
-	        tn.TooltipBody = t.TooltipBody;
-	        tn.TooltipFooter = t.TooltipFooter;
-	        tn.Script = t.Script;
-	        tn.MapSignature = t.MapSignature;
-	        return tn;
+	        TemplateEssay copy = new TemplateEssay(groupPath);
+	        copy.Caption = t.Caption;
+	        copy.IsGeneratedImage = t.IsGeneratedImage;
+	        copy.Image = t.Image;
+	        copy.TooltipFooterImage = t.TooltipFooterImage;
+	        copy.TooltipHeader = t.TooltipHeader;
+	        copy.TooltipBody = t.TooltipBody;
+	        copy.TooltipFooter = t.TooltipFooter;
+	        copy.Script = t.Script;
+	        copy.MapSignature = t.MapSignature;
+	        return copy;
         }
 
 		/// <summary>
@@ -516,7 +516,7 @@ namespace Ixrorio.TemplateConverter
 		static EmbeddableImage GenerateEmbeddableImage(string script, int width, int height)
 		{
 			MasterApp ma = FactoryNoGUI.CreateMasterApp();
-			FernView fv = FactoryNoGUI.CreateAndAddFernView(ma);
+			FernView view = FactoryNoGUI.CreateAndAddFernView(ma);
 			ma.ScriptManager.SetVariable("View", ma.CurrentView);
 			ma.RunScript(script);
 			List<INode> nodes = new List<INode>();
@@ -528,7 +528,7 @@ namespace Ixrorio.TemplateConverter
 			// GetTempFileName creates an empty file; the image is written next to it with ".png"
 			// appended, e.g. "tmp1A2.tmp.png", and the empty file remains.
 			string tempName = Path.GetTempFileName();
-            fv.ExportAsImage(tempName + ".png", ImageFormat.Png, width, height);
+            view.ExportAsImage(tempName + ".png", ImageFormat.Png, width, height);
 			return new EmbeddableImage(tempName + ".png");
 		}
     }
@@ -571,10 +571,10 @@ namespace Ixrorio.TemplateConverter
 		public ITemplate FindByName(string name)
 		{
 			ITemplate t = null;
-			foreach (ITemplate temp in this.Templates)
-				if (temp.Name == name)
+			foreach (ITemplate template in this.Templates)
+				if (template.Name == name)
 				{
-					t = temp;
+					t = template;
 					break;
 				}
 			return t;
