@@ -345,7 +345,7 @@ namespace Ixrorio.TemplateConverter
 			
 			int imageWidth = image.Width;
 			int imageHeight = image.Height;
-			float imageRation = (float) imageWidth / (float) imageHeight;
+			float imageRatio = (float) imageWidth / (float) imageHeight;
 			
 			int drawWidth;
 			int drawHeight;
@@ -354,17 +354,17 @@ namespace Ixrorio.TemplateConverter
 			
 			// Canvas ratio is 60/24 = 2.5. A 100x100 image (ratio 1) is drawn 24x24 at x=18, y=0.
 			// A 300x60 image (ratio 5) is drawn 60x12 at x=0, y=6.
-			if (imageRation < canvasRatio)
+			if (imageRatio < canvasRatio)
 			{
 				//fix the height, reduce the width
 				drawHeight = canvasHeight;
-				drawWidth = (int) (canvasHeight * imageRation);
+				drawWidth = (int) (canvasHeight * imageRatio);
 			}
 			else
 			{
 				//fix the width, decrease the height
 				drawWidth = canvasWidth;
-				drawHeight = (int)(canvasWidth / imageRation);			
+				drawHeight = (int)(canvasWidth / imageRatio);			
 			}
 			
 			x = (canvasWidth - drawWidth) / 2;
@@ -641,24 +641,24 @@ namespace Ixrorio.TemplateConverter
 			
 			int imageWidth = image.Width;
 			int imageHeight = image.Height;
-			float imageRation = (float) imageWidth / (float) imageHeight;
+			float imageRatio = (float) imageWidth / (float) imageHeight;
 			
 			int drawWidth;
 			int drawHeight;
 			int x;
 			int y;
 			
-			if (imageRation < canvasRatio)
+			if (imageRatio < canvasRatio)
 			{
 				//fix the height, reduce the width
 				drawHeight = canvasHeight;
-				drawWidth = (int) (canvasHeight * imageRation);
+				drawWidth = (int) (canvasHeight * imageRatio);
 			}
 			else
 			{
 				//fix the width, decrease the height
 				drawWidth = canvasWidth;
-				drawHeight = (int)(canvasWidth / imageRation);			
+				drawHeight = (int)(canvasWidth / imageRatio);			
 			}
 			
 			x = (canvasWidth - drawWidth) / 2;

@@ -89,7 +89,7 @@ namespace Ixrorio.TemplateConverter
 			B_NextNode.Enabled										= _editor.TemplateProperties.Enabled && (!_editor.SingleNode);
 		}
 
-		private void B_New_Click(object sender, System.EventArgs e)
+		private void B_Clear_Click(object sender, System.EventArgs e)
 		{
 			_editor.Clear();
 			PG_TemplateProperties.Refresh();
@@ -317,7 +317,7 @@ namespace Ixrorio.TemplateConverter
 			resources.ApplyResources(this.B_Clear, "B_Clear");
 			this.B_Clear.ColorTable = DevComponents.DotNetBar.eButtonColor.OrangeWithBackground;
 			this.B_Clear.Name = "B_Clear";
-			this.B_Clear.Click += new System.EventHandler(this.B_New_Click);
+			this.B_Clear.Click += new System.EventHandler(this.B_Clear_Click);
 			// 
 			// L_TempateProperties
 			// 

@@ -79,10 +79,10 @@ namespace Ixrorio.TemplateConverter
 			int newHeight=200;
 			int newWidth=(int)(aspect*newHeight);
 			System.Drawing.Bitmap newImage=new System.Drawing.Bitmap(newWidth,newHeight);
-			System.Drawing.Graphics handle=System.Drawing.Graphics.FromImage(newImage);
-			handle.SmoothingMode=System.Drawing.Drawing2D.SmoothingMode.AntiAlias;
-			handle.DrawImage(image, 0,0,newWidth,newHeight);
-			handle.Dispose();
+			System.Drawing.Graphics graphics=System.Drawing.Graphics.FromImage(newImage);
+			graphics.SmoothingMode=System.Drawing.Drawing2D.SmoothingMode.AntiAlias;
+			graphics.DrawImage(image, 0,0,newWidth,newHeight);
+			graphics.Dispose();
 
 			// Registered once per name; a later template with the same name keeps the first image.
 			if (!ImageCache.ContainsImage(name))
