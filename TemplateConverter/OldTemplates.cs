@@ -610,7 +610,7 @@ namespace Ixrorio.TemplateConverter {
 				partner_of_node = GetPathMatch(better);
 				originalHtml = "";
 				if (partner_of_node != null)
-					originalHtml = ((Object)partner_of_node.GetTag(KEY_INITIAL_HTML)).ToString();
+					originalHtml = partner_of_node.GetTag(KEY_INITIAL_HTML).ToString();
 				else
 					originalHtml = "";
 				replacementText = better.BodyText;
@@ -645,7 +645,7 @@ namespace Ixrorio.TemplateConverter {
 		}
 
 		private void UpdateHTML(WebBrowser wb, INode match, string updateText, Color c, Color background) {
-			Services.ReplaceHTML(wb, match.PathSignature, ReplaceText(updateText, ((Object)match.GetTag(KEY_INITIAL_HTML)).ToString()), c, background);
+			Services.ReplaceHTML(wb, match.PathSignature, ReplaceText(updateText, match.GetTag(KEY_INITIAL_HTML).ToString()), c, background);
 		}
 
 		private static INode GetAnnotationParent(INode node) {

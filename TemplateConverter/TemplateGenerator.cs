@@ -135,11 +135,11 @@ namespace Ixrorio.TemplateConverter
 					// The new preview keeps the pixel size of the old template's image; the old
 					// image must not be null.
 					t.Image = CreateImage(newGroupPath + Path.GetFileNameWithoutExtension(templateName) + ".png", oldTemplate.Script,
-						(oldTemplate.Image.Image as System.Drawing.Image).Width, (oldTemplate.Image.Image as System.Drawing.Image).Height, ignoreBasisInImage);
+						oldTemplate.Image.Image.Width, oldTemplate.Image.Image.Height, ignoreBasisInImage);
 					if (oldTemplate.TooltipFooterImage != null)
 					{
 						t.TooltipFooterImage = CreateImage(newGroupPath + Path.GetFileNameWithoutExtension(templateName) + "t.png", oldTemplate.Script,
-							(oldTemplate.TooltipFooterImage.Image as System.Drawing.Image).Width, (oldTemplate.TooltipFooterImage.Image as System.Drawing.Image).Height, ignoreBasisInImage);
+							oldTemplate.TooltipFooterImage.Image.Width, oldTemplate.TooltipFooterImage.Image.Height, ignoreBasisInImage);
 						// A single space marks the footer as present so the footer image is shown.
 						t.TooltipFooter = " ";
 					}
