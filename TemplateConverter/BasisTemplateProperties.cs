@@ -25,7 +25,7 @@ namespace Ixrorio.TemplateConverter
 		/// <summary>
 		/// Only a diagram with exactly one node that already has a basis type qualifies.
 		/// </summary>
-		internal static new bool Matches(MasterApp app, Template template)
+		internal static bool Matches(MasterApp app, Template template)
 		{
 			return app.Model.Count == 1 && app.Model[0].Flavor.BasisType != null;
 		}
