@@ -580,8 +580,7 @@ namespace Ixrorio.TemplateConverter
         /// </summary>
         private static void AddItemToTemplates(IOldTemplateGroup group, INode item)
         {
-            ITemplate template1 = new OldTemplate(_fern, item);
-            group.Templates.Add(template1);
+            group.Templates.Add(new OldTemplate(_fern, item));
         }
 
         /// <summary>
@@ -589,8 +588,7 @@ namespace Ixrorio.TemplateConverter
         /// </summary>
         private static void AddItemToTemplates(IOldTemplateGroup group, INode item, string caption)
         {
-            ITemplate template1 = new OldTemplate(_fern, item, caption);
-            group.Templates.Add(template1);
+            group.Templates.Add(new OldTemplate(_fern, item, caption));
         }
 		
         internal static void ReloadTemplates(ITemplateManager templateManager)

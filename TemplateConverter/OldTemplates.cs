@@ -601,20 +601,18 @@ namespace Ixrorio.TemplateConverter {
 			// go through and initially put in text
 			// local scoping: initially empty
 			Color c, background;
-			INode better;
 			INode partner_of_node; // used only for getting node colors
 			String originalHtml;
 			String replacementText, newHtml;
 			foreach (INode n in node.MyRoot.DepthFirst) {
-				better = n;
-				partner_of_node = GetPathMatch(better);
+				partner_of_node = GetPathMatch(n);
 				originalHtml = "";
 				if (partner_of_node != null)
 					originalHtml = partner_of_node.GetTag(KEY_INITIAL_HTML).ToString();
 				else
 					originalHtml = "";
-				replacementText = better.BodyText;
-				if (better == node) {
+				replacementText = n.BodyText;
+				if (n == node) {
 					replacementText = updatedText;
 
 					// update essay node tracking
@@ -622,7 +620,7 @@ namespace Ixrorio.TemplateConverter {
 					LastEssayNode = EssayNode;
 				}
 				newHtml = ReplaceText(replacementText, originalHtml);
-				if (better == node) {
+				if (n == node) {
 					c = Color.White;
 					background = Color.FromArgb(0, 49, 106, 197);
 				} else {
@@ -630,7 +628,7 @@ namespace Ixrorio.TemplateConverter {
 					c = (partner_of_node != null) ? (Color)partner_of_node.GetTag(KEY_COLOR) : C_USER_TEXT;
 					background = C_USER_TEXT_BACKGROUND;
 				}
-				Services.ReplaceHTML(wb, better.PathSignature, newHtml, c, background);
+				Services.ReplaceHTML(wb, n.PathSignature, newHtml, c, background);
 
 				if (partner_of_node != null)
 					BoldifyPosition(wb, partner_of_node);

@@ -203,9 +203,7 @@ namespace Ixrorio.TemplateConverter
 	        {
 		        foreach (string file in Directory.GetFiles(dir, "*.rtnl"))
 		        {
-			        string fileToLoadFrom = file;
-                
-			        string currFileName = Path.GetFileNameWithoutExtension(fileToLoadFrom);
+			        string currFileName = Path.GetFileNameWithoutExtension(file);
 			        string templatesDir = dir.Replace(FactoryTemplates.DIR_USER_TEMPLATES, "");
                     string newPath = BASE_TEMPLATE_DIR + "Templates\\" + templatesDir + "\\";
                     string fileToWriteTo = newPath + currFileName;
@@ -369,9 +367,7 @@ namespace Ixrorio.TemplateConverter
 	        // The templates are built from the folder's map files, as BuildUserTemplates does.
 	        foreach (string file in Directory.GetFiles(decideDir, "*.rtnl"))
 	        {
-		        string fileToLoadFrom = file;
-
-		        string currFileName = Path.GetFileNameWithoutExtension(fileToLoadFrom);
+		        string currFileName = Path.GetFileNameWithoutExtension(file);
 		        string fileToWriteTo = decideDir + currFileName;
 
 		        Template t = new Template();
@@ -450,7 +446,7 @@ namespace Ixrorio.TemplateConverter
 	        string newPath = BASE_TEMPLATE_DIR + @"EssayTemplates\Templates";
 	        
 	        MasterApp ma = FactoryNoGUI.CreateMasterApp();
-	        FernView fv = FactoryNoGUI.CreateAndAddFernView(ma);
+	        FactoryNoGUI.CreateAndAddFernView(ma);
 	        FactoryTemplates.LoadEssayTemplates(OldTemplateManager);
 	
 	        foreach (ITemplate template in OldTemplateManager.GroupsEssay[0].Templates)
