@@ -128,8 +128,8 @@ namespace Ixrorio.TemplateConverter
             // simple and pro were already added to the reasoning group. They are reshaped here
             // before being added again as analysis items, so the reasoning templates must already
             // hold what they need before this step.
-            _app.MorphMap(simple, 3);
-            _app.MorphMap(pro, 3);
+            _app.MorphMap(simple, SimpleModelConstants.MAP_ANALYSIS);
+            _app.MorphMap(pro, SimpleModelConstants.MAP_ANALYSIS);
             // earlyNote is created and rated but never added to any group.
             INode earlyNote = _app.Create(NodeFlavor.Case);
             _app.SetEvaluation(earlyNote, Rating.Strong);

@@ -335,7 +335,7 @@ namespace Ixrorio.TemplateConverter
 			        string pathToImages = decideDir + @"tempImages\";
 			        if (!Directory.Exists(pathToImages))
 				        Directory.CreateDirectory(pathToImages);
-			        view.ExportAsImage(pathToImages + t.Caption + ".png", ImageFormat.Png, 60, 24);
+			        view.ExportAsImage(pathToImages + t.Caption + ".png", ImageFormat.Png, TemplateEditor.IMAGEWIDTH, TemplateEditor.IMAGEHEIGHT);
 			        t.Image = new EmbeddableImage(pathToImages + t.Caption + ".png");
 			        // A tooltip footer image is made only when the template holds more than one
 			        // node.
@@ -506,7 +506,7 @@ namespace Ixrorio.TemplateConverter
 		/// </summary>
 		public static EmbeddableImage CreateTemplateImage(string script)
 		{
-			return GenerateEmbeddableImage(script, 60, 24);
+			return GenerateEmbeddableImage(script, TemplateEditor.IMAGEWIDTH, TemplateEditor.IMAGEHEIGHT);
 		}
 		
 		static EmbeddableImage GenerateEmbeddableImage(string script, int width, int height)
