@@ -15,7 +15,7 @@ namespace Ixrorio.TemplateConverter
     public static partial class FactoryTemplates
     {
         /// <summary>
-        /// Not read in the shown code; changing it has no effect on any template built here.
+        /// Not read anywhere; changing it has no effect on any template built here.
         /// </summary>
         const int B_HEIGHT = 50;
         private static MasterApp _app;
@@ -369,7 +369,7 @@ namespace Ixrorio.TemplateConverter
         }
 
 		/// <summary>
-		/// Orders by Caption with nulls first. Nothing in the shown code calls it.
+		/// Orders by Caption with nulls first. Nothing calls it.
 		/// </summary>
 		private static int CompareTemplates(ITemplate x, ITemplate y)
 		{
