@@ -581,13 +581,13 @@ namespace Ixrorio.TemplateConverter
 	{
 		private readonly Dictionary<OldTemplateGroupId, List<IOldTemplateGroup>> _groups;
 		private readonly List<IOldTemplateGroup> _groupsEssay;
-		private readonly List<IOldTemplateGroup> _templates;
+		private readonly List<IOldTemplateGroup> _groupsUserCreated;
 		
 		public OldTemplateManager()
 		{
 			_groups = new Dictionary<OldTemplateGroupId, List<IOldTemplateGroup>>();
 			_groupsEssay = new List<IOldTemplateGroup>();
-			_templates = new List<IOldTemplateGroup>();
+			_groupsUserCreated = new List<IOldTemplateGroup>();
 		}
 
 		public Dictionary<OldTemplateGroupId, List<IOldTemplateGroup>> Groups
@@ -602,7 +602,7 @@ namespace Ixrorio.TemplateConverter
 		
 		public List<IOldTemplateGroup> GroupsUserCreated
 		{
-			get { return _templates; }
+			get { return _groupsUserCreated; }
 		}
 		
 		/// <summary>
