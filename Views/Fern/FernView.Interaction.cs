@@ -49,6 +49,16 @@ namespace Ixrorio.Views.Fern {
 				editBox.WordWrap = true;
 				editBox.BorderStyle = BorderStyle.None;
 				editBox.KeyDown += delegate(object sender, KeyEventArgs e) { KeyDown(e); };
+				// Typing over a selection replaces it here: Mono's text box leaves the caret at the
+				// selection's old end when taking the selection out re-wraps the line.
+				editBox.KeyPress += delegate(object sender, KeyPressEventArgs e) {
+					if (editBox.SelectionLength > 0 && !char.IsControl(e.KeyChar)) {
+						int start = editBox.SelectionStart;
+						editBox.SelectedText = e.KeyChar.ToString();
+						editBox.Select(start + 1, 0);
+						e.Handled = true;
+					}
+				};
 				control.Controls.Add(editBox);
 			}
 			editNode = node;

@@ -1,6 +1,8 @@
+using System;
 using System.Drawing;
 using System.Drawing.Imaging;
 using System.IO;
+using System.Reflection;
 using System.Windows.Forms;
 using Ixrorio.App;
 using Ixrorio.Rationale.Gui;
@@ -227,12 +229,28 @@ namespace Ixrorio.Tests
 		public void SpellingOpensTheBoxWithAnUnknownWord()
 		{
 			string words = Path.GetTempFileName();
-			File.WriteAllLines(words, new[] { "we", "should", "cycle", "to", "work", "it", "keeps", "us", "fit" });
+			File.WriteAllLines(words, new[] { "we", "should", "cycle", "to", "work", "it", "keeps", "us", "fit", "they", "are", "very", "and", "gentle" });
 			FernView.DictionaryPath = words;
 			view.SetSelection(root);
 			view.CheckSpelling();
 			Assert.Same(objection, view.SelectedAbstraction);
 			Assert.Equal("rains", view.SelectedText);
+
+			// The fix typed over the word replaces it, also where taking the word out re-wraps the line.
+			using (Form window = new Form())
+			{
+				window.Controls.Add(view.Control);
+				window.Show();
+				view.ExitEditMode();
+				app.SetText(objection, "They are very smalll and gentle");
+				view.CheckSpelling();
+				TextBox editBox = (TextBox)typeof(FernView).GetField("editBox", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(view);
+				MethodInfo wndProc = typeof(TextBox).GetMethod("WndProc", BindingFlags.NonPublic | BindingFlags.Instance);
+				foreach (char typed in "small")
+					wndProc.Invoke(editBox, new object[] { Message.Create(editBox.Handle, 0x0102, (IntPtr)typed, IntPtr.Zero) });  // WM_CHAR
+				view.ExitEditMode();
+				Assert.Equal("They are very small and gentle", objection.Text);
+			}
 			File.Delete(words);
 		}
 	}
