@@ -261,6 +261,8 @@ namespace Ixrorio.TemplateConverter
 			// must have been called first.
 			Template = TemplateProperties.NewTemplate();
 			TemplateProperties.UpdateFrom(this.Template);
+			// A new template has no picture of its own, so its picture is generated, as in a new editor.
+			TemplateProperties.IsGeneratedImage = true;
 			_scriptPath = "";
 		}
 
@@ -470,7 +472,9 @@ namespace Ixrorio.TemplateConverter
 
 			template.Script = Script;
 			template.Caption = Caption;
-			template.IsGeneratedImage = IsGeneratedImage;
+			// A template with no picture of its own gets a generated one: only templates with their
+			// own picture are listed, by that picture, under Change To.
+			template.IsGeneratedImage = IsGeneratedImage || Image == null;
 			
 			template.TooltipHeader = TooltipHeader;
 			template.TooltipBody = TooltipBody;
@@ -485,7 +489,7 @@ namespace Ixrorio.TemplateConverter
 				template.TooltipFooterImage = new EmbeddableImage(TooltipFooterImage);
 			}
 			
-			if (IsGeneratedImage)
+			if (template.IsGeneratedImage)
 			{
 				template.Image = TemplateGenerator.CreateTemplateImage(Script);
 			}

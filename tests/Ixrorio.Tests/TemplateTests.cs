@@ -53,7 +53,7 @@ namespace Ixrorio.Tests
 			ITemplate t = SaveFromEditor(app, view, "Cost claim", delegate(TemplateProperties p)
 			{
 				p.Caption = "Cost claim";
-				p.IsGeneratedImage = true;
+				Assert.True(p.IsGeneratedImage);  // a cleared editor generates the picture, as a new one does
 			});
 			Assert.Equal("Cost claim", t.Caption);
 			Assert.Equal(NodeFlavor.Claim, (NodeFlavor)System.Enum.Parse(typeof(NodeFlavor), t.Flavor));
@@ -77,6 +77,20 @@ namespace Ixrorio.Tests
 			// The change menus read a template's picture from the cache under its name.
 			Assert.False(t.IsGeneratedImage);
 			Assert.Same(t.Image, Ixrorio.AppAndViews.ImageCache.GetEmbeddableImage(t.Name));
+		}
+
+		[Fact]
+		public void EditorSave_NoPictureOfItsOwn_GetsAGeneratedOne()
+		{
+			MasterApp app = FactoryNoGUI.CreateMasterApp();
+			FernView view = FactoryNoGUI.CreateAndAddFernView(app);
+			app.Create(NodeFlavor.Claim);
+			ITemplate t = SaveFromEditor(app, view, "No picture",
+				delegate(TemplateProperties p) { p.IsGeneratedImage = false; });
+
+			// Change To lists the basis templates that are not generated, by their own picture.
+			Assert.True(t.IsGeneratedImage);
+			Assert.NotNull(t.Image);
 		}
 
 		[Fact]
